@@ -1,0 +1,24 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+using USBHandleKeyBoard_14;
+
+namespace Launcher
+{
+	internal static class AppStartup
+	{
+		/// <summary>
+		/// Windows Forms needs a single-threaded apartment for the clipboard, drag and drop and
+		/// common dialogs.
+		/// </summary>
+		[STAThread]
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private static void Main()
+		{
+			Application.EnableVisualStyles();
+			// This must run before any window is created, otherwise it throws.
+			Application.SetCompatibleTextRenderingDefault(false);
+			Application.Run(new MainForm());
+		}
+	}
+}

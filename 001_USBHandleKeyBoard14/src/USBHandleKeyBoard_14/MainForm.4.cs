@@ -1,0 +1,960 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using System.Runtime;
+using USBHandleKeyBoard_14.Model;
+using USBHandleKeyBoard;
+using USBHandleKeyBoard_14;
+using USBHandleKeyBoard_14.Language;
+using USBHandleKeyBoard_14.Properties;
+
+
+namespace USBHandleKeyBoard_14
+{
+    public partial class MainForm : Form
+    {
+
+        /// <summary>
+        /// 设置界面数据和COMBOX控件
+        /// </summary>
+        #region 设置界面数据和COMBOX控件
+
+        public void SetControlValue()
+        {
+            // Builds per-key state maps from keylist, all keyed by KeyNumber. Most maps are filled
+            // with Add and are never cleared here, so they must start empty and KeyNumbers must be
+            // unique. A second call over the same list hits keys that are already present.
+            foreach (KeyModel kmodel in ArryKeyModel.keylist)
+            {
+                // Each entry lands in exactly one of the two long-press maps, never both.
+                if (kmodel.Islongpress)
+                {
+                    ArryKeyModel.keyrdochang.Add(kmodel.KeyNumber, true);
+
+                }
+                else
+                {
+                    ArryKeyModel.keyrdodan.Add(kmodel.KeyNumber, false);
+
+                }
+
+               
+                     ////选中的是组合键
+                if (kmodel.Combin == (int)KeyCombin.GROUPKEY)
+                {
+                    // The two mode maps always get opposite values: string mode for GROUPKEY, and
+                    // key/mouse mode for any other Combin value.
+                    ArryKeyModel.keyckbKeyandMouse.Add(kmodel.KeyNumber, false);
+                    ArryKeyModel.keyckbstring.Add(kmodel.KeyNumber, true);           
+                }
+                 //选中的不是组合键而是鼠标
+                else 
+                {
+                    ArryKeyModel.keyckbKeyandMouse.Add(kmodel.KeyNumber, true);
+                    ArryKeyModel.keyckbstring.Add(kmodel.KeyNumber, false);     
+                    // Mouse offsets and wheel are nullable. A key without a value gets no entry
+                    // here, so readers must check for the key before indexing.
+                    if (kmodel.Mouse_x != null)
+                    { 
+                     ArryKeyModel.keytxtx.Add(kmodel.KeyNumber,kmodel.Mouse_x.Value.ToString());
+                    }
+                    if (kmodel.Mouse_y != null)
+                    {
+                        ArryKeyModel.keytxty.Add(kmodel.KeyNumber, kmodel.Mouse_y.Value.ToString());
+                    }
+                    if (kmodel.Wheel != null)
+                    {
+                        ArryKeyModel.keytxtw.Add(kmodel.KeyNumber, kmodel.Wheel.Value.ToString());
+
+                    }
+                }
+
+
+
+                //保存鼠标左键选中状态
+                if (kmodel.Mouse_key == (int)MouseKey.LEFT)///如果是左键
+                {
+                    // Mouse_key holds one value, so at most one of the three button branches runs
+                    // per entry. This branch uses plain Add and expects none of the three maps to
+                    // hold this KeyNumber yet. A key whose Mouse_key matches no branch gets no
+                    // entry in any of them.
+                    ArryKeyModel.keyckbMouseLeft.Add(kmodel.KeyNumber, true);
+                    ArryKeyModel.keyckbMouseRight.Add(kmodel.KeyNumber, false);
+                    ArryKeyModel.keyckbMouseMiddle.Add(kmodel.KeyNumber, false);
+                }
+                if (kmodel.Mouse_key == (int)MouseKey.RIGTH) //如果是右键
+                {
+                    // The right and middle branches check before adding, so an existing entry is
+                    // kept or overwritten instead of being added twice. Only the selected button
+                    // is set true.
+                    if (!ArryKeyModel.keyckbMouseLeft.ContainsKey(kmodel.KeyNumber))
+                    {
+                        ArryKeyModel.keyckbMouseLeft.Add(kmodel.KeyNumber, false);
+                    }
+
+                    if (!ArryKeyModel.keyckbMouseRight.ContainsKey(kmodel.KeyNumber))
+                    {
+                        ArryKeyModel.keyckbMouseRight.Add(kmodel.KeyNumber, true);
+                    }
+                    else
+                    {         
+                            ArryKeyModel.keyckbMouseRight[kmodel.KeyNumber] = true;
+                    }
+
+                    if (!ArryKeyModel.keyckbMouseMiddle.ContainsKey(kmodel.KeyNumber))
+                    {
+                        ArryKeyModel.keyckbMouseMiddle.Add(kmodel.KeyNumber, false);
+                    }
+
+                }
+                if (kmodel.Mouse_key == (int)MouseKey.MIDDLE) //如果是中建
+                {
+                    if (!ArryKeyModel.keyckbMouseLeft.ContainsKey(kmodel.KeyNumber))
+                    {
+                        ArryKeyModel.keyckbMouseLeft.Add(kmodel.KeyNumber, false);
+                    }
+
+                    if (!ArryKeyModel.keyckbMouseRight.ContainsKey(kmodel.KeyNumber))
+                    {
+                        ArryKeyModel.keyckbMouseRight.Add(kmodel.KeyNumber, false);
+                    }
+
+                    if (!ArryKeyModel.keyckbMouseMiddle.ContainsKey(kmodel.KeyNumber))
+                    {
+                        ArryKeyModel.keyckbMouseMiddle.Add(kmodel.KeyNumber, true);
+                    }
+                    else
+                    {
+                        ArryKeyModel.keyckbMouseMiddle[kmodel.KeyNumber] = true;
+                    }
+
+                } 
+
+                   
+                //保存各个控件的值
+                   string s=kmodel.Func_code;
+
+                    // Func_code is a '+'-joined list, and null or empty records nothing. Parts are
+                    // compared lower-cased. For example, "Ctrl+Alt" splits into "Ctrl" and "Alt",
+                    // and only the "alt" part adds an entry, keyckbAlt[KeyNumber] = true.
+                    if(s!=null && s!="")
+                    {
+                        string[] strnumarr=s.Split('+');
+                        foreach(var str in strnumarr)
+                        {
+                             switch (str.ToLower())
+                             {
+                                 case "alt":
+                                    ArryKeyModel.keyckbAlt.Add(kmodel.KeyNumber,true);
+                                    break;
+                                 case "win":
+                                    break;
+                                 case "shift":
+                                    break;
+                                 case "ctrl":
+
+                                    break;
+                             }
+                           
+
+
+                        }
+                    }
+            
+              
+
+            }
+        }
+
+        #endregion
+
+
+        #region  窗体初始化
+        private void OnFormLoad(object sender, EventArgs e)
+        {
+           
+            // The design-time positions of the six boxes are captured before anything moves them.
+            // DataBindControl reassigns positions from these points when switching between the two
+            // Handle 6 layouts, so the points must be taken only once, at load.
+            FormOriginPoint = AddressBox.Location;
+            MenuOriginPoint = KeyBox2.Location;
+            DragStartPoint = KeyBox3.Location;
+            ClickPoint = KeyBox4.Location;
+            ScrollPoint = KeyBox5.Location;
+            CursorPoint = BufferBox.Location;
+
+            ADL.KeyReadString.ToBinaryChars(211);
+
+            PmMenk8VAw.Hide();
+
+            // True means English and false means Chinese. The same flag picks the message texts
+            // below.
+            if (Settings.Default.Language)
+            {//英文
+                SetLanguage.SetLang("en-US", this, typeof(MainForm));
+            }
+            else
+            {//中文
+                SetLanguage.SetLang("zh-CN", this, typeof(MainForm));
+            }
+
+            // Only direct children of InputPanel are reached. Boxes inside nested containers keep
+            // their own MaxLength.
+            foreach (Control con in this.InputPanel.Controls)
+                
+            {
+                if (con is TextBox)
+                {
+                    TextBox tbox = (TextBox)con;
+                    tbox.MaxLength = 300;
+                }
+            }
+
+            baseText = BaseTextBox.Text;
+            SetFocusEvent();//设置获取焦点事件
+
+            isopen = OpenDevice();//打开脚踏设备
+
+            StatusLabel.Text = Resource.title;
+
+            // Device reads happen only when the device opened. Otherwise only timer1 is started
+            // and no tab is bound.
+            if (isopen)
+            {
+                ADL.DeviceADL.ReadVs();
+                // A count of -1 marks a failed read. The error path is forced and ReadKey is
+                // skipped.
+                if (ADL.DeviceADL.count == -1)
+                {
+                    // The fixed device-name prefix is stripped so only the rest of the reported
+                    // name is shown. If the prefix is absent, Replace leaves the text unchanged.
+                    LrieIT2HCF.Text = ADL.DeviceADL.DeviceVs.Replace("NORVENIA Proxy HID Device ", "");
+                    iserror = true;
+                    if (!Settings.Default.Language)
+                    {
+                        MessageBox.Show("设备应答错误或连接失败,请重新开关设备。");
+
+                    }
+                    else
+                    {
+                        MessageBox.Show("TimeOut err ,Please check the handle.");
+                    }
+                }
+                else
+                {
+                    // A count of 1000 opens the type choice as a modal dialog. This line blocks
+                    // until the dialog closes, and FStype is checked right after.
+                    if (ADL.DeviceADL.count == 1000)
+                    {
+                        SelectType st = new SelectType();
+                        st.ShowDialog();
+                    }
+
+                    // The count-3 branch of DataBindControl binds both FStype 1 and 3. Count is
+                    // forced to 3 here, before ReadKey and before DataBindControl branches on it.
+                    if (FStype == 1 || FStype == 3)
+                    {
+                        ADL.DeviceADL.count = 3;
+                    }
+                    ADL.DeviceADL.ReadKey();
+
+                }
+                // iserror selects one of two UI states. On error, the tabs and ConnectButton2 are
+                // disabled and timer1 runs. Otherwise the reverse applies and the key data is
+                // bound.
+                if (iserror)
+                {
+                    if (Settings.Default.Language)
+                    {
+                        ErrorLabel.Text = "Get the command failed!";
+                    }
+                    else
+                    {
+                        ErrorLabel.Text = "获取按键命令失败！";
+                    }
+                   
+
+                    ErrorLabel.Visible = true;
+                    timer1.Enabled = true;
+                    ConnectButton2.Enabled = false;
+                    MainTabs.Enabled = false;
+                }
+                else
+                {
+                    ConnectButton2.Enabled = true;
+                    MainTabs.Enabled = true;
+                    timer1.Enabled = false;
+                    DataBindControl();//初脚踏显示出来 
+                }
+            }
+            else
+            {
+                timer1.Enabled = true;
+            }
+
+        }
+
+        #endregion
+
+
+        #region  绑定脚踏数据
+        /// <summary>
+        /// 绑定脚踏数据
+        /// </summary>
+        public void DataBindControl()
+        {
+
+            //同步脚踏
+            if (ADL.DeviceADL.count == 14)
+            {
+
+                //隐藏FS
+                Control[] fs1tabpresults = MainTabs.Controls.Find("tabpFs1", true);
+                // Tabs are chosen by count: 14, 6, 4 or 3. Any other value leaves the tabs and
+                // boxes unchanged. Each branch enables one tab, disables the others and selects an
+                // index, so the indices depend on the tab order in MainTabs. Find also searches
+                // nested controls, and [0] throws if no control has that name, so these names must
+                // match the designer.
+                fs1tabpresults[0].Enabled = false;
+
+                //隐藏Fs3
+                Control[] fs3tabpresults = MainTabs.Controls.Find("tabpFs3", true);
+                fs3tabpresults[0].Enabled = false;
+
+
+                //隐藏HK2
+                Control[] hk2tabpresults = MainTabs.Controls.Find("tabpresoure", true);
+                hk2tabpresults[0].Enabled = false;
+
+
+                //显示Hk4
+                Control[] hk4tabpresults = MainTabs.Controls.Find("tabpresHK4", true);
+                hk4tabpresults[0].Enabled = true;
+
+                //隐藏同步脚踏
+                Control[] tbyd = MainTabs.Controls.Find("tabpresultFS14", true);
+                tbyd[0].Enabled = false;
+
+                //显示hk4
+                MainTabs.SelectedIndex = 4;
+
+                // Count 14 is filled by LoadTextBoxData, while count 4 uses LoadHK4Key.
+                LoadTextBoxData();
+                return;
+
+            }
+            if (ADL.DeviceADL.count == 6)
+            {
+                //根据脚踏类型分类业务信息
+
+                if (!ADL.DeviceADL.IsHk6Model) 
+                {
+                    DescriptorTab.Text = "Handle 6-2-(no relay  module)";
+                    // Image.FromFile throws when the file is missing from the fs folder under the
+                    // start-up path. It also keeps the file open while the image is in use.
+                    DescriptorPicture.Image = Image.FromFile(Application.StartupPath + "\\fs\\fs.jpg");
+
+                   
+
+                    // Positions are restored from the saved points rather than shifted. Repeated
+                    // binds, or switches between the two variants, therefore always land in the
+                    // same layout.
+                    AddressBox.Location = FormOriginPoint;
+                    KeyBox2.Location = MenuOriginPoint;
+                    KeyBox3.Location = DragStartPoint;
+                    KeyBox4.Location = ClickPoint;
+                    KeyBox5.Location = ScrollPoint;
+                    BufferBox.Location = CursorPoint;
+
+                    KeyLabel1.Text = "appliance";
+                    KeyLabel2.Text = "writing";
+                    KeyLabel3.Text = "vehicle";
+                    KeyLabel4.Text = "suture";
+                 
+                }
+                else 
+                {
+                    DescriptorTab.Text = "Handle 6-1-2";
+
+                    DescriptorPicture.Image = Image.FromFile(Application.StartupPath + "\\fs\\Handle_6-1-2.jpg");
+
+
+                    AddressBox.Location = FormOriginPoint;
+                    // This variant spreads KeyBox2–5 over the saved points in a different order,
+                    // together with the swapped first two labels.
+                    KeyBox2.Location = ClickPoint;
+                    KeyBox3.Location = MenuOriginPoint;
+                    KeyBox4.Location = ScrollPoint;
+                    KeyBox5.Location = DragStartPoint;
+                    BufferBox.Location = CursorPoint;
+
+                    KeyLabel1.Text = "writing";
+                    KeyLabel2.Text = "appliance";
+                    KeyLabel3.Text = "vehicle";
+                    KeyLabel4.Text = "suture";
+                
+                }
+              
+
+               
+                //隐藏FS
+                Control[] fs1tabpresults = MainTabs.Controls.Find("tabpFs1", true);
+                fs1tabpresults[0].Enabled = false;
+
+                //隐藏Fs3
+                Control[] fs3tabpresults = MainTabs.Controls.Find("tabpFs3", true);
+                fs3tabpresults[0].Enabled = false;
+
+                //显示HK2
+                Control[] hk2tabpresults = MainTabs.Controls.Find("tabpresoure", true);
+                hk2tabpresults[0].Enabled = true;
+
+                //隐藏同步脚踏
+                Control[] tbyd = MainTabs.Controls.Find("tabpresultFS14", true);
+                tbyd[0].Enabled = false;
+
+                //隐藏Hk4
+                Control[] hk4tabpresults = MainTabs.Controls.Find("tabpresHK4", true);
+                hk4tabpresults[0].Enabled = false;
+
+                //显示hk2
+                MainTabs.SelectedIndex = 3;
+
+
+                LoadHandleKey();
+                return;
+
+            }
+            if (ADL.DeviceADL.count == 4)
+            {
+
+                //隐藏FS
+                Control[] fs1tabpresults = MainTabs.Controls.Find("tabpFs1", true);
+                fs1tabpresults[0].Enabled = false;
+
+                //隐藏Fs3
+                Control[] fs3tabpresults = MainTabs.Controls.Find("tabpFs3", true);
+                fs3tabpresults[0].Enabled = false;
+
+                //隐藏Hk2
+                Control[] hk2tabpresults = MainTabs.Controls.Find("tabpresoure", true);
+                hk2tabpresults[0].Enabled = false;
+
+                //隐藏Hk4
+                Control[] hk4tabpresults = MainTabs.Controls.Find("tabpresHK4", true);
+                hk4tabpresults[0].Enabled = false;
+
+                //显示同步脚踏
+                Control[] tbyd = MainTabs.Controls.Find("tabpresultFS14", true);
+                tbyd[0].Enabled = true;
+
+                MainTabs.SelectedIndex = 2;
+
+                LoadHK4Key();
+                return;
+            }
+            // With count 3, only FStype 1 or 3 binds anything. Other types leave the tabs as they
+            // were.
+            if (ADL.DeviceADL.count == 3)
+            { //根据脚踏类型分类业务信息
+
+                if (FStype == 1) //FS1,根据TYPE类型进行显示不同的选项卡
+                {
+
+                    //显示FS1
+                    Control[] fs1tabpresults = MainTabs.Controls.Find("tabpFs1", true);
+                    fs1tabpresults[0].Enabled = true;
+
+                    //隐藏Fs3
+                    Control[] fs3tabpresults = MainTabs.Controls.Find("tabpFs3", true);
+                    fs3tabpresults[0].Enabled = false;
+
+                    //隐藏Hk2
+                    Control[] hk2tabpresults = MainTabs.Controls.Find("tabpresoure", true);
+                    hk2tabpresults[0].Enabled = false;
+
+                    //隐藏Hk4
+                    Control[] hk4tabpresults = MainTabs.Controls.Find("tabpresHK4", true);
+                    hk4tabpresults[0].Enabled = false;
+
+                    //隐藏同步脚踏
+                    Control[] tbyd = MainTabs.Controls.Find("tabpresultFS14", true);
+                    tbyd[0].Enabled = false;
+                    MainTabs.SelectedIndex = 0;
+
+                  
+                    LoadFS1();
+                }
+
+
+                if (FStype == 3) //FS3
+                {
+                    //隐藏FS1
+                    Control[] fs1tabpresults = MainTabs.Controls.Find("tabpFs1", true);
+                    fs1tabpresults[0].Enabled = false;
+
+                    //显示Fs3
+                    Control[] fs3tabpresults = MainTabs.Controls.Find("tabpFs3", true);
+                    fs3tabpresults[0].Enabled = true;
+
+                    //隐藏Hk2
+                    Control[] hk2tabpresults = MainTabs.Controls.Find("tabpresoure", true);
+                    hk2tabpresults[0].Enabled = false;
+
+                    //隐藏Hk4
+                    Control[] hk4tabpresults = MainTabs.Controls.Find("tabpresHK4", true);
+                    hk4tabpresults[0].Enabled = false;
+
+                    //隐藏同步脚踏
+                    Control[] tbyd = MainTabs.Controls.Find("tabpresultFS14", true);
+                    tbyd[0].Enabled = false;
+                    MainTabs.SelectedIndex = 1;
+
+                  
+                    LoadFS3();
+
+
+                }
+
+
+            }
+
+
+        }
+
+        /// <summary>
+        /// FS1
+        /// </summary>
+        public void LoadFS1()
+        {
+
+            LrieIT2HCF.Text = ADL.DeviceADL.DeviceVs.Replace("NORVENIA Proxy HID Device ", ""); ;
+
+            TextBox textbuyi = FsSingleKeyBox;
+
+            // Index 1 is the second entry, so keylist must hold at least two entries.
+            KeyModel kmodel = ArryKeyModel.keylist[1];//获取控件的KeyModel值
+
+            // A mouse X offset forces MOUSEKEY even if the device reported GROUPKEY, so the box
+            // then shows Keyvalue instead of Keystring.
+            if (kmodel.Mouse_x != null)
+            {
+                kmodel.Combin = (int)KeyCombin.MOUSEKEY; //KeyCombin枚举是组合还是鼠标
+            }
+
+            if (textbuyi != null)
+            {
+
+                if (kmodel.Combin != (int)KeyCombin.GROUPKEY)
+                {
+                    // Keychangtext keeps the key/mouse text so the mode handlers can restore it
+                    // when string mode is switched off.
+                    kmodel.Keychangtext = kmodel.Keyvalue;
+                    if (kmodel.Keychangtext != null)
+                    {
+                        textbuyi.Text = kmodel.Keychangtext;
+                    }
+                }
+                else
+                {
+                    if (kmodel.Keystring != null)
+                    {
+                        textbuyi.Text = kmodel.Keystring.Trim();
+                    }
+                }
+
+                // The mode handlers read this KeyModel back from Tag and change its Combin in
+                // place.
+                textbuyi.Tag = kmodel;  //把kmodel对象值保存在textbox的Tag属性中
+
+            }
+            //focus
+            FsSingleKeyBox.Focus();
+        }
+
+        /// <summary>
+        /// FS3
+        /// </summary>
+        public void LoadFS3()
+        {
+            LrieIT2HCF.Text = ADL.DeviceADL.DeviceVs.Replace("NORVENIA Proxy HID Device ", ""); ;
+
+            int keynum = 1;
+            foreach (KeyModel kmodel in ArryKeyModel.keylist)
+            {
+                TextBox textbool = null;
+
+                // Entries map to the three boxes by position. Entries after the third have no box
+                // and are only counted.
+                if (keynum == 1)
+                {
+                    textbool = FirstInputBox;
+                }
+                else if (keynum == 2)
+                {
+                    textbool = FsKeyBox2;
+                }
+                else if (keynum == 3)
+                {
+                    textbool = FsKeyBox3;
+                }
+
+
+                if (textbool != null)
+                {
+
+                    if (kmodel.Combin != (int)KeyCombin.GROUPKEY)
+                    {
+                        kmodel.Keychangtext = kmodel.Keyvalue;
+                        if (kmodel.Keychangtext != null)
+                        {
+                            textbool.Text = kmodel.Keychangtext;
+                        }
+                    }
+                    else
+                    {
+                        if (kmodel.Keystring != null)
+                        {
+                            textbool.Text = kmodel.Keystring.Trim();
+                        }
+                    }
+
+                    textbool.Tag = kmodel;  //把kmodel对象值保存在textbox的Tag属性中
+
+                }
+
+                keynum++;
+            }
+
+            //focus
+            FirstInputBox.Focus();
+        }
+
+        /// <summary>
+        /// HK6
+        /// </summary>
+        public void LoadHandleKey()
+        {
+            LrieIT2HCF.Text = ADL.DeviceADL.DeviceVs.Replace("NORVENIA Proxy HID Device ", "");
+            int keynum = 1;
+            foreach (KeyModel kmodel in ArryKeyModel.keylist)
+            {
+                // Box names are built as txtHK6_1, txtHK6_2 and so on. An entry whose lookup gives
+                // null is skipped, so the boxes present bound how many keys are shown.
+                string textboxname = "txtHK6_" + keynum;
+                TextBox textboxHK = GetTextByName(textboxname);
+                if (textboxHK != null)
+                {
+                    if (kmodel.Combin != (int)KeyCombin.GROUPKEY)
+                    {
+                        kmodel.Keychangtext = kmodel.Keyvalue;
+                        textboxHK.Text = kmodel.Keychangtext;
+                    }
+                    else
+                    {
+                        // A null or empty Keystring shows as an empty box; otherwise surrounding
+                        // spaces are trimmed.
+                        textboxHK.Text = string.IsNullOrEmpty(kmodel.Keystring) ? "" : kmodel.Keystring.Trim();
+                    }
+
+                    textboxHK.Tag = kmodel;  //把kmodel对象值保存在textbox的Tag属性中
+                }
+                keynum++;
+            }
+
+            AddressBox.Focus();
+        }
+
+        /// <summary>
+        /// HK4
+        /// </summary>
+        public void LoadHK4Key()
+        {
+
+            LrieIT2HCF.Text = ADL.DeviceADL.DeviceVs.Replace("NORVENIA Proxy HID Device ", "");
+            int keynum = 1;
+            foreach (KeyModel kmodel in ArryKeyModel.keylist)
+            {
+                string textboxname = "txtHK4_" + keynum;
+                TextBox textboxresult = GetTextBoxByPanelHK4(textboxname);
+
+                if (textboxresult != null)
+                {
+                    if (kmodel.Combin != (int)KeyCombin.GROUPKEY)
+                    {
+                        kmodel.Keychangtext = kmodel.Keyvalue;
+                        textboxresult.Text = kmodel.Keychangtext;
+                    }
+                    else
+                    {
+                        textboxresult.Text = string.IsNullOrEmpty(kmodel.Keystring) ? "" : kmodel.Keystring.Trim();
+                    }
+
+                    textboxresult.Tag = kmodel;  //把kmodel对象值保存在textbox的Tag属性中
+                }
+
+                keynum++;
+            }
+            //hk4-1
+            HK4KeyBox.SelectAll();
+            HK4KeyBox.Focus();
+        }
+
+
+        /// <summary>
+        /// 加载脚踏指令
+        /// </summary>
+        public void LoadKeyData()
+        {
+
+            // The list is emptied before reading, because the Load methods map entries to boxes by
+            // their position in the list.
+            ArryKeyModel.keylist.Clear();
+
+            ADL.DeviceADL.ReadVs();
+            ADL.DeviceADL.ReadKey();
+
+            if (iserror)
+            {
+
+                if (Settings.Default.Language)
+                {
+                    ErrorLabel.Text = "Get the cmds failed!";
+                }
+                else
+                {
+                    ErrorLabel.Text = "获取按键命令失败！";
+                }
+                ErrorLabel.Visible = true;
+                timer1.Enabled = true;
+                ConnectButton2.Enabled = false;
+                MainTabs.Enabled = false;
+            }
+            else
+            {
+                ConnectButton2.Enabled = true;
+                MainTabs.Enabled = true;
+                timer1.Enabled = false;
+                DataBindControl();
+            }
+        }
+
+
+        #endregion
+
+        #region  界面动态信息
+        private void OnPlaceholderClick(object sender, EventArgs e)
+        {
+
+        }
+
+        private void OnPlaceholderShown(object sender, EventArgs e)
+        {
+
+        }
+
+        #endregion
+
+        #region 设置鼠标动态信息
+
+        /// <summary>
+        ///清除文本
+        /// </summary>
+        public void ClearMouserText()
+        {
+
+            MouseXBox.Clear();
+            DataTextBox.Clear();
+            sY0ehDEURH.Clear();
+        }
+        /// <summary>
+        /// 组合键和鼠标的启用
+        /// </summary>
+        /// <param name="btrue"></param>
+        public void Changpl(bool btrue)
+        {
+
+            FunctionKeyGroup.Enabled = btrue;
+            ExtraOptionsGroup.Enabled = btrue;
+
+
+        }
+
+
+        /// <summary>
+        /// 选择框选中时
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void OnStringModeCheckedChanged(object sender, EventArgs e)
+        {
+            string textboxname = "";
+
+            TextBox textbool = null;
+
+            if (ADL.DeviceADL.count == 14)
+            {
+                // The target box is found from count and CurrentKeyIndex, the same way as in the
+                // key/mouse handler. CurrentKeyIndex starts at 1, matching the box names.
+                textboxname = "txtHK4_" + CurrentKeyIndex;
+                textbool = GetTextBoxByName(textboxname);
+            }
+            else if (ADL.DeviceADL.count == 6)
+            {
+
+
+                textboxname = "txtHK6_" + CurrentKeyIndex;
+               textbool = GetTextByName(textboxname);
+            }
+            else if (ADL.DeviceADL.count == 3)
+            {
+                if (FStype == 1) //FS1,根据TYPE类型进行显示不同的选项卡
+                {
+                    textbool = FsSingleKeyBox;
+                }
+                if (FStype == 3) //FS3
+                {
+                    if (CurrentKeyIndex == 1)
+                    {
+                        textbool = FirstInputBox;
+                    }
+                    if (CurrentKeyIndex == 2)
+                    {
+                        textbool = FsKeyBox2;
+                    }
+                    if (CurrentKeyIndex == 3)
+                    {
+                        textbool = FsKeyBox3;
+                    }
+                }
+            }
+
+            KeyModel kmodel = (KeyModel)textbool.Tag;
+
+
+
+            // String mode clears the mouse and modifier inputs, disables both option groups,
+            // limits the box to 62 characters and colours it SkyBlue. Setting a CheckBox to its
+            // current value raises no CheckedChanged, so the two mode handlers stop after one
+            // exchange.
+            if (EnableCheck.Checked)
+            {
+                ClearCheckBox();
+                ClearMouserText();
+
+                AutoConnectCheck.Checked = false;
+                textbool.Text = string.IsNullOrEmpty(kmodel.Keystring) ? "" : kmodel.Keystring.Trim();
+                kmodel.Combin = (int)KeyCombin.GROUPKEY;
+                Changpl(false);
+                textbool.MaxLength = 62;
+                textbool.BackColor = System.Drawing.Color.SkyBlue;
+            }
+            else
+            {
+                // 300 matches the limit OnFormLoad gives the input boxes. Combin 0 is not
+                // GROUPKEY, and the Load methods treat any non-GROUPKEY value as key/mouse mode.
+                textbool.MaxLength = 300;
+                AutoConnectCheck.Checked = true;
+                kmodel.Combin = 0;
+                textbool.BackColor = System.Drawing.Color.LightGreen;
+                textbool.Text = kmodel.Keychangtext;
+            
+               
+            }
+
+
+        }
+
+        /// <summary>
+        /// 选中复选框
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void OnKeyMouseCheckedChanged(object sender, EventArgs e)
+        {
+
+            string textboxname = "";
+
+            TextBox textbool = null;
+
+            if (ADL.DeviceADL.count == 14)
+            {
+                textboxname = "txtHK4_" + CurrentKeyIndex;
+                textbool = GetTextBoxByName(textboxname);
+            }
+            else if (ADL.DeviceADL.count == 6)
+            {
+
+
+                textboxname = "txtHK6_" + CurrentKeyIndex;
+                 textbool = GetTextByName(textboxname);
+            }
+            else if (ADL.DeviceADL.count == 3)
+            {
+                if (FStype == 1) //FS1,根据TYPE类型进行显示不同的选项卡
+                {
+                    textbool = FsSingleKeyBox;
+                }
+                if (FStype == 3) //FS3
+                {
+                    if (CurrentKeyIndex == 1)
+                    {
+                        textbool = FirstInputBox;
+                    }
+                    if (CurrentKeyIndex == 2)
+                    {
+                        textbool = FsKeyBox2;
+                    }
+                    if (CurrentKeyIndex == 3)
+                    {
+                        textbool = FsKeyBox3;
+                    }
+                }
+            }
+
+            KeyModel kmodel = (KeyModel)textbool.Tag;
+
+            // A box not yet bound has no KeyModel in Tag, and the change is ignored.
+            if (kmodel == null)
+            {
+                return;
+            }
+
+            // Unchecking key/mouse mode switches the key to string mode, and checking it switches
+            // back, mirroring the string-mode handler.
+            if (!AutoConnectCheck.Checked)
+            {
+                FunctionKeyGroup.Enabled = false;
+                EnableCheck.Checked = true;
+
+                kmodel.Combin = (int)KeyCombin.GROUPKEY;
+                textbool.Text = kmodel.Keystring;
+                textbool.BackColor = System.Drawing.Color.SkyBlue;
+            }
+            else
+            {
+                FunctionKeyGroup.Enabled = true;
+                EnableCheck.Checked = false;
+                kmodel.Combin = 0;
+                textbool.Text = kmodel.Keychangtext;
+                textbool.BackColor = System.Drawing.Color.LightGreen;
+            }
+        }
+        #endregion
+
+        #region 按键点击事件
+        /// <summary>
+        /// 选中文本框
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void OnTextBoxEnter(object sender, EventArgs e)
+        {
+            TextBox tbox = (TextBox)sender;
+            // Selecting all on entry lets typing replace the whole value.
+            tbox.SelectAll();
+        }
+
+        #endregion
+    }
+}
