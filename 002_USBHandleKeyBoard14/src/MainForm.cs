@@ -10,6 +10,7 @@ using System.Windows.Forms;
 using USBHandleKeyBoard;
 using USBHandleKeyBoard_14.ADL;
 using USBHandleKeyBoard_14.Properties;
+using EvleNoUSB = UsbNative.UsbDeviceApi;
 
 namespace USBHandleKeyBoard_14
 {
@@ -1163,7 +1164,7 @@ namespace USBHandleKeyBoard_14
             }
             else if (DeviceADL.count == 6)
             {
-                if (DeviceADL.isHK6II == false)
+                if (DeviceADL.IsHk6Model == false)
                 {
                     tabPage3.Text = "HandleKeyBoard 6";
                     // Loaded from the Images folder beside the executable; FromFile throws if the
@@ -2186,7 +2187,7 @@ namespace USBHandleKeyBoard_14
                     {
                         checkText(item);
                         string strkey = item.Func_code;
-                        byte mouse_key = item.Mouse_key;
+                        int mouse_key = item.Mouse_key;
 
                         if (DeviceADL.WriteKeyValue(item))
                         {
@@ -3068,7 +3069,7 @@ namespace USBHandleKeyBoard_14
                     foreach (var item in ArryKeyModel.keylist)
                     {
                         string strkey = item.Func_code;
-                        byte mouse_key = item.Mouse_key;
+                        int mouse_key = item.Mouse_key;
                         // isbl becomes true if any write succeeds and is never set back to false.
                         // A later failed write does not stop the loop.
                         if (DeviceADL.WriteKeyValue(item))

@@ -1470,7 +1470,7 @@ namespace USBHandleKeyBoard_14.ADL
                     // decoded before that call and not after it.
                     Keystring += ByteToChar(lpByte,keymodel);
                     //继续读取下一个包信息
-                    if (!USBHandleKeyBoard.RDingUSB.ReadUSB(
+                    if (!UsbNative.UsbDeviceApi.ReadUSB(
                     MainForm.p,
                     lpByte,
                     MainForm.dwBytesToRead,
@@ -1487,7 +1487,7 @@ namespace USBHandleKeyBoard_14.ADL
                 else if(lpByte[1] > 0x10 && lpByte[1] <= 0x18)     //17~24个字节
                 {
                     Keystring += ByteToChar(lpByte,keymodel);
-                    if (!USBHandleKeyBoard.RDingUSB.ReadUSB(
+                    if (!UsbNative.UsbDeviceApi.ReadUSB(
                     MainForm.p,
                     lpByte,
                     MainForm.dwBytesToRead,
@@ -1496,7 +1496,7 @@ namespace USBHandleKeyBoard_14.ADL
                         System.Windows.Forms.MessageBox.Show("Read Fail.");
                     }
                     Keystring += ByteToCharTwo(lpByte,keymodel);
-                    if (!USBHandleKeyBoard.RDingUSB.ReadUSB(
+                    if (!UsbNative.UsbDeviceApi.ReadUSB(
                     MainForm.p,
                     lpByte,
                     MainForm.dwBytesToRead,
@@ -1509,7 +1509,7 @@ namespace USBHandleKeyBoard_14.ADL
                 else if(lpByte[1] > 0x18 && lpByte[1] <= 0x20)    //25~32个字节
                 {
                     Keystring += ByteToChar(lpByte,keymodel);
-                    if (!USBHandleKeyBoard.RDingUSB.ReadUSB(
+                    if (!UsbNative.UsbDeviceApi.ReadUSB(
                     MainForm.p,
                     lpByte,
                     MainForm.dwBytesToRead,
@@ -1518,7 +1518,7 @@ namespace USBHandleKeyBoard_14.ADL
                         System.Windows.Forms.MessageBox.Show("Read Fail.");
                     }
                     Keystring += ByteToCharTwo(lpByte,keymodel);
-                    if (!USBHandleKeyBoard.RDingUSB.ReadUSB(
+                    if (!UsbNative.UsbDeviceApi.ReadUSB(
                     MainForm.p,
                     lpByte,
                     MainForm.dwBytesToRead,
@@ -1527,7 +1527,7 @@ namespace USBHandleKeyBoard_14.ADL
                         System.Windows.Forms.MessageBox.Show("Read Fail.");
                     }
                     Keystring += ByteToCharTwo(lpByte,keymodel);
-                    if (!USBHandleKeyBoard.RDingUSB.ReadUSB(
+                    if (!UsbNative.UsbDeviceApi.ReadUSB(
                     MainForm.p,
                     lpByte,
                     MainForm.dwBytesToRead,
@@ -1540,7 +1540,7 @@ namespace USBHandleKeyBoard_14.ADL
                 else if(lpByte[1] > 0x20 && lpByte[1] <= 0x28)    //33~40个字节
                 {
                     Keystring += ByteToChar(lpByte,keymodel);
-                    if (!USBHandleKeyBoard.RDingUSB.ReadUSB(
+                    if (!UsbNative.UsbDeviceApi.ReadUSB(
                     MainForm.p,
                     lpByte,
                     MainForm.dwBytesToRead,
@@ -1549,7 +1549,7 @@ namespace USBHandleKeyBoard_14.ADL
                         System.Windows.Forms.MessageBox.Show("Read Fail.");
                     }
                     Keystring += ByteToCharTwo(lpByte,keymodel);
-                    if (!USBHandleKeyBoard.RDingUSB.ReadUSB(
+                    if (!UsbNative.UsbDeviceApi.ReadUSB(
                     MainForm.p,
                     lpByte,
                     MainForm.dwBytesToRead,
@@ -1558,7 +1558,7 @@ namespace USBHandleKeyBoard_14.ADL
                         System.Windows.Forms.MessageBox.Show("Read Fail");
                     }
                     Keystring += ByteToCharTwo(lpByte,keymodel);
-                    if (!USBHandleKeyBoard.RDingUSB.ReadUSB(
+                    if (!UsbNative.UsbDeviceApi.ReadUSB(
                     MainForm.p,
                     lpByte,
                     MainForm.dwBytesToRead,
@@ -1567,7 +1567,7 @@ namespace USBHandleKeyBoard_14.ADL
                         System.Windows.Forms.MessageBox.Show("Read Fail.");
                     }
                     Keystring += ByteToCharTwo(lpByte,keymodel);
-                    if (!USBHandleKeyBoard.RDingUSB.ReadUSB(
+                    if (!UsbNative.UsbDeviceApi.ReadUSB(
                     MainForm.p,
                     lpByte,
                     MainForm.dwBytesToRead,
