@@ -2,6 +2,7 @@ using USBHandleKeyBoard_14.Model;
 using System;
 using System.ComponentModel;
 using System.Diagnostics;
+using System.IO;
 using System.Drawing;
 using System.Runtime.InteropServices;
 using System.Text.RegularExpressions;
@@ -1094,6 +1095,20 @@ namespace USBHandleKeyBoard_14
                 }
                 else
                 {
+                    // A count of 1000 opens the type choice as a modal dialog. This line blocks
+                    // until the dialog closes, and FStype is checked right after.
+                    if (DeviceADL.count == 1000)
+                    {
+                        SelectType st = new SelectType();
+                        st.ShowDialog();
+                    }
+
+                    // The count-3 branch of DataBindControl binds both FStype 1 and 3. Count is
+                    // forced to 3 here, before ReadKey and before DataBindControl branches on it.
+                    if (FStype == 1 || FStype == 3)
+                    {
+                        DeviceADL.count = 3;
+                    }
                     DeviceADL.ReadKey();
                 }
 
@@ -1169,7 +1184,7 @@ namespace USBHandleKeyBoard_14
                     tabPage3.Text = "HandleKeyBoard 6";
                     // Loaded from the Images folder beside the executable; FromFile throws if the
                     // file is missing.
-                    pictureBox1.Image = Image.FromFile(Application.StartupPath + "\\Images\\HandleBoard6.png");
+                    pictureBox1.Image = Image.FromFile(Path.Combine(Application.StartupPath, "Images", "HandleBoard6.png"));
 
                     // Restores the designer positions saved in MainForm_Load. This undoes any 6II
                     // rearrangement from an earlier device in the same session.
@@ -1188,7 +1203,7 @@ namespace USBHandleKeyBoard_14
                 else
                 {
                     tabPage3.Text = "HandleKeyBoard 6II";
-                    pictureBox1.Image = Image.FromFile(Application.StartupPath + "\\Images\\HandleBoard6II.png");
+                    pictureBox1.Image = Image.FromFile(Path.Combine(Application.StartupPath, "Images", "HandleBoard6II.png"));
 
                     // The 6II layout only moves the boxes. txthandle2 takes the third saved
                     // position, txthandle3 the first-row second slot, and so on, while keylist
@@ -3018,6 +3033,29 @@ namespace USBHandleKeyBoard_14
             a.Show();
 
         }
+        private void CheckForUpdates(object sender, EventArgs e)
+        {
+            if (PubMethod.HasUpdate())
+            {
+                if (MessageBox.Show(Properties.Settings.Default.Language ? "Whether to summon download new update, click ok after exit Update automatically!" 
+                    : "是否召唤下载新的更新，点击确定退出后自动更新软件!", "", MessageBoxButtons.YesNo) == DialogResult.Yes)
+                {
+                    // If AutoUpdate.exe is missing, answering Yes does nothing.
+                    if (File.Exists(Application.StartupPath + @"\AutoUpdate\AutoUpdate.exe"))
+                    {
+                        Process.Start(Application.StartupPath + @"\AutoUpdate\AutoUpdate.exe");
+                        // The process exits right after starting the updater, so no form closing
+                        // handlers run.
+                        Environment.Exit(0);
+                    }
+                }
+            }
+            else
+            {
+                MessageBox.Show(Properties.Settings.Default.Language ? "The currently downloaded version is up to date!" : "当前下载的版本已是最新!", "");
+            }
+        }
+
         /// <summary>
         /// 初始化设备
         /// </summary>
@@ -3554,6 +3592,7 @@ namespace USBHandleKeyBoard_14
             this.h_back = new System.Windows.Forms.Button();
             this.help = new System.Windows.Forms.PictureBox();
             this.osk = new System.Windows.Forms.PictureBox();
+            this.ExportPicture = new System.Windows.Forms.PictureBox();
             this.panel3 = new System.Windows.Forms.Panel();
             this.label28 = new System.Windows.Forms.Label();
             this.Chinese = new System.Windows.Forms.Button();
@@ -3651,6 +3690,7 @@ namespace USBHandleKeyBoard_14
             this.plkeyandsys.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.help)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.osk)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ExportPicture)).BeginInit();
             this.panel3.SuspendLayout();
             this.groupBox1.SuspendLayout();
             this.tabControl1.SuspendLayout();
@@ -3972,6 +4012,7 @@ namespace USBHandleKeyBoard_14
             this.plkeyandsys.Controls.Add(this.button1);
             this.plkeyandsys.Controls.Add(this.help);
             this.plkeyandsys.Controls.Add(this.osk);
+            this.plkeyandsys.Controls.Add(this.ExportPicture);
             resources.ApplyResources(this.plkeyandsys, "plkeyandsys");
             this.plkeyandsys.Name = "plkeyandsys";
             // 
@@ -4011,6 +4052,14 @@ namespace USBHandleKeyBoard_14
             this.osk.Name = "osk";
             this.osk.TabStop = false;
             this.osk.Click += new System.EventHandler(this.osk_Click);
+            // 
+            // ExportPicture
+            // 
+            resources.ApplyResources(this.ExportPicture, "ExportPicture");
+            this.ExportPicture.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.ExportPicture.Name = "ExportPicture";
+            this.ExportPicture.TabStop = false;
+            this.ExportPicture.Click += new System.EventHandler(this.CheckForUpdates);
             // 
             // panel3
             // 
@@ -4629,6 +4678,7 @@ namespace USBHandleKeyBoard_14
             this.plkeyandsys.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.help)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.osk)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ExportPicture)).EndInit();
             this.panel3.ResumeLayout(false);
             this.panel3.PerformLayout();
             this.groupBox1.ResumeLayout(false);
@@ -4685,6 +4735,7 @@ namespace USBHandleKeyBoard_14
         private System.Windows.Forms.Button h_back;
         private System.Windows.Forms.PictureBox help;
         private System.Windows.Forms.PictureBox osk;
+        private System.Windows.Forms.PictureBox ExportPicture;
         private System.Windows.Forms.Panel panel3;
         private System.Windows.Forms.Button Chinese;
         private System.Windows.Forms.Button English;

@@ -50,7 +50,6 @@ namespace USBHandleKeyBoard_14 {
 			this.ShowHiddenCheck = new System.Windows.Forms.CheckBox();
 			this.ConnectButton2 = new System.Windows.Forms.Button();
 			this.MainPanel = new System.Windows.Forms.Panel();
-			this.ExportPicture = new System.Windows.Forms.PictureBox();
 			this.DisconnectButton = new System.Windows.Forms.Button();
 			this.StartButton = new System.Windows.Forms.Button();
 			this.StopButton = new System.Windows.Forms.Button();
@@ -151,7 +150,6 @@ namespace USBHandleKeyBoard_14 {
 			((System.ComponentModel.ISupportInitialize) (this.IconPicture)).BeginInit();
 			this.FunctionKeyGroup.SuspendLayout();
 			this.MainPanel.SuspendLayout();
-			((System.ComponentModel.ISupportInitialize) (this.ExportPicture)).BeginInit();
 			((System.ComponentModel.ISupportInitialize) (this.LogoPicture)).BeginInit();
 			((System.ComponentModel.ISupportInitialize) (this.BannerPicture)).BeginInit();
 			this.FooterPanel.SuspendLayout();
@@ -470,7 +468,6 @@ namespace USBHandleKeyBoard_14 {
 			// MainPanel
 			// 
 			resources.ApplyResources(this.MainPanel, ProcessMemory.NativeMemoryPatcher.LoadConfigString(7502));
-			this.MainPanel.Controls.Add((System.Windows.Forms.Control) this.ExportPicture);
 			this.MainPanel.Controls.Add((System.Windows.Forms.Control) this.DisconnectButton);
 			this.MainPanel.Controls.Add((System.Windows.Forms.Control) this.StartButton);
 			this.MainPanel.Controls.Add((System.Windows.Forms.Control) this.StopButton);
@@ -482,10 +479,7 @@ namespace USBHandleKeyBoard_14 {
 			// ExportPicture
 			// 
 			resources.ApplyResources(this.ExportPicture, ProcessMemory.NativeMemoryPatcher.LoadConfigString(7554));
-			this.ExportPicture.Cursor = System.Windows.Forms.Cursors.Hand;
 			this.ExportPicture.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(7578);
-			this.ExportPicture.TabStop = false;
-			this.ExportPicture.Click += new System.EventHandler(this.CheckForUpdates);
 			// 
 			// DisconnectButton
 			// 
@@ -1142,7 +1136,6 @@ namespace USBHandleKeyBoard_14 {
 			this.FunctionKeyGroup.PerformLayout();
 			this.MainPanel.ResumeLayout(false);
 			this.MainPanel.PerformLayout();
-			((System.ComponentModel.ISupportInitialize) (this.ExportPicture)).EndInit();
 			((System.ComponentModel.ISupportInitialize) (this.LogoPicture)).EndInit();
 			((System.ComponentModel.ISupportInitialize) (this.BannerPicture)).EndInit();
 			this.FooterPanel.ResumeLayout(false);

@@ -242,20 +242,6 @@ namespace USBHandleKeyBoard_14
                 }
                 else
                 {
-                    // A count of 1000 opens the type choice as a modal dialog. This line blocks
-                    // until the dialog closes, and FStype is checked right after.
-                    if (ADL.DeviceADL.count == 1000)
-                    {
-                        SelectType st = new SelectType();
-                        st.ShowDialog();
-                    }
-
-                    // The count-3 branch of DataBindControl binds both FStype 1 and 3. Count is
-                    // forced to 3 here, before ReadKey and before DataBindControl branches on it.
-                    if (FStype == 1 || FStype == 3)
-                    {
-                        ADL.DeviceADL.count = 3;
-                    }
                     ADL.DeviceADL.ReadKey();
 
                 }

@@ -678,29 +678,6 @@ namespace USBHandleKeyBoard_14
 
         }
 
-        private void CheckForUpdates(object sender, EventArgs e)
-        {
-            if (PubMethod.HasUpdate())
-            {
-                if (MessageBox.Show(Settings.Default.Language ? "Whether to summon download new update, click ok after exit Update automatically!" 
-                    : "是否召唤下载新的更新，点击确定退出后自动更新软件!", "", MessageBoxButtons.YesNo) == DialogResult.Yes)
-                {
-                    // If AutoUpdate.exe is missing, answering Yes does nothing.
-                    if (File.Exists(Application.StartupPath + @"\AutoUpdate\AutoUpdate.exe"))
-                    {
-                        Process.Start(Application.StartupPath + @"\AutoUpdate\AutoUpdate.exe");
-                        // The process exits right after starting the updater, so no form closing
-                        // handlers run.
-                        Environment.Exit(0);
-                    }
-                }
-            }
-            else
-            {
-                MessageBox.Show(Settings.Default.Language ? "The currently downloaded version is up to date!" : "当前下载的版本已是最新!", "");
-            }
-        }
-
         private void OnShownIdle(object sender, EventArgs e)
         {
 

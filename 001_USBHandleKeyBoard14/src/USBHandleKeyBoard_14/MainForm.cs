@@ -269,7 +269,6 @@ namespace USBHandleKeyBoard_14
 
 		private Button ExportButton;
 
-		private PictureBox ExportPicture;
 
 		public int pid;
 
