@@ -36,8 +36,10 @@ static class Device
         return path;
     }
 
-    /// <summary>The packets written since <see cref="Use"/>, one line of hex each.</summary>
+    /// <summary>The packets written since <see cref="Use"/> or <see cref="ClearLog"/>, one line of hex each.</summary>
     public static string[] Log => System.IO.File.ReadAllLines(log);
+
+    public static void ClearLog() => System.IO.File.WriteAllText(log, "");
 
     public static string Hex(byte[] packet) => string.Join(" ", packet.Select(b => b.ToString("X2")));
 

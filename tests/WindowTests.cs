@@ -1,0 +1,172 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using USBHandleKeyBoard_14;
+using USBHandleKeyBoard_14.ADL;
+using USBHandleKeyBoard_14.Properties;
+using Xunit;
+
+/// <summary>MainForm shown under Xvfb, driven through its own handlers, on the device stand-in.</summary>
+public class WindowTests
+{
+    [Fact]
+    public void Starts_on_the_sample_pedal_with_its_keys_in_the_FS3_page()
+    {
+        Device.Use(Device.Sample);
+        using (var form = Window.Open())
+        {
+            var tabs = Window.Get<TabControl>(form, "tabControl1");
+            Assert.Equal(1, tabs.SelectedIndex);
+            Assert.True(Window.Get<TabPage>(form, "tabPage2").Enabled);
+            Assert.False(Window.Get<TabPage>(form, "tabPage1").Enabled);
+            Assert.Equal("A", Window.Get<TextBox>(form, "txtFS3_1").Text);
+            Assert.Equal("Ctrl+Mouseleft+B", Window.Get<TextBox>(form, "txtFS3_2").Text);
+            Assert.Equal("helloworld", Window.Get<TextBox>(form, "txtFS3_3").Text);
+            Assert.Equal("PEDAL-D2-F100", Window.Get<Label>(form, "lblVersion").Text);
+            Assert.Equal("找到设备", Window.Get<Label>(form, "lbldevicestate").Text);
+        }
+    }
+
+    [Fact]
+    public void Without_a_device_the_status_says_so_and_the_timer_looks_for_one()
+    {
+        Device.Use("/nonexistent/device.txt");
+        using (var form = Window.Open())
+        {
+            Assert.Equal("未找到设备", Window.Get<Label>(form, "lbldevicestate").Text);
+            Assert.True(form.timer1.Enabled);
+            Assert.False(Window.Get<TabControl>(form, "tabControl1").Enabled);
+        }
+    }
+
+    [Fact]
+    public void A_key_set_with_a_modifier_and_long_press_is_written_with_the_others()
+    {
+        Device.Use(Device.Sample);
+        using (var form = Window.Open())
+        {
+            var first = Window.Get<TextBox>(form, "txtFS3_1");
+            Window.Call(form, "txtkey1_KeyUp", first, new KeyEventArgs(Keys.C));
+            var ctrl = Window.Get<CheckBox>(form, "ckbCtrl");
+            ctrl.Checked = true;
+            Window.Call(form, "ckbAlt_Click", ctrl, EventArgs.Empty);
+            Window.Get<RadioButton>(form, "rdochang").Checked = true;
+            Window.Click(form, "rdochang_Click");
+            Assert.Equal("C+Ctrl", first.Text);
+            Device.ClearLog();
+
+            Assert.Equal(1, Window.CloseMessageBoxes(() => Window.Click(form, "button1_Click")));
+
+            var log = Device.Log;
+            Assert.Equal(8, log.Length);
+            Assert.Equal("10 18 20 28 30 38 40 48 50", log[0]);
+            // key 1: long press keeps type 3 (a short press would send 81), key C is usage 06
+            Assert.Equal("58 60 68 70 01 80 88 90 98", log[1]);
+            Assert.Equal("A0 A8 03 00 06 C8 D0 D8 E0", log[2]);
+            Assert.Equal("58 60 68 70 02 80 88 90 98", log[3]);
+            // key 3, the string, in three packets
+            Assert.Equal("58 60 68 0C 03 80 88 90 98", log[5]);
+        }
+    }
+
+    [Fact]
+    public void Initialize_writes_the_default_keys()
+    {
+        Device.Use(Device.Sample);
+        using (var form = Window.Open())
+        {
+            Device.ClearLog();
+            Assert.Equal(1, Window.CloseMessageBoxes(() => Window.Click(form, "button3_Click")));
+
+            var log = Device.Log;
+            Assert.Equal("10 18 20 28 30 38 40 48 50", log[0]);
+            Assert.Equal(new[] { "A0 A8 81 B8 04 C8 D0 D8 E0", "A0 A8 81 B8 05 C8 D0 D8 E0", "A0 A8 81 B8 06 C8 D0 D8 E0" },
+                new[] { log[2], log[4], log[6] });
+        }
+    }
+
+    [Fact]
+    public void The_language_buttons_switch_the_texts_and_keep_the_choice()
+    {
+        Device.Use(Device.Sample);
+        using (var form = Window.Open())
+        {
+            var set = Window.Get<Button>(form, "button1");
+            Assert.Equal("设置", set.Text);
+            try
+            {
+                Window.Click(form, "English_Click");
+                Assert.Equal("Set", set.Text);
+                Assert.Equal("Find Device", Window.Get<Label>(form, "lbldevicestate").Text);
+                Assert.True(Settings.Default.Language);
+            }
+            finally
+            {
+                Window.Click(form, "Chinese_Click");
+            }
+            Assert.Equal("设置", set.Text);
+            Assert.Equal("找到设备", Window.Get<Label>(form, "lbldevicestate").Text);
+            Assert.False(Settings.Default.Language);
+        }
+    }
+
+    [Fact]
+    public void The_help_picture_opens_the_help_window()
+    {
+        Device.Use(Device.Sample);
+        using (var form = Window.Open())
+        {
+            Window.Click(form, "help_Click");
+            var help = Application.OpenForms.OfType<USBHandleKeyBoard.help>().Single();
+            Assert.Contains("初始化", Window.Get<TextBox>(help, "txtHelp").Text);
+            help.Close();
+        }
+    }
+
+    [Fact]
+    public void The_keyboard_picture_starts_osk_beside_the_program()
+    {
+        // Under the test host the program's folder is the host's: the stand-in is put there for the test.
+        string osk = Path.Combine(Application.StartupPath, "osk.exe");
+        File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "osk.exe"), osk, true);
+        Device.Use(Device.Sample);
+        try
+        {
+            using (var form = Window.Open())
+                Assert.Equal(0, Window.CloseMessageBoxes(() => Window.Click(form, "osk_Click")));
+            var started = Process.GetProcesses().Where(p => CommandLine(p).Contains("osk.exe")).ToList();
+            Assert.NotEmpty(started);
+            started.ForEach(p => p.Kill());
+        }
+        finally
+        {
+            File.Delete(osk);
+        }
+    }
+
+    static string CommandLine(Process process)
+    {
+        try { return File.ReadAllText("/proc/" + process.Id + "/cmdline"); }
+        catch (Exception) { return ""; }
+    }
+
+    [Theory]
+    [InlineData("pictureBoxOK_Click", 1, 0)]
+    [InlineData("pictureBoxCancel_Click", 3, 1)]
+    public void An_unknown_three_key_pedal_asks_for_its_type(string answer, int fsType, int page)
+    {
+        // ReadVs drops the placeholder 66 from the version text; what is left, 7E, is the placeholder of "ask the user"
+        Device.Use(Device.File(new[] { "7E" + new string('6', 52) }.Concat(File.ReadAllLines(Device.Sample).Skip(1)).ToArray()));
+        var form = new MainForm();
+        using (form)
+        {
+            Assert.Equal(1, Window.CloseMessageBoxes(form.Show, dialog => Window.Click(Assert.IsType<SelectType>(dialog), answer)));
+
+            Assert.Equal(fsType, MainForm.FStype);
+            Assert.Equal(3, DeviceADL.count);
+            Assert.Equal(page, Window.Get<TabControl>(form, "tabControl1").SelectedIndex);
+        }
+    }
+}
