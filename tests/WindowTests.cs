@@ -72,6 +72,50 @@ public class WindowTests
     }
 
     [Fact]
+    public void A_key_set_to_mouse_movement_is_written_as_sixteen_bit_offsets()
+    {
+        Device.Use(Device.File("MODEL--04F100", "00 00 81 00 04 00 00 00 00"));
+        using (var form = Window.Open())
+        {
+            var mouse = Window.Get<RadioButton>(form, "radioButton3");
+            mouse.Checked = true;
+            Window.Call(form, "radioButton3_Click_1", mouse, EventArgs.Empty);
+            var x = Window.Get<TextBox>(form, "txtx");
+            x.Text = "-";
+            x.Text = "-5";
+            Window.Get<TextBox>(form, "txtw").Text = "2";
+            Device.ClearLog();
+
+            Assert.Equal(1, Window.CloseMessageBoxes(() => Window.Click(form, "button1_Click")));
+
+            Assert.Equal(new[] { "58 60 85 04 01 80 88 90 98", "A0 A8 05 FF FB C8 D0 00 02" }, Device.Log.Skip(1).Take(2));
+        }
+    }
+
+    [Fact]
+    public void A_key_set_to_a_string_with_a_function_key_is_written_as_its_key_codes()
+    {
+        Device.Use(Device.Sample);
+        using (var form = Window.Open())
+        {
+            var text = Window.Get<RadioButton>(form, "radioButton2");
+            text.Checked = true;
+            Window.Call(form, "radioButton3_Click_1", text, EventArgs.Empty);
+            var first = Window.Get<TextBox>(form, "txtFS3_1");
+            first.Text = "hi";
+            Window.Call(form, "txtkey1_KeyUp", first, new KeyEventArgs(Keys.I));
+            Window.Call(form, "txtForstring_KeyUp", Window.Get<TextBox>(form, "txtForstring"), new KeyEventArgs(Keys.Return));
+            Assert.Equal("hi[Enter]", first.Text);
+            Device.ClearLog();
+
+            Assert.Equal(1, Window.CloseMessageBoxes(() => Window.Click(form, "button1_Click")));
+
+            // length 2 + 2 + 1 for the function key; h, i, then Enter (usage 28)
+            Assert.Equal(new[] { "58 60 68 05 01 80 88 90 98", "A0 05 04 0B 0C 28 D0 D8 E0" }, Device.Log.Skip(1).Take(2));
+        }
+    }
+
+    [Fact]
     public void Initialize_writes_the_default_keys()
     {
         Device.Use(Device.Sample);
