@@ -13,7 +13,7 @@
 
 #define PACKET 9
 
-static unsigned char reply[4096];
+static unsigned char reply[4096 + PACKET];
 static size_t reply_length, reply_position;
 
 /* Reads line number `wanted` (0 = version) of the device file; returns its length or -1. */
@@ -67,7 +67,7 @@ int WriteUSB(void *handle, const unsigned char *data, unsigned int length, uint6
 	if (length > 4 && data[4] >= 1 && data[4] <= 14) {
 		/* a key read: the key's packets, parsed from hex */
 		device_line(data[4], line, sizeof line);
-		for (p = line; reply_length < sizeof reply;) {
+		for (p = line; reply_length < sizeof reply - PACKET;) {
 			char *end;
 			unsigned long byte = strtoul(p, &end, 16);
 			if (end == p)
@@ -87,9 +87,9 @@ int WriteUSB(void *handle, const unsigned char *data, unsigned int length, uint6
 int ReadUSB(void *handle, unsigned char *data, unsigned int length, uint64_t *read)
 {
 	unsigned int n = length < PACKET ? length : PACKET;
-	if (reply_position + n > sizeof reply)
-		reply_position = sizeof reply - n;
-	memcpy(data, reply + reply_position, n);
+	memset(data, 0, n);
+	if (reply_position < reply_length)
+		memcpy(data, reply + reply_position, n);
 	reply_position += PACKET;
 	*read = n;
 	return 1;
