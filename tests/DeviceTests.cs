@@ -85,8 +85,10 @@ public class DeviceTests
     [InlineData(1, false, 0, null, null, "A")]
     [InlineData(1, true, 0, null, null, "A")]
     [InlineData(2, false, 2, -5, 7, "Mouseright")]
+    [InlineData(5, false, 0, 5, -256, "")]
     public void A_written_key_reads_back_the_same(int combin, bool longPress, int mouseKey, int? x, int? y, string text)
     {
+        DeviceADL.count = 14; // mouse movement in its 16-bit form
         var written = new KeyModel { KeyNumber = 1, Combin = combin, Islongpress = longPress, Key_code = "A", Key_byte = 0x04, Mouse_key = mouseKey, Mouse_x = x, Mouse_y = y };
         var report = (byte[])DeviceADL.GetCommandByte(written)[1];
 

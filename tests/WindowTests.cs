@@ -5,6 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using USBHandleKeyBoard_14;
 using USBHandleKeyBoard_14.ADL;
+using USBHandleKeyBoard_14.Model;
 using USBHandleKeyBoard_14.Properties;
 using Xunit;
 
@@ -49,9 +50,17 @@ public class WindowTests
         {
             var first = Window.Get<TextBox>(form, "txtFS3_1");
             Window.Call(form, "txtkey1_KeyUp", first, new KeyEventArgs(Keys.C));
+            // Ctrl held while typing C and released after it
+            Window.Call(form, "txtkey1_KeyUp", first, new KeyEventArgs(Keys.ControlKey));
             var ctrl = Window.Get<CheckBox>(form, "ckbCtrl");
             ctrl.Checked = true;
             Window.Call(form, "ckbAlt_Click", ctrl, EventArgs.Empty);
+            var alt = Window.Get<CheckBox>(form, "ckbAlt");
+            alt.Checked = true;
+            Window.Call(form, "ckbAlt_Click", alt, EventArgs.Empty);
+            alt.Checked = false;
+            Assert.Equal(0, Window.CloseMessageBoxes(() => Window.Call(form, "ckbAlt_Click", alt, EventArgs.Empty)));
+            Assert.Equal("Ctrl", ((KeyModel)first.Tag).Func_code);
             Window.Get<RadioButton>(form, "rdochang").Checked = true;
             Window.Click(form, "rdochang_Click");
             Assert.Equal("C+Ctrl", first.Text);
@@ -81,6 +90,8 @@ public class WindowTests
             mouse.Checked = true;
             Window.Call(form, "radioButton3_Click_1", mouse, EventArgs.Empty);
             var x = Window.Get<TextBox>(form, "txtx");
+            x.Text = "99999999999";
+            Assert.Equal("", x.Text);
             x.Text = "-";
             x.Text = "-5";
             Window.Get<TextBox>(form, "txtw").Text = "2";
@@ -89,6 +100,64 @@ public class WindowTests
             Assert.Equal(1, Window.CloseMessageBoxes(() => Window.Click(form, "button1_Click")));
 
             Assert.Equal(new[] { "58 60 85 04 01 80 88 90 98", "A0 A8 05 FF FB C8 D0 00 02" }, Device.Log.Skip(1).Take(2));
+        }
+    }
+
+    [Fact]
+    public void Selecting_another_key_leaves_the_mouse_movement_of_the_one_before()
+    {
+        Device.Use(Device.File("MODEL--04F100", "00 00 05 01 05 01 07 01 02", "00 00 81 00 04 00 00 00 00"));
+        using (var form = Window.Open())
+        {
+            var first = Window.Get<TextBox>(form, "txtkey1");
+            var second = Window.Get<TextBox>(form, "txtkey2");
+            Window.Call(form, "textbox_focus", first, EventArgs.Empty);
+            Window.Call(form, "textbox_focus", second, EventArgs.Empty);
+
+            var key = (KeyModel)first.Tag;
+            Assert.Equal(new int?[] { 261, 263, 258 }, new[] { key.Mouse_x, key.Mouse_y, key.Wheel });
+            Window.Get<TextBox>(form, "txtx").Text = "7";
+            Assert.Equal(7, ((KeyModel)second.Tag).Mouse_x);
+        }
+    }
+
+    [Fact]
+    public void A_pedal_plugged_in_after_a_keypad_loads_its_keys_whichever_key_was_selected()
+    {
+        Device.Use(Device.File("MODEL--04F100"));
+        using (var form = Window.Open())
+        {
+            Window.Call(form, "textbox_focus", Window.Get<TextBox>(form, "txtkey10"), EventArgs.Empty);
+            Device.Use(Device.Sample);
+
+            Assert.Equal(0, Window.CloseMessageBoxes(() => Window.Click(form, "timer1_Tick")));
+
+            var second = Window.Get<TextBox>(form, "txtFS3_2");
+            Assert.Equal("Ctrl+Mouseleft+B", second.Text);
+            Window.Call(form, "textboxFS3_focus", second, EventArgs.Empty);
+            Assert.True(Window.Get<CheckBox>(form, "ckbMouseLeft").Checked);
+        }
+    }
+
+    [Fact]
+    public void On_the_four_key_page_the_mode_check_boxes_set_the_selected_key()
+    {
+        Device.Use(Device.File("MODEL--20F100", "00 00 81 00 04 00 00 00 00"));
+        using (var form = Window.Open())
+        {
+            var first = Window.Get<TextBox>(form, "txtHK4Key1");
+            Window.Call(form, "txtHk4Key_focus", first, EventArgs.Empty);
+            var key = (KeyModel)first.Tag;
+
+            Window.Get<CheckBox>(form, "ckbstring").Checked = true;
+            Window.Click(form, "ckbstring_Click");
+            Assert.Equal(4, key.Combin);
+            Window.Get<CheckBox>(form, "ckbKeyandMouse").Checked = true;
+            Window.Click(form, "ckbKeyandMouse_Click");
+            Assert.Equal(0, key.Combin);
+            Window.Get<CheckBox>(form, "checkBox1").Checked = true;
+            Window.Click(form, "checkBox1_Click");
+            Assert.Equal(5, key.Combin);
         }
     }
 

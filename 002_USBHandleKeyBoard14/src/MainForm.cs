@@ -184,8 +184,9 @@ namespace USBHandleKeyBoard_14
         {
             try
             {
-                // Makes the next txtx/txty/txtw TextChanged skip its write-back. Otherwise
-                // refilling the mouse fields below would overwrite the newly focused key's values.
+                // Makes txtx/txty/txtw TextChanged skip its write-back until the fields are
+                // refilled below. Otherwise refilling them would write this key's values into the
+                // previously selected key.
                 isget = true;
                 TextBox text = (TextBox)sender;
                 KeyModel key = (KeyModel)text.Tag;
@@ -197,7 +198,9 @@ namespace USBHandleKeyBoard_14
                 textone_now = GetTextBoxByPanelHK4(textboxname);
                 if (textone_now == null)
                 {
-                    return;
+                    // The previous key was on another device's page: there is no box to whiten,
+                    // and the settings of this one still load.
+                    textone_now = text;
                 }
 
                 if (key == null)
@@ -305,6 +308,7 @@ namespace USBHandleKeyBoard_14
                 // keyindex is updated last. Until this line it still names the previously selected
                 // box, which is why the lookup above finds and whitens the old box. Moving this
                 // assignment earlier would whiten the box that just got focus instead.
+                isget = false;
                 this.keyindex = text.TabIndex;
 
 
@@ -334,7 +338,9 @@ namespace USBHandleKeyBoard_14
                 textone_now = GetTextBoxByName(textboxname);
                 if (textone_now == null)
                 {
-                    return;
+                    // The previous key was on another device's page: there is no box to whiten,
+                    // and the settings of this one still load.
+                    textone_now = text;
                 }
 
                 if (key == null)
@@ -428,6 +434,7 @@ namespace USBHandleKeyBoard_14
                 {
                     rdodan.Checked = true;
                 }
+                isget = false;
                 this.keyindex = text.TabIndex;
 
 
@@ -496,7 +503,9 @@ namespace USBHandleKeyBoard_14
                     textone_now = this.txtFS3_3;
                 if (textone_now == null)
                 {
-                    return;
+                    // The previous key was on another device's page: there is no box to whiten,
+                    // and the settings of this one still load.
+                    textone_now = text;
                 }
                 if (key == null)
                 {
@@ -587,6 +596,7 @@ namespace USBHandleKeyBoard_14
                 {
                     rdodan.Checked = true;
                 }
+                isget = false;
                 this.keyindex = text.TabIndex;
             }
             catch (Exception ex)
@@ -700,6 +710,7 @@ namespace USBHandleKeyBoard_14
                 {
                     rdodan.Checked = true;
                 }
+                isget = false;
                 this.keyindex = text.TabIndex;
 
 
@@ -728,7 +739,9 @@ namespace USBHandleKeyBoard_14
                 textone_now = GetTextByName(textboxname);
                 if (textone_now == null)
                 {
-                    return;
+                    // The previous key was on another device's page: there is no box to whiten,
+                    // and the settings of this one still load.
+                    textone_now = text;
                 }
 
                 if (key == null)
@@ -823,6 +836,7 @@ namespace USBHandleKeyBoard_14
                 {
                     rdodan.Checked = true;
                 }
+                isget = false;
                 this.keyindex = text.TabIndex;
             }
             catch (Exception ex)
@@ -1116,7 +1130,7 @@ namespace USBHandleKeyBoard_14
                 {
                     if (Properties.Settings.Default.Language)
                     {
-                        this.label28.Text = "";
+                        this.label28.Text = "The device has encountered a problem, unplug the device after the original equipment key to normal use.";
                     }
                     else
                     {
@@ -1179,6 +1193,9 @@ namespace USBHandleKeyBoard_14
             }
             else if (DeviceADL.count == 6)
             {
+                // The picture of an earlier bind is released, and with it its file.
+                if (pictureBox1.Image != null)
+                    pictureBox1.Image.Dispose();
                 if (DeviceADL.IsHk6Model == false)
                 {
                     tabPage3.Text = "HandleKeyBoard 6";
@@ -1464,7 +1481,7 @@ namespace USBHandleKeyBoard_14
             {
                 if (Properties.Settings.Default.Language)
                 {
-                    this.label28.Text = "";
+                    this.label28.Text = "The device has encountered a problem, unplug the device after the original equipment key to normal use.";
                 }
                 else
                 {
@@ -1538,6 +1555,11 @@ namespace USBHandleKeyBoard_14
                 name = "txthandle" + keyindex;
                 textone_now = GetTextByName(name);
             }
+            else if (DeviceADL.count == 4)
+            {
+                name = "txtHK4Key" + keyindex;
+                textone_now = GetTextBoxByPanelHK4(name);
+            }
             else if (DeviceADL.count == 3)
             {
                 if (FStype == 1)
@@ -1555,6 +1577,10 @@ namespace USBHandleKeyBoard_14
                 }
             }
             KeyModel key = (KeyModel)textone_now.Tag;
+            if (key == null)
+            {
+                return;
+            }
             if (ckbstring.Checked)
             {
                 ClearCheckBox();
@@ -1589,6 +1615,11 @@ namespace USBHandleKeyBoard_14
             {
                 name = "txthandle" + keyindex;
                 textone_now = GetTextByName(name);
+            }
+            else if (DeviceADL.count == 4)
+            {
+                name = "txtHK4Key" + keyindex;
+                textone_now = GetTextBoxByPanelHK4(name);
             }
             else if (DeviceADL.count == 3)
             {
@@ -1856,7 +1887,7 @@ namespace USBHandleKeyBoard_14
                     }
                     string strtest = key.Func_code;
                     string ss = ReplaceStr(strtest, check.Tag.ToString());
-                    MessageBox.Show(ss);
+                    key.Func_code = ss;
 
                 }
                 textone_now.Text = key.Keychangtext;
@@ -1870,10 +1901,9 @@ namespace USBHandleKeyBoard_14
         /// <returns></returns>
         public string ReplaceStr(string text, string repstr)
         {
-            // Removes repstr and one adjacent '+' from a '+'-joined list. Example: ("ctrl+alt",
-            // "alt") gives "ctrl". Tokens are lower-cased before comparing and repstr is not, so
-            // in multi-token text only a lower-case repstr matches. Null or empty text comes back
-            // unchanged.
+            // Removes repstr and one adjacent '+' from a '+'-joined list. Example: ("Ctrl+Alt",
+            // "Alt") gives "Ctrl". Tokens are compared ignoring case. Null or empty text comes
+            // back unchanged.
             string strNew = null;
             if (text != null && text != "")
             {
@@ -1885,7 +1915,7 @@ namespace USBHandleKeyBoard_14
                     {
                         for (int i = 0; i < strs.Length; i++)
                         {
-                            if (strs[i].ToLower() == repstr)
+                            if (strs[i].ToLower() == repstr.ToLower())
                             {
                                 //如果是第一个按键直接去掉后面有加号的按键，如果不是，则去掉前面有加号的值
                                 if (i == 0)
@@ -2143,7 +2173,7 @@ namespace USBHandleKeyBoard_14
                         else
                         {
                             string strcode = check.Tag.ToString();
-                            switch (strcode)
+                            switch (strcode.ToLower())
                             {
                                 case "mouseleft":
                                     key.Mouse_key = 1;
@@ -2298,10 +2328,7 @@ namespace USBHandleKeyBoard_14
             }
             else
             {
-                // Key_byte is taken from the raw key code before the display text is built, so it
-                // is set even when the method returns early below.
                 byte bytenumber = (byte)e.KeyCode;
-                key.Key_byte = KeyCodeConvertUSBCode.KeyConvert(bytenumber);
                 string strtextdata = e.KeyData.ToString();
                 strtextdata = Replace(strtextdata);
                 if (strtextdata == "ShiftKey")
@@ -2312,10 +2339,12 @@ namespace USBHandleKeyBoard_14
                     return;
                 if (strtextdata == "Menu")
                     return;
-                // Presses whose name reduces to nothing after Replace leave the assignment
-                // unchanged.
+                // Presses whose name reduces to nothing after Replace, such as a modifier released
+                // after the key, leave the assignment unchanged, Key_byte included.
                 if (strtextdata == "")
                     return;
+                // Key_byte is taken from the raw key code, without the modifiers.
+                key.Key_byte = KeyCodeConvertUSBCode.KeyConvert(bytenumber);
                 string[] strs = null;
                 // With no text yet, the key becomes both the whole text and Key_code.
                 if (key.Keychangtext == null)
@@ -2497,7 +2526,7 @@ namespace USBHandleKeyBoard_14
                         {
                             if (Properties.Settings.Default.Language)
                             {
-                                this.label28.Text = "";
+                                this.label28.Text = "The device has encountered a problem, unplug the device after the original equipment key to normal use.";
                             }
                             else
                             {
@@ -2546,7 +2575,7 @@ namespace USBHandleKeyBoard_14
                         count++;
                         if (Properties.Settings.Default.Language)
                         {
-                            this.label28.Text = "";
+                            this.label28.Text = "Unplug the device, and again into the device and click initialize.";
                         }
                         else
                         {
@@ -2586,8 +2615,10 @@ namespace USBHandleKeyBoard_14
                 {
                     return;
                 }
-                int x_quan = Convert.ToInt32(x_one.Text);
-                if (x_quan >= 1 && x_quan <= 32768)
+                // Digits past the int range do not parse and are cleared like any other
+                // out-of-range value.
+                int x_quan;
+                if (int.TryParse(x_one.Text, out x_quan) && x_quan >= 1 && x_quan <= 32768)
                 {
 
                 }
@@ -2658,11 +2689,10 @@ namespace USBHandleKeyBoard_14
                         textone_now = this.txtFS3_3;
                 }
             }
-            // Consumes the flag set by a focus handler, so only the first text change after a
-            // focus is ignored. Every later change is written into the key.
+            // Changes made while a focus handler refills the fields are ignored. The handler clears
+            // the flag once it has loaded the new key, and every later change is written into it.
             if (isget)
             {
-                isget = false;
                 return;
             }
             KeyModel key = (KeyModel)textone_now.Tag;
@@ -2753,6 +2783,8 @@ namespace USBHandleKeyBoard_14
             else if (DeviceADL.count == 4)
             {
                 string textboxname = "txtHK4Key" + keyindex;
+                TextBox text = GetTextBoxByPanelHK4(textboxname);
+                text.BackColor = Color.White;
                 if (keyindex == 1)
                 {
                     keyindex = 4;
@@ -3108,11 +3140,16 @@ namespace USBHandleKeyBoard_14
                     {
                         string strkey = item.Func_code;
                         int mouse_key = item.Mouse_key;
-                        // isbl becomes true if any write succeeds and is never set back to false.
-                        // A later failed write does not stop the loop.
+                        // As with Set, the first failed write stops the loop and the failure is
+                        // reported: the device holds only part of the defaults.
                         if (DeviceADL.WriteKeyValue(item))
                         {
                             isbl = true;
+                        }
+                        else
+                        {
+                            isbl = false;
+                            break;
                         }
                     }
                 }
@@ -3199,6 +3236,11 @@ namespace USBHandleKeyBoard_14
                 name = "txthandle" + keyindex;
                 textone_now = GetTextByName(name);
             }
+            else if (DeviceADL.count == 4)
+            {
+                name = "txtHK4Key" + keyindex;
+                textone_now = GetTextBoxByPanelHK4(name);
+            }
             else if (DeviceADL.count == 3)
             {
                 if (FStype == 1)
@@ -3266,7 +3308,8 @@ namespace USBHandleKeyBoard_14
                         textone_now = this.txtFS3_3;
                 }
             }
-            KeyModel key = (KeyModel)textone_now.Tag;
+            // Null when the index has no box on this page, as after a switch from a larger device.
+            KeyModel key = textone_now == null ? null : (KeyModel)textone_now.Tag;
             return key;
         }
         public TextBox GetTextBoxByIndex(int index)
@@ -3315,7 +3358,11 @@ namespace USBHandleKeyBoard_14
         {
             KeyModel key = GetKeyByIndex(keyindex);
             RadioButton check = sender as RadioButton;
-
+            // No key yet when the page changes to a new device's page, before its keys are loaded.
+            if (key == null)
+            {
+                return;
+            }
 
             if (check.Checked)
             {

@@ -1435,14 +1435,14 @@ namespace USBHandleKeyBoard_14.ADL
             {
                 keymodel.Combin = 5;
                 // Kind 0x05 carries 16-bit values, high byte first. Bytes 0x01 and 0x2C give 1 *
-                // 256 + 44 = 300. Unlike the one-byte fields of kind 0x02, these are never
-                // negative, ranging 0 to 65535.
-                if(0x00!=lpByte[3]&&0x00!=lpByte[4])
-                   keymodel.Mouse_x = lpByte[3] * 256 + lpByte[4];
-                if(0x00!=lpByte[5]&&0x00!=lpByte[6])
-                   keymodel.Mouse_y = lpByte[5] * 256 + lpByte[6];
-                if(0x00!=lpByte[7]&&0x00!=lpByte[8])
-                   keymodel.Wheel = lpByte[7] * 256 + lpByte[8];
+                // 256 + 44 = 300. Like the one-byte fields of kind 0x02 they are signed, as
+                // GetCommandByte writes them: 0xFF 0xFB gives -5. A value of 0 keeps the earlier one.
+                if(0x00!=lpByte[3]||0x00!=lpByte[4])
+                   keymodel.Mouse_x = (short)(lpByte[3] * 256 + lpByte[4]);
+                if(0x00!=lpByte[5]||0x00!=lpByte[6])
+                   keymodel.Mouse_y = (short)(lpByte[5] * 256 + lpByte[6]);
+                if(0x00!=lpByte[7]||0x00!=lpByte[8])
+                   keymodel.Wheel = (short)(lpByte[7] * 256 + lpByte[8]);
 
             }
             if(0x04==lpByte[2])    //当Byte1==04时为中文输出，进入此方法
