@@ -141,12 +141,13 @@ namespace USBHandleKeyBoard_14
         public static string GetThePreUpdateTime(string Dir)
         {
             string Time = "";
+            WebResponse response = null;
             try
             {
                 WebRequest request = WebRequest.Create(Dir);
                 // Three seconds.
                 request.Timeout = 3000;
-                WebResponse response = request.GetResponse();
+                response = request.GetResponse();
                 Stream responseStream = response.GetResponseStream();
                 XmlTextReader Reader = new XmlTextReader(responseStream);
                 Reader.XmlResolver = null;
@@ -167,6 +168,12 @@ namespace USBHandleKeyBoard_14
             catch
             {
                 return null;
+            }
+            finally
+            {
+                // Closing the response releases its stream too, on success and on failure.
+                if (response != null)
+                    response.Close();
             }
         }
 

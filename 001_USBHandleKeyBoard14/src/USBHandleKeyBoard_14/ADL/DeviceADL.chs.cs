@@ -45,14 +45,13 @@ namespace USBHandleKeyBoard_14.ADL
                 byte[] resvue = new byte[MainForm.dwBytesToRead];
                 bool isready = UsbNative.UsbDeviceApi.WriteUSB(MainForm.p, command, MainForm.dwBytesToWrite, ref MainForm.lpNumberOfBytesWritten);
                 Thread.Sleep(200);
-                // If the write fails, resvue stays all zeros, so the 0xFF check passes and the
-                // zero buffer is still parsed.
+                // If the write fails, nothing is read: resvue stays all zeros and holds no key.
                 if (isready)
                     UsbNative.UsbDeviceApi.ReadUSB(MainForm.p, resvue, 11u, ref MainForm.lpNumberOfBytesRead);
                 byte compare = resvue[1];
-                // 0xFF in byte 1 stops the whole read. Keys already read stay in keylist, and the
-                // rest are not read.
-                if (compare == 0xFF)
+                // 0xFF in byte 1, or a failed write, stops the whole read and reports the device
+                // fault. Keys already read stay in keylist, and the rest are not read.
+                if (compare == 0xFF || !isready)
                 {
                     MainForm.iserror = true;
                     if (!Settings.Default.Language)
@@ -101,13 +100,16 @@ namespace USBHandleKeyBoard_14.ADL
             {
                 ArrayList list = GetCommandByte(key);
                 bool isok = false;
-                // isok holds only the last packet's result, and an empty list returns false.
+                // The first packet that fails ends the write with false, and an empty list returns
+                // false.
                 foreach (var asd in list)
                 {
                     var command = (byte[])asd;
                     bool isok2 = UsbNative.UsbDeviceApi.WriteUSB(MainForm.p, command, MainForm.dwBytesToWrite, ref MainForm.lpNumberOfBytesWritten);
                     isok = isok2;
-                    // There is a 200 ms pause after each packet.
+                    if (!isok)
+                        break;
+                    // There is a 200 ms pause after each packet that goes through.
                     Thread.Sleep(200);
                 }
                 return isok;

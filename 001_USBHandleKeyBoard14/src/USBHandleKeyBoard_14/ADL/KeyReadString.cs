@@ -1402,19 +1402,19 @@ namespace USBHandleKeyBoard_14.ADL
             {
                 keymodel.Combin = 5;
                 // Mode 5 carries each value in two bytes, high byte first: 1 and 44 give 1 * 256 +
-                // 44 = 300. The result is unsigned, 0 to 65535. A pair is written only when both
-                // bytes are nonzero; otherwise the field keeps its previous value.
-                if (lpByte[3] != 0 && lpByte[4] != 0)
+                // 44 = 300. The result is signed, as GetCommandByte writes it: 0xFF and 0xFB give
+                // -5. A pair of zero bytes keeps the field's previous value.
+                if (lpByte[3] != 0 || lpByte[4] != 0)
                 {
-                    keymodel.Mouse_x = lpByte[3] * 256 + lpByte[4];
+                    keymodel.Mouse_x = (short)(lpByte[3] * 256 + lpByte[4]);
                 }
-                if (lpByte[5] != 0 && lpByte[6] != 0)
+                if (lpByte[5] != 0 || lpByte[6] != 0)
                 {
-                    keymodel.Mouse_y = lpByte[5] * 256 + lpByte[6];
+                    keymodel.Mouse_y = (short)(lpByte[5] * 256 + lpByte[6]);
                 }
-                if (lpByte[7] != 0 && lpByte[8] != 0)
+                if (lpByte[7] != 0 || lpByte[8] != 0)
                 {
-                    keymodel.Wheel = lpByte[7] * 256 + lpByte[8];
+                    keymodel.Wheel = (short)(lpByte[7] * 256 + lpByte[8]);
                 }
             }
 
