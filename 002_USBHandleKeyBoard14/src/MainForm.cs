@@ -94,6 +94,8 @@ namespace USBHandleKeyBoard_14
                 // Fixed system path. Any failure to start returns false instead of throwing.
                 p1.StartInfo.FileName = @"C:\WINDOWS\system32\osk.exe";
                 p1.Start();
+                // Releases the process handle; the keyboard keeps running.
+                p1.Close();
                 return true;
             }
             catch (Exception ex)
@@ -1736,7 +1738,7 @@ namespace USBHandleKeyBoard_14
                                     }
                                     else
                                     {
-                                        key.Keychangtext = key.Keychangtext.Replace(code, "");
+                                        key.Keychangtext = key.Keychangtext.Replace(code + "+", "").Replace(code, "");
                                     }
                                 }
                                 // Setting Checked here does not raise Click, so this handler is
@@ -1754,7 +1756,7 @@ namespace USBHandleKeyBoard_14
                                     }
                                     else
                                     {
-                                        key.Keychangtext = key.Keychangtext.Replace(code, "");
+                                        key.Keychangtext = key.Keychangtext.Replace(code + "+", "").Replace(code, "");
                                     }
                                 }
                                 this.ckbMouseRight.Checked = false;
@@ -1776,7 +1778,7 @@ namespace USBHandleKeyBoard_14
                                     }
                                     else
                                     {
-                                        key.Keychangtext = key.Keychangtext.Replace(code, "");
+                                        key.Keychangtext = key.Keychangtext.Replace(code + "+", "").Replace(code, "");
                                     }
                                 }
                                 this.ckbMouseMiddle.Checked = false;
@@ -1792,7 +1794,7 @@ namespace USBHandleKeyBoard_14
                                     }
                                     else
                                     {
-                                        key.Keychangtext = key.Keychangtext.Replace(code, "");
+                                        key.Keychangtext = key.Keychangtext.Replace(code + "+", "").Replace(code, "");
                                     }
                                 }
                                 this.ckbMouseLeft.Checked = false;
@@ -1813,7 +1815,7 @@ namespace USBHandleKeyBoard_14
                                     }
                                     else
                                     {
-                                        key.Keychangtext = key.Keychangtext.Replace(code, "");
+                                        key.Keychangtext = key.Keychangtext.Replace(code + "+", "").Replace(code, "");
                                     }
                                 }
                                 this.ckbMouseRight.Checked = false;
@@ -1829,7 +1831,7 @@ namespace USBHandleKeyBoard_14
                                     }
                                     else
                                     {
-                                        key.Keychangtext = key.Keychangtext.Replace(code, "");
+                                        key.Keychangtext = key.Keychangtext.Replace(code + "+", "").Replace(code, "");
                                     }
                                 }
                                 this.ckbMouseLeft.Checked = false;
@@ -3045,6 +3047,7 @@ namespace USBHandleKeyBoard_14
                 Process process = new Process();
                 process.StartInfo = startInfo;
                 process.Start();
+                process.Close();
             }
             catch
             {

@@ -30,9 +30,9 @@ namespace USBHandleKeyBoard_14
             WaitCheckNumber = new AutoResetEvent(false);
             // Matches an optional "KEY_" prefix with up to three "Ctrl_", "Alt_" or "Shift_"
             // parts, then F1 to F12, ENTER or TABLE, captured as "keyfixed". For example
-            // "KEY_Ctrl_Alt_F5" matches whole. There are no anchors, so a match can sit inside a
-            // longer string.
-            this.pattern = @"(?<keyfixed>((KEY){1}(_)(((Ctrl|Alt|Shift){1})(_)){0,3})?((F){1}((1){1}|(2){1}|(3){1}|(4){1}|(5){1}|(6){1}|(7){1}|(8){1}|(9){1}|(1)(0)|(1)(1)|(1)(2)){1}|(ENTER){1}|(TABLE){1}){1})";
+            // "KEY_Ctrl_Alt_F5" matches whole. F10 to F12 are tried before F1, so "F12" is not cut
+            // to "F1". There are no anchors, so a match can sit inside a longer string.
+            this.pattern = @"(?<keyfixed>((KEY){1}(_)(((Ctrl|Alt|Shift){1})(_)){0,3})?((F){1}((1)(0)|(1)(1)|(1)(2)|(1){1}|(2){1}|(3){1}|(4){1}|(5){1}|(6){1}|(7){1}|(8){1}|(9){1}){1}|(ENTER){1}|(TABLE){1}){1})";
             cachedKeyText = "";
             baseText = "";
             // The fields above are set before the designer builds the controls.
@@ -45,10 +45,11 @@ namespace USBHandleKeyBoard_14
             {
                 // The bare file name is resolved by the process start rules, usually the working
                 // directory. Any failure to start returns false instead of throwing. The helper's
-                // exit is not awaited.
+                // exit is not awaited; Close releases the process handle and leaves it running.
                 Process p = new Process();
                 p.StartInfo.FileName = "USBKH2.exe";
                 p.Start();
+                p.Close();
                 return true;
             }
             catch (Exception e)

@@ -333,11 +333,14 @@ namespace USBHandleKeyBoard_14
             {
                 //根据脚踏类型分类业务信息
 
+                // The picture of an earlier bind is released, and with it its file.
+                if (DescriptorPicture.Image != null)
+                    DescriptorPicture.Image.Dispose();
                 if (!ADL.DeviceADL.IsHk6Model) 
                 {
                     DescriptorTab.Text = "Handle 6-2-(no relay  module)";
                     // Image.FromFile throws when the file is missing from the fs folder under the
-                    // start-up path. It also keeps the file open while the image is in use.
+                    // start-up path. It also keeps the file open until the image is disposed.
                     DescriptorPicture.Image = Image.FromFile(Application.StartupPath + "\\fs\\fs.jpg");
 
                    
@@ -792,6 +795,11 @@ namespace USBHandleKeyBoard_14
                 textboxname = "txtHK6_" + CurrentKeyIndex;
                textbool = GetTextByName(textboxname);
             }
+            else if (ADL.DeviceADL.count == 4)
+            {
+                textboxname = "txtHK4_" + CurrentKeyIndex;
+                textbool = GetTextBoxByPanelHK4(textboxname);
+            }
             else if (ADL.DeviceADL.count == 3)
             {
                 if (FStype == 1) //FS1,根据TYPE类型进行显示不同的选项卡
@@ -815,9 +823,13 @@ namespace USBHandleKeyBoard_14
                 }
             }
 
-            KeyModel kmodel = (KeyModel)textbool.Tag;
+            KeyModel kmodel = textbool == null ? null : (KeyModel)textbool.Tag;
 
-
+            // No box for the current key, or a box not yet bound, leaves nothing to change.
+            if (kmodel == null)
+            {
+                return;
+            }
 
             // String mode clears the mouse and modifier inputs, disables both option groups,
             // limits the box to 62 characters and colours it SkyBlue. Setting a CheckBox to its
@@ -875,6 +887,11 @@ namespace USBHandleKeyBoard_14
                 textboxname = "txtHK6_" + CurrentKeyIndex;
                  textbool = GetTextByName(textboxname);
             }
+            else if (ADL.DeviceADL.count == 4)
+            {
+                textboxname = "txtHK4_" + CurrentKeyIndex;
+                textbool = GetTextBoxByPanelHK4(textboxname);
+            }
             else if (ADL.DeviceADL.count == 3)
             {
                 if (FStype == 1) //FS1,根据TYPE类型进行显示不同的选项卡
@@ -898,9 +915,10 @@ namespace USBHandleKeyBoard_14
                 }
             }
 
-            KeyModel kmodel = (KeyModel)textbool.Tag;
+            KeyModel kmodel = textbool == null ? null : (KeyModel)textbool.Tag;
 
-            // A box not yet bound has no KeyModel in Tag, and the change is ignored.
+            // No box for the current key, or a box not yet bound with no KeyModel in Tag: the
+            // change is ignored.
             if (kmodel == null)
             {
                 return;

@@ -77,15 +77,15 @@ namespace USBHandleKeyBoard_14
                                 if (key.Keychangtext != null && key.Keychangtext != "")
                                 {
                                     // "+tag" is removed first so no separator is left behind, e.g.
-                                    // "a+b" without "b" becomes "a"; a leading or lone tag is
-                                    // removed bare.
+                                    // "a+b" without "b" becomes "a"; a leading tag goes with its
+                                    // "+" and a lone tag is removed bare.
                                     if (key.Keychangtext.Contains("+" + keytmp))
                                     {
                                         key.Keychangtext = key.Keychangtext.Replace("+" + keytmp, "");
                                     }
                                     else
                                     {
-                                        key.Keychangtext = key.Keychangtext.Replace(keytmp, "");
+                                        key.Keychangtext = key.Keychangtext.Replace(keytmp + "+", "").Replace(keytmp, "");
                                     }
                                 }
                                 FirstModifierCheck.Checked = false;
@@ -101,7 +101,7 @@ namespace USBHandleKeyBoard_14
                                     }
                                     else
                                     {
-                                        key.Keychangtext = key.Keychangtext.Replace(keytmp, "");
+                                        key.Keychangtext = key.Keychangtext.Replace(keytmp + "+", "").Replace(keytmp, "");
                                     }
                                 }
                                
@@ -122,7 +122,7 @@ namespace USBHandleKeyBoard_14
                                     }
                                     else
                                     {
-                                        key.Keychangtext = key.Keychangtext.Replace(keytmp, "");
+                                        key.Keychangtext = key.Keychangtext.Replace(keytmp + "+", "").Replace(keytmp, "");
                                     }
                                 }
                                 FirstModifierCheck.Checked = false;
@@ -138,7 +138,7 @@ namespace USBHandleKeyBoard_14
                                     }
                                     else
                                     {
-                                        key.Keychangtext = key.Keychangtext.Replace(keytmp, "");
+                                        key.Keychangtext = key.Keychangtext.Replace(keytmp + "+", "").Replace(keytmp, "");
                                     }
                                 }
                                 ShowHiddenCheck.Checked = false;
@@ -158,7 +158,7 @@ namespace USBHandleKeyBoard_14
                                     }
                                     else
                                     {
-                                        key.Keychangtext = key.Keychangtext.Replace(keytmp, "");
+                                        key.Keychangtext = key.Keychangtext.Replace(keytmp + "+", "").Replace(keytmp, "");
                                     }
                                 }
                                 ckbutton_2.Checked = false;
@@ -174,7 +174,7 @@ namespace USBHandleKeyBoard_14
                                     }
                                     else
                                     {
-                                        key.Keychangtext = key.Keychangtext.Replace(keytmp, "");
+                                        key.Keychangtext = key.Keychangtext.Replace(keytmp + "+", "").Replace(keytmp, "");
                                     }
                                 }
                                 ShowHiddenCheck.Checked = false;
@@ -246,7 +246,7 @@ namespace USBHandleKeyBoard_14
                         }
                     }
                     string FunctionCode = key.Func_code;
-                    ReplaceStr(FunctionCode, ckb.Tag.ToString());
+                    key.Func_code = ReplaceStr(FunctionCode, ckb.Tag.ToString());
 
                 }
                 // The text box always shows Keychangtext, not Func_code.
@@ -255,8 +255,8 @@ namespace USBHandleKeyBoard_14
         }
 
         /// <summary>
-        /// Returns text with every "+"-separated token equal to repstr removed, e.g. "a+b+c" with
-        /// "b" gives "a+c"; null or empty text is returned as given.
+        /// Returns text with every "+"-separated token equal to repstr, ignoring case, removed, e.g.
+        /// "a+b+c" with "b" gives "a+c"; null or empty text is returned as given.
         /// </summary>
         public string ReplaceStr(string text, string repstr)
         {
@@ -271,7 +271,7 @@ namespace USBHandleKeyBoard_14
                     {
                         for(int j = 0; j < StringArray.Length; j++)
                         {
-                            if (StringArray[j].ToLower() == repstr)
+                            if (StringArray[j].ToLower() == repstr.ToLower())
                             {
                                 if (j == 0)
                                 {

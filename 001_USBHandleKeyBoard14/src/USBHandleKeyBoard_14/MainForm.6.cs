@@ -59,8 +59,8 @@ namespace USBHandleKeyBoard_14
                     .Replace("NumPad8", "Num 8")
                     .Replace("NumPad9", "Num 9")
                     .Replace("Decimal", "Num .")
-                    .Replace("Del", "Delete")
-                    .Replace("Ins", "Insert")
+                    .Replace("Delete", "Del").Replace("Del", "Delete")
+                    .Replace("Insert", "Ins").Replace("Ins", "Insert")
                     .Replace("Back", "Backspace")
                     .Replace("Oemplus", "+")
                     .Replace("Oemcomma", ",")
@@ -133,7 +133,7 @@ namespace USBHandleKeyBoard_14
                 {
                     key.stringfunc = "()";
                     key.keytest = KeyCodeConvertUSBCode.KeyConvert(Convert.ToByte(e.KeyValue));
-                    key.Keystring = textbox.Text.Replace("()", "");
+                    key.Keystring = key.Keystring.Replace("()", "");
                 }
                 else
                 {
@@ -468,16 +468,16 @@ namespace USBHandleKeyBoard_14
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void changtext(TextBox x_one, ref string x_on)
         {
-            // Text that matches pattern must be within 1..32768. Any other text must parse to
-            // -32768..-1. Text outside these ranges is cleared, so "0" on the second path is
-            // cleared because 0 > -1.
-            Match match_two = Regex.Match((x_one.Text), pattern);
+            // Digits alone must be within 1..32768. Any other text must parse to -32768..-1.
+            // Text outside these ranges is cleared, so "0" is cleared, and so are digits past
+            // the int range.
+            Match match_two = Regex.Match((x_one.Text), "^[0-9]*$");
             if (match_two.Success)
             {
                 if (x_one.Text != "")
                 {
-                    int one = Convert.ToInt32(x_one.Text);
-                    if ((1 > one) || (one > 32768)) x_one.Text = null;
+                    int one;
+                    if (!int.TryParse(x_one.Text, out one) || (1 > one) || (one > 32768)) x_one.Text = null;
                 }
             }
             else

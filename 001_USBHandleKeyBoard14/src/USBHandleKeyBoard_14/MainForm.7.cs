@@ -148,6 +148,9 @@ namespace USBHandleKeyBoard_14
             // baseText is refreshed from the text SetLang just applied, so RestoreInputText puts
             // back matching text.
             baseText = BaseTextBox.Text;
+            // As in SetChinese, the footer label is set again for the new language.
+            if (WriteRadio.Checked == true)
+                UpdateFunctionStatus(sender, e);
         }
 
         /// <summary>
@@ -313,6 +316,11 @@ namespace USBHandleKeyBoard_14
             {
                 string tx1 = "pl" + CurrentKeyIndex;
                 texttmp = GetTextByName(tx1);
+            }
+            else if (DeviceADL.count == 4)
+            {
+                string tx1 = "hk2textBox" + CurrentKeyIndex;
+                texttmp = GetTextBoxByPanelHK4(tx1);
             }
             else if (DeviceADL.count == 3)
             {
@@ -539,8 +547,8 @@ namespace USBHandleKeyBoard_14
             {
 
                 // Key names are shortened for display, and "LWin" is dropped entirely.
-                string ss = cachedKeyText.Replace("Control", "Ctrl").Replace("ControlKey", "Ctrl").Replace("ShiftKey", "Shift")
-                   .Replace("ControlKey", "Alt").Replace("LWin", "");
+                string ss = cachedKeyText.Replace("ControlKey", "Ctrl").Replace("Control", "Ctrl").Replace("ShiftKey", "Shift")
+                   .Replace("Menu", "Alt").Replace("LWin", "");
                 bsweBM3Vch.Text = ss;
                 bufferSize = 0;
                 expectedKeyCount = 0;
@@ -583,7 +591,8 @@ namespace USBHandleKeyBoard_14
             FooterBox.Text = Replace(e.KeyCode.ToString());
             KeyModel km = GetKeyByIndex(CurrentKeyIndex);
             TextBox tx = GetTextBoxByIndex(CurrentKeyIndex);
-            tx.Text = tx.Text.Replace((string.IsNullOrEmpty(km.stringfunc) ? "" : "+" + km.stringfunc + "+"), "");
+            if (!string.IsNullOrEmpty(km.stringfunc))
+                tx.Text = tx.Text.Replace("+" + km.stringfunc + "+", "");
             km.keytest = KeyCodeConvertUSBCode.KeyConvert(Convert.ToByte(e.KeyValue));
             km.stringfunc = FooterBox.Text;
             tx.Text = tx.Text +
@@ -598,8 +607,9 @@ namespace USBHandleKeyBoard_14
             KeyModel km = GetKeyByIndex(CurrentKeyIndex);
             TextBox tx = GetTextBoxByIndex(CurrentKeyIndex);
             // The suffix is stripped using the current stringfunc, so this must come before
-            // stringfunc is set to null.
-            tx.Text = tx.Text.Replace((string.IsNullOrEmpty(km.stringfunc) ? "" : "+" + km.stringfunc + "+"), "");
+            // stringfunc is set to null. With no function set there is no suffix to strip.
+            if (!string.IsNullOrEmpty(km.stringfunc))
+                tx.Text = tx.Text.Replace("+" + km.stringfunc + "+", "");
             km.keytest = 0;
             km.stringfunc = null;
             FooterBox.Text = "";
