@@ -194,7 +194,8 @@ namespace USBHandleKeyBoard_14
             try
             {
                 // Every focus handler sets isConnected before anything else, even when it returns
-                // early.
+                // early, and clears it once the key is loaded, so the mouse fields it refills do
+                // not write into the previous key.
                 isConnected = true;
                 TextBox text = (TextBox)sender;
                 KeyModel key = (KeyModel)text.Tag;
@@ -207,7 +208,7 @@ namespace USBHandleKeyBoard_14
 
                 // CurrentKeyIndex still holds the previously selected slot here. That slot's box
                 // is looked up so its highlight can be reset to white. Any index other than 1, 2
-                // or 3 returns before CurrentKeyIndex is updated.
+                // or 3 is a key of another device's page, and this box stands in for it.
                 if (CurrentKeyIndex == 1)
                 {
                     textbox = FirstInputBox;
@@ -222,7 +223,7 @@ namespace USBHandleKeyBoard_14
                 }
                 if (textbox == null)
                 {
-                    return;
+                    textbox = text;
                 }
 
                 textbox.BackColor = System.Drawing.Color.White;
@@ -330,6 +331,7 @@ namespace USBHandleKeyBoard_14
                 }
 
                 // Set last, so the early returns above leave the previous slot as current.
+                isConnected = false;
                 CurrentKeyIndex = text.TabIndex;
 
             }
@@ -347,13 +349,13 @@ namespace USBHandleKeyBoard_14
                 KeyModel key = (KeyModel)text.Tag;
 
                 // Boxes are named "textBox" plus their slot number. This finds the previously
-                // selected box inside ReportPanel only. If it is not there the handler returns
-                // before looking at the key, and the current slot does not change.
+                // selected box inside ReportPanel only. If it is not there, as after a switch from
+                // another device, this box stands in for it and the key still loads.
                 string controlname = "textBox" + CurrentKeyIndex;
                 TextBox textbox = GetTextBoxByPanelHK4(controlname);
                 if (textbox == null)
                 {
-                    return;
+                    textbox = text;
                 }
 
                 if (key == null)
@@ -449,6 +451,7 @@ namespace USBHandleKeyBoard_14
                     ModeRadioTwo.Checked = true;
                 }
 
+                isConnected = false;
                 CurrentKeyIndex = text.TabIndex;
             }
             catch (Exception ex)
@@ -470,7 +473,7 @@ namespace USBHandleKeyBoard_14
                 TextBox textbox = GetTextBoxByName(controlname);
                 if (textbox == null)
                 {
-                    return;
+                    textbox = text;
                 }
 
                 if (key == null)
@@ -540,6 +543,7 @@ namespace USBHandleKeyBoard_14
                     ModeRadioTwo.Checked = true;
                 }
 
+                isConnected = false;
                 CurrentKeyIndex = text.TabIndex;
             }
             catch (Exception ex)
@@ -653,6 +657,7 @@ namespace USBHandleKeyBoard_14
                     ModeRadioTwo.Checked = true;
                 }
 
+                isConnected = false;
                 CurrentKeyIndex = text.TabIndex;
             }
             catch (Exception ex)
@@ -673,7 +678,7 @@ namespace USBHandleKeyBoard_14
                 TextBox textbox = GetTextByName(controlname);
                 if (textbox == null)
                 {
-                    return;
+                    textbox = text;
                 }
 
                 if (key == null)
@@ -771,6 +776,7 @@ namespace USBHandleKeyBoard_14
                     ModeRadioTwo.Checked = true;
                 }
 
+                isConnected = false;
                 CurrentKeyIndex = text.TabIndex;
             }
             catch (Exception ex)

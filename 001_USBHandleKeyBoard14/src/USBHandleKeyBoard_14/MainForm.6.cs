@@ -145,7 +145,6 @@ namespace USBHandleKeyBoard_14
             // KeyCode has the modifier bits masked off and key codes fit in a byte, so this cast
             // keeps the key intact.
             byte keyCode = (byte)e.KeyCode;
-            key.Key_byte = KeyCodeConvertUSBCode.KeyConvert(keyCode);
             string keydata = e.KeyData.ToString();
             // Modifiers arrive in KeyData as comma-separated flag names, and Replace turns them
             // into the labels shown in the box.
@@ -170,9 +169,10 @@ namespace USBHandleKeyBoard_14
             else if (keydata == "")
             {
                 // Keys that map to nothing, such as numpad plus, stop here and leave the model
-                // unchanged.
+                // unchanged, Key_byte included.
                 return;
             }
+            key.Key_byte = KeyCodeConvertUSBCode.KeyConvert(keyCode);
             string[] result = null;
             // This is the first key since the model was created, so the text and the last key both
             // start with it.
@@ -548,10 +548,9 @@ namespace USBHandleKeyBoard_14
                     }
                 }
             }
-            // While isConnected is set, one change event is ignored and the flag is cleared.
+            // While a focus handler has isConnected set, its refilling of the fields is ignored.
             if (isConnected)
             {
-                isConnected = false;
                 return;
             }
             // This has the same precondition as ClearInputs: if no box matched, controltype is
@@ -654,6 +653,8 @@ namespace USBHandleKeyBoard_14
             else if (ADL.DeviceADL.count == 4)
             {
                 string NameTextBox = "HostKeyMap" + CurrentKeyIndex;
+                var textbox1 = GetTextBoxByPanelHK4(NameTextBox);
+                textbox1.BackColor = Color.White;
 
                 if (CurrentKeyIndex == 1)
                 {

@@ -235,7 +235,8 @@ namespace USBHandleKeyBoard_14
                 ArryKeyModel.keylist.Add(km);
             }
 
-            // istrue is set as soon as any one WriteKeyValue returns true.
+            // istrue stays true only while every WriteKeyValue succeeds; the first failure stops
+            // the writes and is reported.
             bool istrue = false;
             if (((int)DeviceHandle) != -1)
             {
@@ -246,7 +247,8 @@ namespace USBHandleKeyBoard_14
                     Thread.Sleep(300);
                     foreach (var item in ArryKeyModel.keylist)
                     {
-                        if (DeviceADL.WriteKeyValue(item)) istrue = true;
+                        istrue = DeviceADL.WriteKeyValue(item);
+                        if (!istrue) break;
                     }
                 }
                 if (istrue)
@@ -402,7 +404,8 @@ namespace USBHandleKeyBoard_14
                     }
                 }
             }
-            KeyModel keymodel1 = (KeyModel)texttmp.Tag;
+            // Null when the index has no box on this layout, as after a switch from a larger device.
+            KeyModel keymodel1 = texttmp == null ? null : (KeyModel)texttmp.Tag;
             return keymodel1;
         }
         /// <summary>
@@ -462,6 +465,11 @@ namespace USBHandleKeyBoard_14
             // the radio being unchecked. OnTabIndexChanged also calls this directly with e null.
             KeyModel km = GetKeyByIndex(CurrentKeyIndex);
             RadioButton rb = sender as RadioButton;
+            // No key yet when the tab changes to a new device's page, before its keys are loaded.
+            if (km == null)
+            {
+                return;
+            }
             if (rb.Checked)
             {
                 km.Combin = 5;
