@@ -307,10 +307,10 @@ namespace USBHandleKeyBoard_14
                 {
                     rdodan.Checked = true;
                 }
+                isget = false;
                 // keyindex is updated last. Until this line it still names the previously selected
                 // box, which is why the lookup above finds and whitens the old box. Moving this
                 // assignment earlier would whiten the box that just got focus instead.
-                isget = false;
                 this.keyindex = text.TabIndex;
 
 

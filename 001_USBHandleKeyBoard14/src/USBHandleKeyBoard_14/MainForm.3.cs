@@ -330,8 +330,8 @@ namespace USBHandleKeyBoard_14
                     ModeRadioTwo.Checked = true;
                 }
 
-                // Set last, so the early returns above leave the previous slot as current.
                 isConnected = false;
+                // Set last, so the early returns above leave the previous slot as current.
                 CurrentKeyIndex = text.TabIndex;
 
             }
