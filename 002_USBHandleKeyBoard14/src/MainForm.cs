@@ -11,7 +11,7 @@ using System.Windows.Forms;
 using USBHandleKeyBoard;
 using USBHandleKeyBoard_14.ADL;
 using USBHandleKeyBoard_14.Properties;
-using EvleNoUSB = UsbNative.UsbDeviceApi;
+using UsbNative;
 
 namespace USBHandleKeyBoard_14
 {
@@ -38,7 +38,7 @@ namespace USBHandleKeyBoard_14
         private System.Drawing.Point p4;
         private System.Drawing.Point p5;
         private System.Drawing.Point p6;
-        public static IntPtr p;
+        public static IntPtr DeviceHandle;
         public static ushort dwBytesToWrite;
         public static ushort dwBytesToRead;
         /// <summary>
@@ -109,13 +109,13 @@ namespace USBHandleKeyBoard_14
         /// <returns></returns>
         public bool OpenDevice()
         {
-            p = EvleNoUSB.OpenUSBDevice(pid, vid);
+            DeviceHandle = UsbDeviceApi.OpenUSBDevice(pid, vid);
             // -1 is the failure handle. The report lengths are read only for a valid handle, and
             // the panels are enabled or disabled to match.
-            if (p.ToInt32() != -1)
+            if (DeviceHandle.ToInt32() != -1)
             {
-                dwBytesToRead = EvleNoUSB.GetInputLength(p);
-                dwBytesToWrite = EvleNoUSB.GetOutputLength(p);
+                dwBytesToRead = UsbDeviceApi.GetInputLength(DeviceHandle);
+                dwBytesToWrite = UsbDeviceApi.GetOutputLength(DeviceHandle);
                 plkeyvalue.Enabled = true;
                 plkeyandsys.Enabled = true;
                 gbkeyset.Enabled = true;
@@ -2220,7 +2220,7 @@ namespace USBHandleKeyBoard_14
             // checkText and written in keylist order.
             KeyModel key = new KeyModel();
             bool isbl = false;
-            if (p.ToInt32() != -1)
+            if (DeviceHandle.ToInt32() != -1)
             {
                 // Disabled for the whole write so a second click cannot start another write
                 // sequence. It is re-enabled after the result message.
@@ -3133,7 +3133,7 @@ namespace USBHandleKeyBoard_14
             }
             bool isbl = false;
             // Nothing is written without a valid handle; timer1 is started to look for the device.
-            if (p.ToInt32() != -1)
+            if (DeviceHandle.ToInt32() != -1)
             {
                 button3.Enabled = false;
                 if (DeviceADL.FlashKeyValue())

@@ -1471,7 +1471,7 @@ namespace USBHandleKeyBoard_14.ADL
                     Keystring += ByteToChar(lpByte,keymodel);
                     //继续读取下一个包信息
                     if (!UsbNative.UsbDeviceApi.ReadUSB(
-                    MainForm.p,
+                    MainForm.DeviceHandle,
                     lpByte,
                     MainForm.dwBytesToRead,
                     ref MainForm.lpNumberOfBytesRead))
@@ -1488,7 +1488,7 @@ namespace USBHandleKeyBoard_14.ADL
                 {
                     Keystring += ByteToChar(lpByte,keymodel);
                     if (!UsbNative.UsbDeviceApi.ReadUSB(
-                    MainForm.p,
+                    MainForm.DeviceHandle,
                     lpByte,
                     MainForm.dwBytesToRead,
                     ref MainForm.lpNumberOfBytesRead))
@@ -1497,7 +1497,7 @@ namespace USBHandleKeyBoard_14.ADL
                     }
                     Keystring += ByteToCharTwo(lpByte,keymodel);
                     if (!UsbNative.UsbDeviceApi.ReadUSB(
-                    MainForm.p,
+                    MainForm.DeviceHandle,
                     lpByte,
                     MainForm.dwBytesToRead,
                     ref MainForm.lpNumberOfBytesRead))
@@ -1510,7 +1510,7 @@ namespace USBHandleKeyBoard_14.ADL
                 {
                     Keystring += ByteToChar(lpByte,keymodel);
                     if (!UsbNative.UsbDeviceApi.ReadUSB(
-                    MainForm.p,
+                    MainForm.DeviceHandle,
                     lpByte,
                     MainForm.dwBytesToRead,
                     ref MainForm.lpNumberOfBytesRead))
@@ -1519,7 +1519,7 @@ namespace USBHandleKeyBoard_14.ADL
                     }
                     Keystring += ByteToCharTwo(lpByte,keymodel);
                     if (!UsbNative.UsbDeviceApi.ReadUSB(
-                    MainForm.p,
+                    MainForm.DeviceHandle,
                     lpByte,
                     MainForm.dwBytesToRead,
                     ref MainForm.lpNumberOfBytesRead))
@@ -1528,7 +1528,7 @@ namespace USBHandleKeyBoard_14.ADL
                     }
                     Keystring += ByteToCharTwo(lpByte,keymodel);
                     if (!UsbNative.UsbDeviceApi.ReadUSB(
-                    MainForm.p,
+                    MainForm.DeviceHandle,
                     lpByte,
                     MainForm.dwBytesToRead,
                     ref MainForm.lpNumberOfBytesRead))
@@ -1541,7 +1541,7 @@ namespace USBHandleKeyBoard_14.ADL
                 {
                     Keystring += ByteToChar(lpByte,keymodel);
                     if (!UsbNative.UsbDeviceApi.ReadUSB(
-                    MainForm.p,
+                    MainForm.DeviceHandle,
                     lpByte,
                     MainForm.dwBytesToRead,
                     ref MainForm.lpNumberOfBytesRead))
@@ -1550,7 +1550,7 @@ namespace USBHandleKeyBoard_14.ADL
                     }
                     Keystring += ByteToCharTwo(lpByte,keymodel);
                     if (!UsbNative.UsbDeviceApi.ReadUSB(
-                    MainForm.p,
+                    MainForm.DeviceHandle,
                     lpByte,
                     MainForm.dwBytesToRead,
                     ref MainForm.lpNumberOfBytesRead))
@@ -1559,7 +1559,7 @@ namespace USBHandleKeyBoard_14.ADL
                     }
                     Keystring += ByteToCharTwo(lpByte,keymodel);
                     if (!UsbNative.UsbDeviceApi.ReadUSB(
-                    MainForm.p,
+                    MainForm.DeviceHandle,
                     lpByte,
                     MainForm.dwBytesToRead,
                     ref MainForm.lpNumberOfBytesRead))
@@ -1568,7 +1568,7 @@ namespace USBHandleKeyBoard_14.ADL
                     }
                     Keystring += ByteToCharTwo(lpByte,keymodel);
                     if (!UsbNative.UsbDeviceApi.ReadUSB(
-                    MainForm.p,
+                    MainForm.DeviceHandle,
                     lpByte,
                     MainForm.dwBytesToRead,
                     ref MainForm.lpNumberOfBytesRead))

@@ -43,11 +43,11 @@ namespace USBHandleKeyBoard_14.ADL
                 byte kc = (byte)(i + 1);
                 command[4] = kc;
                 byte[] resvue = new byte[MainForm.dwBytesToRead];
-                bool isready = UsbNative.UsbDeviceApi.WriteUSB(MainForm.p, command, MainForm.dwBytesToWrite, ref MainForm.lpNumberOfBytesWritten);
+                bool isready = UsbNative.UsbDeviceApi.WriteUSB(MainForm.DeviceHandle, command, MainForm.dwBytesToWrite, ref MainForm.lpNumberOfBytesWritten);
                 Thread.Sleep(200);
                 // If the write fails, nothing is read: resvue stays all zeros and holds no key.
                 if (isready)
-                    UsbNative.UsbDeviceApi.ReadUSB(MainForm.p, resvue, 11u, ref MainForm.lpNumberOfBytesRead);
+                    UsbNative.UsbDeviceApi.ReadUSB(MainForm.DeviceHandle, resvue, 11u, ref MainForm.lpNumberOfBytesRead);
                 byte compare = resvue[1];
                 // 0xFF in byte 1, or a failed write, stops the whole read and reports the device
                 // fault. Keys already read stay in keylist, and the rest are not read.
@@ -86,7 +86,7 @@ namespace USBHandleKeyBoard_14.ADL
         {
             byte[] command = new byte[] { Convert.ToByte(ProcessMemory.NativeMemoryPatcher.LoadConfigString(528), 16), Convert.ToByte(ProcessMemory.NativeMemoryPatcher.LoadConfigString(536), 16), Convert.ToByte(ProcessMemory.NativeMemoryPatcher.LoadConfigString(544), 16), Convert.ToByte(ProcessMemory.NativeMemoryPatcher.LoadConfigString(552), 16), Convert.ToByte(ProcessMemory.NativeMemoryPatcher.LoadConfigString(560), 16), Convert.ToByte(ProcessMemory.NativeMemoryPatcher.LoadConfigString(568), 16), Convert.ToByte(ProcessMemory.NativeMemoryPatcher.LoadConfigString(576), 16), Convert.ToByte(ProcessMemory.NativeMemoryPatcher.LoadConfigString(584), 16), Convert.ToByte(ProcessMemory.NativeMemoryPatcher.LoadConfigString(592), 16) };
             // True means only that the write went through, since no reply is read.
-            bool isok = UsbNative.UsbDeviceApi.WriteUSB(MainForm.p, command, MainForm.dwBytesToWrite, ref MainForm.lpNumberOfBytesWritten);
+            bool isok = UsbNative.UsbDeviceApi.WriteUSB(MainForm.DeviceHandle, command, MainForm.dwBytesToWrite, ref MainForm.lpNumberOfBytesWritten);
             if (isok)
                 return true;
             return false;
@@ -105,7 +105,7 @@ namespace USBHandleKeyBoard_14.ADL
                 foreach (var asd in list)
                 {
                     var command = (byte[])asd;
-                    bool isok2 = UsbNative.UsbDeviceApi.WriteUSB(MainForm.p, command, MainForm.dwBytesToWrite, ref MainForm.lpNumberOfBytesWritten);
+                    bool isok2 = UsbNative.UsbDeviceApi.WriteUSB(MainForm.DeviceHandle, command, MainForm.dwBytesToWrite, ref MainForm.lpNumberOfBytesWritten);
                     isok = isok2;
                     if (!isok)
                         break;
@@ -502,7 +502,7 @@ namespace USBHandleKeyBoard_14.ADL
             try
             {
                 byte[] command = new byte[] { Convert.ToByte(ProcessMemory.NativeMemoryPatcher.LoadConfigString(798), 16), Convert.ToByte(ProcessMemory.NativeMemoryPatcher.LoadConfigString(806), 16), Convert.ToByte(ProcessMemory.NativeMemoryPatcher.LoadConfigString(814), 16), Convert.ToByte(ProcessMemory.NativeMemoryPatcher.LoadConfigString(822), 16), Convert.ToByte(ProcessMemory.NativeMemoryPatcher.LoadConfigString(830), 16), Convert.ToByte(ProcessMemory.NativeMemoryPatcher.LoadConfigString(838), 16), Convert.ToByte(ProcessMemory.NativeMemoryPatcher.LoadConfigString(846), 16), Convert.ToByte(ProcessMemory.NativeMemoryPatcher.LoadConfigString(854), 16), Convert.ToByte(ProcessMemory.NativeMemoryPatcher.LoadConfigString(862), 16) };
-                bool isready = UsbNative.UsbDeviceApi.WriteUSB(MainForm.p, command, MainForm.dwBytesToWrite, ref MainForm.lpNumberOfBytesWritten);
+                bool isready = UsbNative.UsbDeviceApi.WriteUSB(MainForm.DeviceHandle, command, MainForm.dwBytesToWrite, ref MainForm.lpNumberOfBytesWritten);
                 Thread.Sleep(100);
 
                 byte[] resvue = new byte[9];
@@ -515,7 +515,7 @@ namespace USBHandleKeyBoard_14.ADL
                     // bytes included, and appended to vs.
                     for (var i = 0; i <= 5; i++)
                     {
-                        UsbNative.UsbDeviceApi.ReadUSB(MainForm.p, resvue, (uint)MainForm.dwBytesToRead, ref MainForm.lpNumberOfBytesRead);
+                        UsbNative.UsbDeviceApi.ReadUSB(MainForm.DeviceHandle, resvue, (uint)MainForm.dwBytesToRead, ref MainForm.lpNumberOfBytesRead);
                         Thread.Sleep(100);
                         string s = System.Text.Encoding.ASCII.GetString(resvue, 0, resvue.Length);
                         
