@@ -32,12 +32,12 @@ namespace USBHandleKeyBoard_14
         public static bool isopen = false;
         public static ulong lpNumberOfBytesWritten = 0;
 
-        private System.Drawing.Point p1;
-        private System.Drawing.Point p2;
-        private System.Drawing.Point p3;
-        private System.Drawing.Point p4;
-        private System.Drawing.Point p5;
-        private System.Drawing.Point p6;
+        private System.Drawing.Point handleLocation1;
+        private System.Drawing.Point handleLocation2;
+        private System.Drawing.Point handleLocation3;
+        private System.Drawing.Point handleLocation4;
+        private System.Drawing.Point handleLocation5;
+        private System.Drawing.Point handleLocation6;
         public static IntPtr DeviceHandle;
         public static ushort dwBytesToWrite;
         public static ushort dwBytesToRead;
@@ -45,13 +45,13 @@ namespace USBHandleKeyBoard_14
         /// Set by every key-box focus handler and cleared by the first mouse-field TextChanged that
         /// follows.
         /// </summary>
-        private bool isget;
+        private bool isLoadingKey;
         public bool iscounterror;
         public static string codetext;
         /// <summary>
         /// Limits the unplug notice in timer1_Tick to a single showing.
         /// </summary>
-        private int count;
+        private int unplugNoticeCount;
 
         /// <summary>
         /// 创建登录事件
@@ -64,7 +64,7 @@ namespace USBHandleKeyBoard_14
         /// 前后置操作
         /// </summary>
         /// 
-        private string strs = "";
+        private string keyNames = "";
         /// <summary>
         /// 1 or 3; with a three-key device it selects the FS1 or FS3 page.
         /// </summary>
@@ -77,7 +77,7 @@ namespace USBHandleKeyBoard_14
         /// <summary>
         /// 打印文本
         /// </summary>
-        private string text = "";
+        private string promptText = "";
         public MainForm()
         {
             InitializeComponent();
@@ -189,7 +189,7 @@ namespace USBHandleKeyBoard_14
                 // Makes txtx/txty/txtw TextChanged skip its write-back until the fields are
                 // refilled below. Otherwise refilling them would write this key's values into the
                 // previously selected key.
-                isget = true;
+                isLoadingKey = true;
                 TextBox text = (TextBox)sender;
                 KeyModel key = (KeyModel)text.Tag;
                 System.Windows.Forms.TextBox textone_now = null;
@@ -307,7 +307,7 @@ namespace USBHandleKeyBoard_14
                 {
                     rdodan.Checked = true;
                 }
-                isget = false;
+                isLoadingKey = false;
                 // keyindex is updated last. Until this line it still names the previously selected
                 // box, which is why the lookup above finds and whitens the old box. Moving this
                 // assignment earlier would whiten the box that just got focus instead.
@@ -329,7 +329,7 @@ namespace USBHandleKeyBoard_14
         {
             try
             {
-                isget = true;
+                isLoadingKey = true;
                 TextBox text = (TextBox)sender;
                 KeyModel key = (KeyModel)text.Tag;
                 System.Windows.Forms.TextBox textone_now = null;
@@ -436,7 +436,7 @@ namespace USBHandleKeyBoard_14
                 {
                     rdodan.Checked = true;
                 }
-                isget = false;
+                isLoadingKey = false;
                 this.keyindex = text.TabIndex;
 
 
@@ -489,7 +489,7 @@ namespace USBHandleKeyBoard_14
         {
             try
             {
-                isget = true;
+                isLoadingKey = true;
                 TextBox text = (TextBox)sender;
                 KeyModel key = (KeyModel)text.Tag;
                 System.Windows.Forms.TextBox textone_now = null;
@@ -598,7 +598,7 @@ namespace USBHandleKeyBoard_14
                 {
                     rdodan.Checked = true;
                 }
-                isget = false;
+                isLoadingKey = false;
                 this.keyindex = text.TabIndex;
             }
             catch (Exception ex)
@@ -616,7 +616,7 @@ namespace USBHandleKeyBoard_14
         {
             try
             {
-                isget = true;
+                isLoadingKey = true;
                 TextBox text = (TextBox)sender;
                 KeyModel key = (KeyModel)text.Tag;
                 // The FS1 page has a single box, so there is no previous box to whiten.
@@ -712,7 +712,7 @@ namespace USBHandleKeyBoard_14
                 {
                     rdodan.Checked = true;
                 }
-                isget = false;
+                isLoadingKey = false;
                 this.keyindex = text.TabIndex;
 
 
@@ -732,7 +732,7 @@ namespace USBHandleKeyBoard_14
         {
             try
             {
-                isget = true;
+                isLoadingKey = true;
                 TextBox text = (TextBox)sender;
                 KeyModel key = (KeyModel)text.Tag;
                 System.Windows.Forms.TextBox textone_now = null;
@@ -838,7 +838,7 @@ namespace USBHandleKeyBoard_14
                 {
                     rdodan.Checked = true;
                 }
-                isget = false;
+                isLoadingKey = false;
                 this.keyindex = text.TabIndex;
             }
             catch (Exception ex)
@@ -1056,12 +1056,12 @@ namespace USBHandleKeyBoard_14
             // Saves the designer positions of the six handle boxes before anything moves them.
             // DataBindControl rebuilds both layouts from these six points, so they must be
             // captured first.
-            p1 = txthandle1.Location;
-            p2 = txthandle2.Location;
-            p3 = txthandle3.Location;
-            p4 = txthandle4.Location;
-            p5 = txthandle5.Location;
-            p6 = txthandle6.Location;
+            handleLocation1 = txthandle1.Location;
+            handleLocation2 = txthandle2.Location;
+            handleLocation3 = txthandle3.Location;
+            handleLocation4 = txthandle4.Location;
+            handleLocation5 = txthandle5.Location;
+            handleLocation6 = txthandle6.Location;
             KeyReadString.DtoB(211);
             this.groupBox1.Hide();
             if (Properties.Settings.Default.Language == true)
@@ -1083,7 +1083,7 @@ namespace USBHandleKeyBoard_14
             }
             // Taken after SetLang so the placeholder is in the active language. textBox1_Leave
             // puts this text back.
-            this.text = textBox1.Text;
+            this.promptText = textBox1.Text;
             // Handlers must be attached before OpenDevice. The load path ends by calling Focus on
             // the first key box, and the GotFocus handler is what fills the settings panel.
             SetFocusEvent();
@@ -1207,12 +1207,12 @@ namespace USBHandleKeyBoard_14
 
                     // Restores the designer positions saved in MainForm_Load. This undoes any 6II
                     // rearrangement from an earlier device in the same session.
-                    txthandle1.Location = p1;
-                    txthandle2.Location = p2;
-                    txthandle3.Location = p3;
-                    txthandle4.Location = p4;
-                    txthandle5.Location = p5;
-                    txthandle6.Location = p6;
+                    txthandle1.Location = handleLocation1;
+                    txthandle2.Location = handleLocation2;
+                    txthandle3.Location = handleLocation3;
+                    txthandle4.Location = handleLocation4;
+                    txthandle5.Location = handleLocation5;
+                    txthandle6.Location = handleLocation6;
 
                     labk2.Text = "Key2:";
                     labk3.Text = "Key3:";
@@ -1228,12 +1228,12 @@ namespace USBHandleKeyBoard_14
                     // position, txthandle3 the first-row second slot, and so on, while keylist
                     // order and the box names stay the same. The labels below are renumbered to
                     // match the new positions.
-                    txthandle1.Location = p1;
-                    txthandle2.Location = p4;
-                    txthandle3.Location = p2;
-                    txthandle4.Location = p5;
-                    txthandle5.Location = p3;
-                    txthandle6.Location = p6;
+                    txthandle1.Location = handleLocation1;
+                    txthandle2.Location = handleLocation4;
+                    txthandle3.Location = handleLocation2;
+                    txthandle4.Location = handleLocation5;
+                    txthandle5.Location = handleLocation3;
+                    txthandle6.Location = handleLocation6;
 
                     labk2.Text = "Key3:";
                     labk3.Text = "Key5:";
@@ -2571,10 +2571,10 @@ namespace USBHandleKeyBoard_14
                 {
                     // The form's count goes from 0 to 1 here, so the unplug notice is written once
                     // at most.
-                    if (iserror && count == 0)
+                    if (iserror && unplugNoticeCount == 0)
                     {
 
-                        count++;
+                        unplugNoticeCount++;
                         if (Properties.Settings.Default.Language)
                         {
                             this.label28.Text = "Unplug the device, and again into the device and click initialize.";
@@ -2693,7 +2693,7 @@ namespace USBHandleKeyBoard_14
             }
             // Changes made while a focus handler refills the fields are ignored. The handler clears
             // the flag once it has loaded the new key, and every later change is written into it.
-            if (isget)
+            if (isLoadingKey)
             {
                 return;
             }
@@ -2994,7 +2994,7 @@ namespace USBHandleKeyBoard_14
             lbldevicestate.Text = strlbldv;
             lblVersion.Text = strlblVserion;
             lblsys.Text = strlblsys;
-            this.text = textBox1.Text;
+            this.promptText = textBox1.Text;
             if (this.radioButton2.Checked)
             {
                 this.txtForstring.Enabled = true;
@@ -3020,7 +3020,7 @@ namespace USBHandleKeyBoard_14
             lbldevicestate.Text = strlbldv;
             lblVersion.Text = strlblVserion;
             lblsys.Text = strlblsys;
-            this.text = textBox1.Text;
+            this.promptText = textBox1.Text;
             if (this.radioButton2.Checked)
             {
                 this.txtForstring.Enabled = true;
@@ -3428,46 +3428,47 @@ namespace USBHandleKeyBoard_14
             }
         }
         /// <summary>
-        /// ii counts KeyUp events and jj counts KeyDown events in textBox1. Both return to 0 when a
-        /// combination completes or the counts drift apart.
+        /// keyUpCount counts KeyUp events and keyDownCount counts KeyDown events in textBox1. Both
+        /// return to 0 when a combination completes or the counts drift apart.
         /// </summary>
-        int ii = 0;
-        int jj = 0;
+        int keyUpCount = 0;
+        int keyDownCount = 0;
         /// <summary>
-        /// Hidden key-combination reader. ii counts KeyUp and jj counts KeyDown, so the combination
-        /// counts as finished when every pressed key has been released (jj == ii).
+        /// Hidden key-combination reader. keyUpCount counts KeyUp and keyDownCount counts KeyDown, so
+        /// the combination counts as finished when every pressed key has been released
+        /// (keyDownCount == keyUpCount).
         /// </summary>
         private void textBox1_KeyUp(object sender, KeyEventArgs e)
         {
-            ii++;
+            keyUpCount++;
             // KeyData 获取某个值( Keys 枚举值)，该值指定与 Keydown 或 KeyPress 事件的此实例中的键关联的键代码连同修饰符。
-            if (strs == "")
+            if (keyNames == "")
             {
-                strs += e.KeyData.ToString();
+                keyNames += e.KeyData.ToString();
             }
             else
             {
-                strs = strs + "+" + e.KeyData.ToString();
+                keyNames = keyNames + "+" + e.KeyData.ToString();
             }
-            if (jj == ii)
+            if (keyDownCount == keyUpCount)
             {
                 // "ControlKey" becomes "Ctrl" before "Key" is removed; in the opposite order it
                 // would end up as "Control".
-                string strout = strs.Replace(",", "+").Replace("Menu", "Alt").Replace("LWin", "Windows").Replace("ControlKey", "Ctrl").Replace("Key", "");
+                string strout = keyNames.Replace(",", "+").Replace("Menu", "Alt").Replace("LWin", "Windows").Replace("ControlKey", "Ctrl").Replace("Key", "");
                 richTextBox1.Text = strout;
-                ii = 0;
-                jj = 0;
-                strs = "";
+                keyUpCount = 0;
+                keyDownCount = 0;
+                keyNames = "";
                 textBox1.Text = "";
 
             }
             // Resets the counters when they drift apart, for example after a release whose press
             // arrived before focus, or auto-repeat adding several KeyDowns. A gap of 4 or more, or
             // more releases than presses, starts over.
-            if (jj - ii >= 4 || jj - ii <= -1)
+            if (keyDownCount - keyUpCount >= 4 || keyDownCount - keyUpCount <= -1)
             {
-                ii = 0;
-                jj = 0;
+                keyUpCount = 0;
+                keyDownCount = 0;
             }
 
 
@@ -3475,7 +3476,7 @@ namespace USBHandleKeyBoard_14
 
         private void textBox1_KeyDown(object sender, KeyEventArgs e)
         {
-            jj++;
+            keyDownCount++;
         }
 
         private void textBox1_Click(object sender, EventArgs e)
@@ -3487,7 +3488,7 @@ namespace USBHandleKeyBoard_14
 
         private void textBox1_Leave(object sender, EventArgs e)
         {
-            this.textBox1.Text = this.text;
+            this.textBox1.Text = this.promptText;
         }
 
         /// <summary>
