@@ -7,1160 +7,1160 @@ namespace USBHandleKeyBoard_14 {
 	public partial class MainForm : System.Windows.Forms.Form
 	{
 		/// <summary>
-		/// Layout stays suspended until every control is added; only RetryTimer starts enabled.
+		/// Layout stays suspended until every control is added; only timer2 starts enabled.
 		/// </summary>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void InitializeComponent() {
-			this.Components = new System.ComponentModel.Container();
+			this.components = new System.ComponentModel.Container();
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof (MainForm));
-			this.UsbGroup = new System.Windows.Forms.GroupBox();
-			this.ExportButton = new System.Windows.Forms.Button();
-			this.FooterStatusLabel = new System.Windows.Forms.Label();
-			this.FooterLabel = new System.Windows.Forms.Label();
-			this.FooterBox = new System.Windows.Forms.TextBox();
-			this.IndicatorPicture = new System.Windows.Forms.PictureBox();
-			this.SignalPicture = new System.Windows.Forms.PictureBox();
-			this.ArrowPicture = new System.Windows.Forms.PictureBox();
-			this.ReadRadio = new System.Windows.Forms.RadioButton();
-			this.WriteRadio = new System.Windows.Forms.RadioButton();
-			this.BothRadio = new System.Windows.Forms.RadioButton();
-			this.LongPressCheck = new System.Windows.Forms.CheckBox();
-			this.ConfigGroup = new System.Windows.Forms.GroupBox();
-			this.MouseXBox = new System.Windows.Forms.TextBox();
-			this.MouseYBox = new System.Windows.Forms.TextBox();
-			this.DataTextBox = new System.Windows.Forms.TextBox();
-			this.TitleLabel = new System.Windows.Forms.Label();
-			this.DeviceLabel = new System.Windows.Forms.Label();
-			this.CountLabel = new System.Windows.Forms.Label();
-			this.ConnectButton = new System.Windows.Forms.Button();
-			this.ExtraOptionsGroup = new System.Windows.Forms.GroupBox();
-			this.LongPressRadio = new System.Windows.Forms.RadioButton();
-			this.ModeRadioTwo = new System.Windows.Forms.RadioButton();
-			this.StatusPicture = new System.Windows.Forms.PictureBox();
-			this.EnableCheck = new System.Windows.Forms.CheckBox();
-			this.IconPicture = new System.Windows.Forms.PictureBox();
-			this.AutoConnectCheck = new System.Windows.Forms.CheckBox();
-			this.FunctionKeyGroup = new System.Windows.Forms.GroupBox();
-			this.RepeatCheck = new System.Windows.Forms.CheckBox();
-			this.FirstModifierCheck = new System.Windows.Forms.CheckBox();
-			this.SecondModifierCheck = new System.Windows.Forms.CheckBox();
-			this.BeepCheck = new System.Windows.Forms.CheckBox();
-			this.TopmostCheck = new System.Windows.Forms.CheckBox();
-			this.AutoStartCheck = new System.Windows.Forms.CheckBox();
-			this.ShowHiddenCheck = new System.Windows.Forms.CheckBox();
-			this.ConnectButton2 = new System.Windows.Forms.Button();
-			this.MainPanel = new System.Windows.Forms.Panel();
-			this.DisconnectButton = new System.Windows.Forms.Button();
-			this.StartButton = new System.Windows.Forms.Button();
-			this.StopButton = new System.Windows.Forms.Button();
-			this.LogoPicture = new System.Windows.Forms.PictureBox();
-			this.BannerPicture = new System.Windows.Forms.PictureBox();
-			this.FooterPanel = new System.Windows.Forms.Panel();
-			this.ErrorLabel = new System.Windows.Forms.Label();
-			this.EnglishButton = new System.Windows.Forms.Button();
-			this.CancelButton = new System.Windows.Forms.Button();
-			this.StatusLabel = new System.Windows.Forms.Label();
-			this.NameLabel = new System.Windows.Forms.Label();
-			this.FooterInfoLabel = new System.Windows.Forms.Label();
-			this.ProductLabel = new System.Windows.Forms.Label();
-			this.HintLabel = new System.Windows.Forms.Label();
-			this.SerialLabel = new System.Windows.Forms.Label();
-			this.timer1 = new System.Windows.Forms.Timer(this.Components);
-			this.RetryTimer = new System.Windows.Forms.Timer(this.Components);
-			this.InputGroup = new System.Windows.Forms.GroupBox();
-			this.OutputBox = new System.Windows.Forms.RichTextBox();
-			this.BaseTextBox = new System.Windows.Forms.TextBox();
-			this.MainTabs = new System.Windows.Forms.TabControl();
-			this.HelpTab = new System.Windows.Forms.TabPage();
-			this.FsSingleKeyBox = new System.Windows.Forms.TextBox();
-			this.HelpLabel = new System.Windows.Forms.Label();
-			this.HelpPicture = new System.Windows.Forms.PictureBox();
-			this.LogTab = new System.Windows.Forms.TabPage();
-			this.FsKeyBox3 = new System.Windows.Forms.TextBox();
-			this.FsKeyBox2 = new System.Windows.Forms.TextBox();
-			this.FirstInputBox = new System.Windows.Forms.TextBox();
-			this.LogFilterLabel = new System.Windows.Forms.Label();
-			this.LogPathLabel = new System.Windows.Forms.Label();
-			this.LogCountLabel = new System.Windows.Forms.Label();
-			this.LogPicture = new System.Windows.Forms.PictureBox();
-			this.ReportTab = new System.Windows.Forms.TabPage();
-			this.ReportPanel = new System.Windows.Forms.Panel();
-			this.ReportPicture = new System.Windows.Forms.PictureBox();
-			this.ReportLabel = new System.Windows.Forms.Label();
-			this.ReportBox = new System.Windows.Forms.TextBox();
-			this.ReportCountLabel = new System.Windows.Forms.Label();
-			this.ReportCountBox = new System.Windows.Forms.TextBox();
-			this.ReportIdLabel = new System.Windows.Forms.Label();
-			this.ReportIdBox = new System.Windows.Forms.TextBox();
-			this.ReportSizeLabel = new System.Windows.Forms.Label();
-			this.HK4KeyBox = new System.Windows.Forms.TextBox();
-			this.DescriptorTab = new System.Windows.Forms.TabPage();
-			this.DescriptorPanel = new System.Windows.Forms.Panel();
-			this.BufferBox = new System.Windows.Forms.TextBox();
-			this.BufferLabel = new System.Windows.Forms.Label();
-			this.KeyBox5 = new System.Windows.Forms.TextBox();
-			this.KeyLabel4 = new System.Windows.Forms.Label();
-			this.KeyBox4 = new System.Windows.Forms.TextBox();
-			this.KeyLabel3 = new System.Windows.Forms.Label();
-			this.KeyBox3 = new System.Windows.Forms.TextBox();
-			this.KeyLabel2 = new System.Windows.Forms.Label();
-			this.KeyBox2 = new System.Windows.Forms.TextBox();
-			this.KeyLabel1 = new System.Windows.Forms.Label();
-			this.AddressBox = new System.Windows.Forms.TextBox();
-			this.AddressLabel = new System.Windows.Forms.Label();
-			this.DescriptorPicture = new System.Windows.Forms.PictureBox();
-			this.MonitorTab = new System.Windows.Forms.TabPage();
-			this.InputPanel = new System.Windows.Forms.Panel();
-			this.FooterPicture = new System.Windows.Forms.PictureBox();
-			this.VendorIdLabel = new System.Windows.Forms.Label();
-			this.VendorIdBox = new System.Windows.Forms.TextBox();
-			this.ProductIdLabel = new System.Windows.Forms.Label();
-			this.ProductIdBox = new System.Windows.Forms.TextBox();
-			this.SerialNoLabel = new System.Windows.Forms.Label();
-			this.SerialNoBox = new System.Windows.Forms.TextBox();
-			this.ManufacturerLabel = new System.Windows.Forms.Label();
-			this.ManufacturerBox = new System.Windows.Forms.TextBox();
-			this.ReleaseLabel = new System.Windows.Forms.Label();
-			this.ReleaseBox = new System.Windows.Forms.TextBox();
-			this.ClassLabel = new System.Windows.Forms.Label();
-			this.ClassBox = new System.Windows.Forms.TextBox();
-			this.SubClassLabel = new System.Windows.Forms.Label();
-			this.SubClassBox = new System.Windows.Forms.TextBox();
-			this.ProtocolBox = new System.Windows.Forms.TextBox();
-			this.ProtocolLabel = new System.Windows.Forms.Label();
-			this.MaxPowerBox = new System.Windows.Forms.TextBox();
-			this.MaxPowerLabel = new System.Windows.Forms.Label();
-			this.SpeedBox = new System.Windows.Forms.TextBox();
-			this.SpeedLabel = new System.Windows.Forms.Label();
-			this.ConfigCountBox = new System.Windows.Forms.TextBox();
-			this.ConfigCountLabel = new System.Windows.Forms.Label();
-			this.InterfaceBox = new System.Windows.Forms.TextBox();
-			this.InterfaceLabel = new System.Windows.Forms.Label();
-			this.EndpointBox = new System.Windows.Forms.TextBox();
-			this.EndpointLabel = new System.Windows.Forms.Label();
-			this.StringBox = new System.Windows.Forms.TextBox();
-			this.StringLabel = new System.Windows.Forms.Label();
-			this.UsbGroup.SuspendLayout();
-			((System.ComponentModel.ISupportInitialize) (this.IndicatorPicture)).BeginInit();
-			((System.ComponentModel.ISupportInitialize) (this.SignalPicture)).BeginInit();
-			((System.ComponentModel.ISupportInitialize) (this.ArrowPicture)).BeginInit();
-			this.ConfigGroup.SuspendLayout();
-			this.ExtraOptionsGroup.SuspendLayout();
-			((System.ComponentModel.ISupportInitialize) (this.StatusPicture)).BeginInit();
-			((System.ComponentModel.ISupportInitialize) (this.IconPicture)).BeginInit();
-			this.FunctionKeyGroup.SuspendLayout();
-			this.MainPanel.SuspendLayout();
-			((System.ComponentModel.ISupportInitialize) (this.LogoPicture)).BeginInit();
-			((System.ComponentModel.ISupportInitialize) (this.BannerPicture)).BeginInit();
-			this.FooterPanel.SuspendLayout();
-			this.InputGroup.SuspendLayout();
-			this.MainTabs.SuspendLayout();
-			this.HelpTab.SuspendLayout();
-			((System.ComponentModel.ISupportInitialize) (this.HelpPicture)).BeginInit();
-			this.LogTab.SuspendLayout();
-			((System.ComponentModel.ISupportInitialize) (this.LogPicture)).BeginInit();
-			this.ReportTab.SuspendLayout();
-			this.ReportPanel.SuspendLayout();
-			((System.ComponentModel.ISupportInitialize) (this.ReportPicture)).BeginInit();
-			this.DescriptorTab.SuspendLayout();
-			this.DescriptorPanel.SuspendLayout();
-			((System.ComponentModel.ISupportInitialize) (this.DescriptorPicture)).BeginInit();
-			this.MonitorTab.SuspendLayout();
-			this.InputPanel.SuspendLayout();
-			((System.ComponentModel.ISupportInitialize) (this.FooterPicture)).BeginInit();
+			this.gbkeyset = new System.Windows.Forms.GroupBox();
+			this.button4 = new System.Windows.Forms.Button();
+			this.label16 = new System.Windows.Forms.Label();
+			this.label8 = new System.Windows.Forms.Label();
+			this.txtForstring = new System.Windows.Forms.TextBox();
+			this.pictureBox8 = new System.Windows.Forms.PictureBox();
+			this.pictureBox5 = new System.Windows.Forms.PictureBox();
+			this.pictureBox4 = new System.Windows.Forms.PictureBox();
+			this.radioButton3 = new System.Windows.Forms.RadioButton();
+			this.radioButton2 = new System.Windows.Forms.RadioButton();
+			this.radioButton1 = new System.Windows.Forms.RadioButton();
+			this.checkBox1 = new System.Windows.Forms.CheckBox();
+			this.gbMouseMove = new System.Windows.Forms.GroupBox();
+			this.txtx = new System.Windows.Forms.TextBox();
+			this.txtw = new System.Windows.Forms.TextBox();
+			this.txty = new System.Windows.Forms.TextBox();
+			this.label64 = new System.Windows.Forms.Label();
+			this.label65 = new System.Windows.Forms.Label();
+			this.label66 = new System.Windows.Forms.Label();
+			this.button2 = new System.Windows.Forms.Button();
+			this.mode1 = new System.Windows.Forms.GroupBox();
+			this.rdochang = new System.Windows.Forms.RadioButton();
+			this.rdodan = new System.Windows.Forms.RadioButton();
+			this.pictureBox6 = new System.Windows.Forms.PictureBox();
+			this.ckbstring = new System.Windows.Forms.CheckBox();
+			this.pictureBox7 = new System.Windows.Forms.PictureBox();
+			this.ckbKeyandMouse = new System.Windows.Forms.CheckBox();
+			this.gbkeys = new System.Windows.Forms.GroupBox();
+			this.ckbCtrl = new System.Windows.Forms.CheckBox();
+			this.ckbMouseMiddle = new System.Windows.Forms.CheckBox();
+			this.ckbMouseRight = new System.Windows.Forms.CheckBox();
+			this.ckbAlt = new System.Windows.Forms.CheckBox();
+			this.ckbWindows = new System.Windows.Forms.CheckBox();
+			this.ckbShift = new System.Windows.Forms.CheckBox();
+			this.ckbMouseLeft = new System.Windows.Forms.CheckBox();
+			this.button1 = new System.Windows.Forms.Button();
+			this.plkeyandsys = new System.Windows.Forms.Panel();
+			this.button3 = new System.Windows.Forms.Button();
+			this.h_next = new System.Windows.Forms.Button();
+			this.h_back = new System.Windows.Forms.Button();
+			this.help = new System.Windows.Forms.PictureBox();
+			this.osk = new System.Windows.Forms.PictureBox();
+			this.panel3 = new System.Windows.Forms.Panel();
+			this.label28 = new System.Windows.Forms.Label();
+			this.Chinese = new System.Windows.Forms.Button();
+			this.English = new System.Windows.Forms.Button();
+			this.lblsys = new System.Windows.Forms.Label();
+			this.label22 = new System.Windows.Forms.Label();
+			this.lblVersion = new System.Windows.Forms.Label();
+			this.label20 = new System.Windows.Forms.Label();
+			this.lbldevicestate = new System.Windows.Forms.Label();
+			this.label18 = new System.Windows.Forms.Label();
+			this.timer1 = new System.Windows.Forms.Timer(this.components);
+			this.timer2 = new System.Windows.Forms.Timer(this.components);
+			this.groupBox1 = new System.Windows.Forms.GroupBox();
+			this.richTextBox1 = new System.Windows.Forms.RichTextBox();
+			this.textBox1 = new System.Windows.Forms.TextBox();
+			this.tabControl1 = new System.Windows.Forms.TabControl();
+			this.tabPage1 = new System.Windows.Forms.TabPage();
+			this.txtFS1_1 = new System.Windows.Forms.TextBox();
+			this.label27 = new System.Windows.Forms.Label();
+			this.pictureBox3 = new System.Windows.Forms.PictureBox();
+			this.tabPage2 = new System.Windows.Forms.TabPage();
+			this.txtFS3_3 = new System.Windows.Forms.TextBox();
+			this.txtFS3_2 = new System.Windows.Forms.TextBox();
+			this.txtFS3_1 = new System.Windows.Forms.TextBox();
+			this.label26 = new System.Windows.Forms.Label();
+			this.label25 = new System.Windows.Forms.Label();
+			this.label24 = new System.Windows.Forms.Label();
+			this.pictureBox2 = new System.Windows.Forms.PictureBox();
+			this.tabPage5 = new System.Windows.Forms.TabPage();
+			this.panelHK4 = new System.Windows.Forms.Panel();
+			this.pictureBox9 = new System.Windows.Forms.PictureBox();
+			this.label29 = new System.Windows.Forms.Label();
+			this.txtHK4Key4 = new System.Windows.Forms.TextBox();
+			this.label30 = new System.Windows.Forms.Label();
+			this.txtHK4Key3 = new System.Windows.Forms.TextBox();
+			this.label31 = new System.Windows.Forms.Label();
+			this.txtHK4Key2 = new System.Windows.Forms.TextBox();
+			this.label32 = new System.Windows.Forms.Label();
+			this.txtHK4Key1 = new System.Windows.Forms.TextBox();
+			this.tabPage3 = new System.Windows.Forms.TabPage();
+			this.panel1 = new System.Windows.Forms.Panel();
+			this.txthandle6 = new System.Windows.Forms.TextBox();
+			this.labk6 = new System.Windows.Forms.Label();
+			this.txthandle5 = new System.Windows.Forms.TextBox();
+			this.labk5 = new System.Windows.Forms.Label();
+			this.txthandle4 = new System.Windows.Forms.TextBox();
+			this.labk4 = new System.Windows.Forms.Label();
+			this.txthandle3 = new System.Windows.Forms.TextBox();
+			this.labk3 = new System.Windows.Forms.Label();
+			this.txthandle2 = new System.Windows.Forms.TextBox();
+			this.labk2 = new System.Windows.Forms.Label();
+			this.txthandle1 = new System.Windows.Forms.TextBox();
+			this.labk1 = new System.Windows.Forms.Label();
+			this.pictureBox1 = new System.Windows.Forms.PictureBox();
+			this.tabPage4 = new System.Windows.Forms.TabPage();
+			this.plkeyvalue = new System.Windows.Forms.Panel();
+			this.pictureBox10 = new System.Windows.Forms.PictureBox();
+			this.label15 = new System.Windows.Forms.Label();
+			this.txtkey13 = new System.Windows.Forms.TextBox();
+			this.label14 = new System.Windows.Forms.Label();
+			this.txtkey12 = new System.Windows.Forms.TextBox();
+			this.label13 = new System.Windows.Forms.Label();
+			this.txtkey11 = new System.Windows.Forms.TextBox();
+			this.label12 = new System.Windows.Forms.Label();
+			this.txtkey10 = new System.Windows.Forms.TextBox();
+			this.label11 = new System.Windows.Forms.Label();
+			this.txtkey9 = new System.Windows.Forms.TextBox();
+			this.label10 = new System.Windows.Forms.Label();
+			this.txtkey8 = new System.Windows.Forms.TextBox();
+			this.label9 = new System.Windows.Forms.Label();
+			this.txtkey14 = new System.Windows.Forms.TextBox();
+			this.txtkey7 = new System.Windows.Forms.TextBox();
+			this.label7 = new System.Windows.Forms.Label();
+			this.txtkey6 = new System.Windows.Forms.TextBox();
+			this.label6 = new System.Windows.Forms.Label();
+			this.txtkey5 = new System.Windows.Forms.TextBox();
+			this.label5 = new System.Windows.Forms.Label();
+			this.txtkey4 = new System.Windows.Forms.TextBox();
+			this.label4 = new System.Windows.Forms.Label();
+			this.txtkey3 = new System.Windows.Forms.TextBox();
+			this.label3 = new System.Windows.Forms.Label();
+			this.txtkey2 = new System.Windows.Forms.TextBox();
+			this.label2 = new System.Windows.Forms.Label();
+			this.txtkey1 = new System.Windows.Forms.TextBox();
+			this.label1 = new System.Windows.Forms.Label();
+			this.gbkeyset.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize) (this.pictureBox8)).BeginInit();
+			((System.ComponentModel.ISupportInitialize) (this.pictureBox5)).BeginInit();
+			((System.ComponentModel.ISupportInitialize) (this.pictureBox4)).BeginInit();
+			this.gbMouseMove.SuspendLayout();
+			this.mode1.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize) (this.pictureBox6)).BeginInit();
+			((System.ComponentModel.ISupportInitialize) (this.pictureBox7)).BeginInit();
+			this.gbkeys.SuspendLayout();
+			this.plkeyandsys.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize) (this.help)).BeginInit();
+			((System.ComponentModel.ISupportInitialize) (this.osk)).BeginInit();
+			this.panel3.SuspendLayout();
+			this.groupBox1.SuspendLayout();
+			this.tabControl1.SuspendLayout();
+			this.tabPage1.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize) (this.pictureBox3)).BeginInit();
+			this.tabPage2.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize) (this.pictureBox2)).BeginInit();
+			this.tabPage5.SuspendLayout();
+			this.panelHK4.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize) (this.pictureBox9)).BeginInit();
+			this.tabPage3.SuspendLayout();
+			this.panel1.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize) (this.pictureBox1)).BeginInit();
+			this.tabPage4.SuspendLayout();
+			this.plkeyvalue.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize) (this.pictureBox10)).BeginInit();
 			this.SuspendLayout();
 			// 
-			// UsbGroup
-			// 
-			resources.ApplyResources(this.UsbGroup, ProcessMemory.NativeMemoryPatcher.LoadConfigString(5806));
-			this.UsbGroup.Controls.Add((System.Windows.Forms.Control) this.ExportButton);
-			this.UsbGroup.Controls.Add((System.Windows.Forms.Control) this.FooterStatusLabel);
-			this.UsbGroup.Controls.Add((System.Windows.Forms.Control) this.FooterLabel);
-			this.UsbGroup.Controls.Add((System.Windows.Forms.Control) this.FooterBox);
-			this.UsbGroup.Controls.Add((System.Windows.Forms.Control) this.IndicatorPicture);
-			this.UsbGroup.Controls.Add((System.Windows.Forms.Control) this.SignalPicture);
-			this.UsbGroup.Controls.Add((System.Windows.Forms.Control) this.ArrowPicture);
-			this.UsbGroup.Controls.Add((System.Windows.Forms.Control) this.ReadRadio);
-			this.UsbGroup.Controls.Add((System.Windows.Forms.Control) this.WriteRadio);
-			this.UsbGroup.Controls.Add((System.Windows.Forms.Control) this.BothRadio);
-			this.UsbGroup.Controls.Add((System.Windows.Forms.Control) this.LongPressCheck);
-			this.UsbGroup.Controls.Add((System.Windows.Forms.Control) this.ConfigGroup);
-			this.UsbGroup.Controls.Add((System.Windows.Forms.Control) this.ConnectButton);
-			this.UsbGroup.Controls.Add((System.Windows.Forms.Control) this.ExtraOptionsGroup);
-			this.UsbGroup.Controls.Add((System.Windows.Forms.Control) this.StatusPicture);
-			this.UsbGroup.Controls.Add((System.Windows.Forms.Control) this.EnableCheck);
-			this.UsbGroup.Controls.Add((System.Windows.Forms.Control) this.IconPicture);
-			this.UsbGroup.Controls.Add((System.Windows.Forms.Control) this.AutoConnectCheck);
-			this.UsbGroup.Controls.Add((System.Windows.Forms.Control) this.FunctionKeyGroup);
-			this.UsbGroup.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(5826);
-			this.UsbGroup.TabStop = false;
-			this.UsbGroup.Enter += new System.EventHandler(this.OnPaintIdle);
-			// 
-			// ExportButton
-			// 
-			resources.ApplyResources(this.ExportButton, ProcessMemory.NativeMemoryPatcher.LoadConfigString(5846));
-			this.ExportButton.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(5864);
-			this.ExportButton.UseVisualStyleBackColor = true;
-			this.ExportButton.Click += new System.EventHandler(this.ClearCurrentKey);
-			// 
-			// FooterStatusLabel
-			// 
-			resources.ApplyResources(this.FooterStatusLabel, ProcessMemory.NativeMemoryPatcher.LoadConfigString(5882));
-			this.FooterStatusLabel.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(5900);
-			// 
-			// FooterLabel
-			// 
-			resources.ApplyResources(this.FooterLabel, ProcessMemory.NativeMemoryPatcher.LoadConfigString(5918));
-			this.FooterLabel.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(5934);
-			// 
-			// FooterBox
-			// 
-			resources.ApplyResources(this.FooterBox, ProcessMemory.NativeMemoryPatcher.LoadConfigString(5950));
-			this.FooterBox.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(5978);
-			this.FooterBox.KeyUp += new System.Windows.Forms.KeyEventHandler(this.OnFooterKeyUp);
-			// 
-			// IndicatorPicture
-			// 
-			resources.ApplyResources(this.IndicatorPicture, ProcessMemory.NativeMemoryPatcher.LoadConfigString(6006));
-			this.IndicatorPicture.BackColor = System.Drawing.Color.SkyBlue;
-			this.IndicatorPicture.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(6032);
-			this.IndicatorPicture.TabStop = false;
-			// 
-			// SignalPicture
-			// 
-			resources.ApplyResources(this.SignalPicture, ProcessMemory.NativeMemoryPatcher.LoadConfigString(6058));
-			this.SignalPicture.BackColor = System.Drawing.Color.LightGreen;
-			this.SignalPicture.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(6084);
-			this.SignalPicture.TabStop = false;
-			// 
-			// ArrowPicture
-			// 
-			resources.ApplyResources(this.ArrowPicture, ProcessMemory.NativeMemoryPatcher.LoadConfigString(6110));
-			this.ArrowPicture.BackColor = System.Drawing.Color.Silver;
-			this.ArrowPicture.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(6136);
-			this.ArrowPicture.TabStop = false;
-			// 
-			// ReadRadio
-			// 
-			resources.ApplyResources(this.ReadRadio, ProcessMemory.NativeMemoryPatcher.LoadConfigString(6162));
-			this.ReadRadio.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(6190);
-			this.ReadRadio.TabStop = true;
-			this.ReadRadio.UseVisualStyleBackColor = true;
-			this.ReadRadio.CheckedChanged += new System.EventHandler(this.UpdateFunctionStatus);
-			this.ReadRadio.Click += new System.EventHandler(this.OnKeyModeChanged);
-			// 
-			// WriteRadio
-			// 
-			resources.ApplyResources(this.WriteRadio, ProcessMemory.NativeMemoryPatcher.LoadConfigString(6218));
-			this.WriteRadio.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(6246);
-			this.WriteRadio.TabStop = true;
-			this.WriteRadio.UseVisualStyleBackColor = true;
-			this.WriteRadio.CheckedChanged += new System.EventHandler(this.UpdateFunctionStatus);
-			this.WriteRadio.Click += new System.EventHandler(this.OnKeyModeChanged);
-			// 
-			// BothRadio
-			// 
-			resources.ApplyResources(this.BothRadio, ProcessMemory.NativeMemoryPatcher.LoadConfigString(6274));
-			this.BothRadio.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(6302);
-			this.BothRadio.TabStop = true;
-			this.BothRadio.UseVisualStyleBackColor = true;
-			this.BothRadio.CheckedChanged += new System.EventHandler(this.UpdateFunctionStatus);
-			this.BothRadio.Click += new System.EventHandler(this.OnKeyModeChanged);
-			// 
-			// LongPressCheck
-			// 
-			resources.ApplyResources(this.LongPressCheck, ProcessMemory.NativeMemoryPatcher.LoadConfigString(6330));
-			this.LongPressCheck.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(6352);
-			this.LongPressCheck.UseVisualStyleBackColor = true;
-			this.LongPressCheck.CheckedChanged += new System.EventHandler(this.OnLoadIdle);
-			this.LongPressCheck.Click += new System.EventHandler(this.OnLongPressCheckedChanged);
+			// gbkeyset
+			// 
+			resources.ApplyResources(this.gbkeyset, ProcessMemory.NativeMemoryPatcher.LoadConfigString(5806));
+			this.gbkeyset.Controls.Add((System.Windows.Forms.Control) this.button4);
+			this.gbkeyset.Controls.Add((System.Windows.Forms.Control) this.label16);
+			this.gbkeyset.Controls.Add((System.Windows.Forms.Control) this.label8);
+			this.gbkeyset.Controls.Add((System.Windows.Forms.Control) this.txtForstring);
+			this.gbkeyset.Controls.Add((System.Windows.Forms.Control) this.pictureBox8);
+			this.gbkeyset.Controls.Add((System.Windows.Forms.Control) this.pictureBox5);
+			this.gbkeyset.Controls.Add((System.Windows.Forms.Control) this.pictureBox4);
+			this.gbkeyset.Controls.Add((System.Windows.Forms.Control) this.radioButton3);
+			this.gbkeyset.Controls.Add((System.Windows.Forms.Control) this.radioButton2);
+			this.gbkeyset.Controls.Add((System.Windows.Forms.Control) this.radioButton1);
+			this.gbkeyset.Controls.Add((System.Windows.Forms.Control) this.checkBox1);
+			this.gbkeyset.Controls.Add((System.Windows.Forms.Control) this.gbMouseMove);
+			this.gbkeyset.Controls.Add((System.Windows.Forms.Control) this.button2);
+			this.gbkeyset.Controls.Add((System.Windows.Forms.Control) this.mode1);
+			this.gbkeyset.Controls.Add((System.Windows.Forms.Control) this.pictureBox6);
+			this.gbkeyset.Controls.Add((System.Windows.Forms.Control) this.ckbstring);
+			this.gbkeyset.Controls.Add((System.Windows.Forms.Control) this.pictureBox7);
+			this.gbkeyset.Controls.Add((System.Windows.Forms.Control) this.ckbKeyandMouse);
+			this.gbkeyset.Controls.Add((System.Windows.Forms.Control) this.gbkeys);
+			this.gbkeyset.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(5826);
+			this.gbkeyset.TabStop = false;
+			this.gbkeyset.Enter += new System.EventHandler(this.gbkeyset_Enter);
+			// 
+			// button4
+			// 
+			resources.ApplyResources(this.button4, ProcessMemory.NativeMemoryPatcher.LoadConfigString(5846));
+			this.button4.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(5864);
+			this.button4.UseVisualStyleBackColor = true;
+			this.button4.Click += new System.EventHandler(this.button4_Click);
+			// 
+			// label16
+			// 
+			resources.ApplyResources(this.label16, ProcessMemory.NativeMemoryPatcher.LoadConfigString(5882));
+			this.label16.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(5900);
+			// 
+			// label8
+			// 
+			resources.ApplyResources(this.label8, ProcessMemory.NativeMemoryPatcher.LoadConfigString(5918));
+			this.label8.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(5934);
+			// 
+			// txtForstring
+			// 
+			resources.ApplyResources(this.txtForstring, ProcessMemory.NativeMemoryPatcher.LoadConfigString(5950));
+			this.txtForstring.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(5978);
+			this.txtForstring.KeyUp += new System.Windows.Forms.KeyEventHandler(this.txtForstring_KeyUp);
+			// 
+			// pictureBox8
+			// 
+			resources.ApplyResources(this.pictureBox8, ProcessMemory.NativeMemoryPatcher.LoadConfigString(6006));
+			this.pictureBox8.BackColor = System.Drawing.Color.SkyBlue;
+			this.pictureBox8.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(6032);
+			this.pictureBox8.TabStop = false;
+			// 
+			// pictureBox5
+			// 
+			resources.ApplyResources(this.pictureBox5, ProcessMemory.NativeMemoryPatcher.LoadConfigString(6058));
+			this.pictureBox5.BackColor = System.Drawing.Color.LightGreen;
+			this.pictureBox5.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(6084);
+			this.pictureBox5.TabStop = false;
+			// 
+			// pictureBox4
+			// 
+			resources.ApplyResources(this.pictureBox4, ProcessMemory.NativeMemoryPatcher.LoadConfigString(6110));
+			this.pictureBox4.BackColor = System.Drawing.Color.Silver;
+			this.pictureBox4.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(6136);
+			this.pictureBox4.TabStop = false;
+			// 
+			// radioButton3
+			// 
+			resources.ApplyResources(this.radioButton3, ProcessMemory.NativeMemoryPatcher.LoadConfigString(6162));
+			this.radioButton3.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(6190);
+			this.radioButton3.TabStop = true;
+			this.radioButton3.UseVisualStyleBackColor = true;
+			this.radioButton3.CheckedChanged += new System.EventHandler(this.radioButton2_CheckedChanged);
+			this.radioButton3.Click += new System.EventHandler(this.radioButton3_Click_1);
+			// 
+			// radioButton2
+			// 
+			resources.ApplyResources(this.radioButton2, ProcessMemory.NativeMemoryPatcher.LoadConfigString(6218));
+			this.radioButton2.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(6246);
+			this.radioButton2.TabStop = true;
+			this.radioButton2.UseVisualStyleBackColor = true;
+			this.radioButton2.CheckedChanged += new System.EventHandler(this.radioButton2_CheckedChanged);
+			this.radioButton2.Click += new System.EventHandler(this.radioButton3_Click_1);
+			// 
+			// radioButton1
+			// 
+			resources.ApplyResources(this.radioButton1, ProcessMemory.NativeMemoryPatcher.LoadConfigString(6274));
+			this.radioButton1.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(6302);
+			this.radioButton1.TabStop = true;
+			this.radioButton1.UseVisualStyleBackColor = true;
+			this.radioButton1.CheckedChanged += new System.EventHandler(this.radioButton2_CheckedChanged);
+			this.radioButton1.Click += new System.EventHandler(this.radioButton3_Click_1);
+			// 
+			// checkBox1
+			// 
+			resources.ApplyResources(this.checkBox1, ProcessMemory.NativeMemoryPatcher.LoadConfigString(6330));
+			this.checkBox1.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(6352);
+			this.checkBox1.UseVisualStyleBackColor = true;
+			this.checkBox1.CheckedChanged += new System.EventHandler(this.checkBox1_CheckedChanged);
+			this.checkBox1.Click += new System.EventHandler(this.checkBox1_Click);
 			// 
-			// ConfigGroup
+			// gbMouseMove
 			// 
-			resources.ApplyResources(this.ConfigGroup, ProcessMemory.NativeMemoryPatcher.LoadConfigString(6374));
-			this.ConfigGroup.Controls.Add((System.Windows.Forms.Control) this.MouseXBox);
-			this.ConfigGroup.Controls.Add((System.Windows.Forms.Control) this.MouseYBox);
-			this.ConfigGroup.Controls.Add((System.Windows.Forms.Control) this.DataTextBox);
-			this.ConfigGroup.Controls.Add((System.Windows.Forms.Control) this.TitleLabel);
-			this.ConfigGroup.Controls.Add((System.Windows.Forms.Control) this.DeviceLabel);
-			this.ConfigGroup.Controls.Add((System.Windows.Forms.Control) this.CountLabel);
-			this.ConfigGroup.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(6400);
-			this.ConfigGroup.TabStop = false;
+			resources.ApplyResources(this.gbMouseMove, ProcessMemory.NativeMemoryPatcher.LoadConfigString(6374));
+			this.gbMouseMove.Controls.Add((System.Windows.Forms.Control) this.txtx);
+			this.gbMouseMove.Controls.Add((System.Windows.Forms.Control) this.txtw);
+			this.gbMouseMove.Controls.Add((System.Windows.Forms.Control) this.txty);
+			this.gbMouseMove.Controls.Add((System.Windows.Forms.Control) this.label64);
+			this.gbMouseMove.Controls.Add((System.Windows.Forms.Control) this.label65);
+			this.gbMouseMove.Controls.Add((System.Windows.Forms.Control) this.label66);
+			this.gbMouseMove.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(6400);
+			this.gbMouseMove.TabStop = false;
 			// 
-			// MouseXBox
+			// txtx
 			// 
-			resources.ApplyResources(this.MouseXBox, ProcessMemory.NativeMemoryPatcher.LoadConfigString(6426));
-			this.MouseXBox.BackColor = System.Drawing.Color.Aqua;
-			this.MouseXBox.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(6438);
-			this.MouseXBox.Tag = ProcessMemory.NativeMemoryPatcher.LoadConfigString(6450);
-			this.MouseXBox.TextChanged += new System.EventHandler(this.OnConfigTextChanged);
+			resources.ApplyResources(this.txtx, ProcessMemory.NativeMemoryPatcher.LoadConfigString(6426));
+			this.txtx.BackColor = System.Drawing.Color.Aqua;
+			this.txtx.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(6438);
+			this.txtx.Tag = ProcessMemory.NativeMemoryPatcher.LoadConfigString(6450);
+			this.txtx.TextChanged += new System.EventHandler(this.txtx_TextChanged);
 			// 
-			// MouseYBox
+			// txtw
 			// 
-			resources.ApplyResources(this.MouseYBox, ProcessMemory.NativeMemoryPatcher.LoadConfigString(6456));
-			this.MouseYBox.BackColor = System.Drawing.Color.SpringGreen;
-			this.MouseYBox.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(6468);
-			this.MouseYBox.Tag = ProcessMemory.NativeMemoryPatcher.LoadConfigString(6480);
-			this.MouseYBox.TextChanged += new System.EventHandler(this.OnConfigTextChanged);
+			resources.ApplyResources(this.txtw, ProcessMemory.NativeMemoryPatcher.LoadConfigString(6456));
+			this.txtw.BackColor = System.Drawing.Color.SpringGreen;
+			this.txtw.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(6468);
+			this.txtw.Tag = ProcessMemory.NativeMemoryPatcher.LoadConfigString(6480);
+			this.txtw.TextChanged += new System.EventHandler(this.txtx_TextChanged);
 			// 
-			// DataTextBox
+			// txty
 			// 
-			resources.ApplyResources(this.DataTextBox, ProcessMemory.NativeMemoryPatcher.LoadConfigString(6486));
-			this.DataTextBox.BackColor = System.Drawing.Color.Aqua;
-			this.DataTextBox.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(6498);
-			this.DataTextBox.Tag = ProcessMemory.NativeMemoryPatcher.LoadConfigString(6510);
-			this.DataTextBox.TextChanged += new System.EventHandler(this.OnConfigTextChanged);
+			resources.ApplyResources(this.txty, ProcessMemory.NativeMemoryPatcher.LoadConfigString(6486));
+			this.txty.BackColor = System.Drawing.Color.Aqua;
+			this.txty.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(6498);
+			this.txty.Tag = ProcessMemory.NativeMemoryPatcher.LoadConfigString(6510);
+			this.txty.TextChanged += new System.EventHandler(this.txtx_TextChanged);
 			// 
-			// TitleLabel
+			// label64
 			// 
-			resources.ApplyResources(this.TitleLabel, ProcessMemory.NativeMemoryPatcher.LoadConfigString(6516));
-			this.TitleLabel.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(6534);
-			// 
-			// DeviceLabel
+			resources.ApplyResources(this.label64, ProcessMemory.NativeMemoryPatcher.LoadConfigString(6516));
+			this.label64.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(6534);
+			// 
+			// label65
 			// 
-			resources.ApplyResources(this.DeviceLabel, ProcessMemory.NativeMemoryPatcher.LoadConfigString(6552));
-			this.DeviceLabel.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(6570);
+			resources.ApplyResources(this.label65, ProcessMemory.NativeMemoryPatcher.LoadConfigString(6552));
+			this.label65.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(6570);
 			// 
-			// CountLabel
+			// label66
 			// 
-			resources.ApplyResources(this.CountLabel, ProcessMemory.NativeMemoryPatcher.LoadConfigString(6588));
-			this.CountLabel.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(6606);
+			resources.ApplyResources(this.label66, ProcessMemory.NativeMemoryPatcher.LoadConfigString(6588));
+			this.label66.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(6606);
 			// 
-			// ConnectButton
+			// button2
 			// 
-			resources.ApplyResources(this.ConnectButton, ProcessMemory.NativeMemoryPatcher.LoadConfigString(6624));
-			this.ConnectButton.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(6642);
-			this.ConnectButton.UseVisualStyleBackColor = true;
-			this.ConnectButton.Click += new System.EventHandler(this.ClearInputs);
-			// 
-			// ExtraOptionsGroup
+			resources.ApplyResources(this.button2, ProcessMemory.NativeMemoryPatcher.LoadConfigString(6624));
+			this.button2.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(6642);
+			this.button2.UseVisualStyleBackColor = true;
+			this.button2.Click += new System.EventHandler(this.button2_Click);
+			// 
+			// mode1
 			// 
-			resources.ApplyResources(this.ExtraOptionsGroup, ProcessMemory.NativeMemoryPatcher.LoadConfigString(6660));
-			this.ExtraOptionsGroup.Controls.Add((System.Windows.Forms.Control) this.LongPressRadio);
-			this.ExtraOptionsGroup.Controls.Add((System.Windows.Forms.Control) this.ModeRadioTwo);
-			this.ExtraOptionsGroup.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(6674);
-			this.ExtraOptionsGroup.TabStop = false;
-			// 
-			// LongPressRadio
+			resources.ApplyResources(this.mode1, ProcessMemory.NativeMemoryPatcher.LoadConfigString(6660));
+			this.mode1.Controls.Add((System.Windows.Forms.Control) this.rdochang);
+			this.mode1.Controls.Add((System.Windows.Forms.Control) this.rdodan);
+			this.mode1.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(6674);
+			this.mode1.TabStop = false;
+			// 
+			// rdochang
 			// 
-			resources.ApplyResources(this.LongPressRadio, ProcessMemory.NativeMemoryPatcher.LoadConfigString(6688));
-			this.LongPressRadio.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(6708);
-			this.LongPressRadio.TabStop = true;
-			this.LongPressRadio.UseVisualStyleBackColor = true;
-			this.LongPressRadio.Click += new System.EventHandler(this.SetLongPressFlag);
-			// 
-			// ModeRadioTwo
+			resources.ApplyResources(this.rdochang, ProcessMemory.NativeMemoryPatcher.LoadConfigString(6688));
+			this.rdochang.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(6708);
+			this.rdochang.TabStop = true;
+			this.rdochang.UseVisualStyleBackColor = true;
+			this.rdochang.Click += new System.EventHandler(this.rdochang_Click);
+			// 
+			// rdodan
 			// 
-			resources.ApplyResources(this.ModeRadioTwo, ProcessMemory.NativeMemoryPatcher.LoadConfigString(6728));
-			this.ModeRadioTwo.Checked = true;
-			this.ModeRadioTwo.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(6744);
-			this.ModeRadioTwo.TabStop = true;
-			this.ModeRadioTwo.UseVisualStyleBackColor = true;
-			this.ModeRadioTwo.Click += new System.EventHandler(this.ClearLongPressFlag);
-			// 
-			// StatusPicture
-			// 
-			resources.ApplyResources(this.StatusPicture, ProcessMemory.NativeMemoryPatcher.LoadConfigString(6760));
-			this.StatusPicture.BackColor = System.Drawing.Color.LightGreen;
-			this.StatusPicture.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(6786);
-			this.StatusPicture.TabStop = false;
-			// 
-			// EnableCheck
+			resources.ApplyResources(this.rdodan, ProcessMemory.NativeMemoryPatcher.LoadConfigString(6728));
+			this.rdodan.Checked = true;
+			this.rdodan.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(6744);
+			this.rdodan.TabStop = true;
+			this.rdodan.UseVisualStyleBackColor = true;
+			this.rdodan.Click += new System.EventHandler(this.rdodan_Click);
+			// 
+			// pictureBox6
+			// 
+			resources.ApplyResources(this.pictureBox6, ProcessMemory.NativeMemoryPatcher.LoadConfigString(6760));
+			this.pictureBox6.BackColor = System.Drawing.Color.LightGreen;
+			this.pictureBox6.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(6786);
+			this.pictureBox6.TabStop = false;
+			// 
+			// ckbstring
 			// 
-			resources.ApplyResources(this.EnableCheck, ProcessMemory.NativeMemoryPatcher.LoadConfigString(6812));
-			this.EnableCheck.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(6834);
-			this.EnableCheck.UseVisualStyleBackColor = true;
-			this.EnableCheck.CheckedChanged += new System.EventHandler(this.OnPlaceholderShown);
-			this.EnableCheck.Click += new System.EventHandler(this.OnStringModeCheckedChanged);
-			// 
-			// IconPicture
-			// 
-			resources.ApplyResources(this.IconPicture, ProcessMemory.NativeMemoryPatcher.LoadConfigString(6856));
-			this.IconPicture.BackColor = System.Drawing.Color.SkyBlue;
-			this.IconPicture.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(6882);
-			this.IconPicture.TabStop = false;
-			// 
-			// AutoConnectCheck
-			// 
-			resources.ApplyResources(this.AutoConnectCheck, ProcessMemory.NativeMemoryPatcher.LoadConfigString(6908));
-			this.AutoConnectCheck.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(6940);
-			this.AutoConnectCheck.UseVisualStyleBackColor = true;
-			this.AutoConnectCheck.CheckedChanged += new System.EventHandler(this.OnPlaceholderClick);
-			this.AutoConnectCheck.Click += new System.EventHandler(this.OnKeyMouseCheckedChanged);
-			// 
-			// FunctionKeyGroup
-			// 
-			resources.ApplyResources(this.FunctionKeyGroup, ProcessMemory.NativeMemoryPatcher.LoadConfigString(6972));
-			this.FunctionKeyGroup.Controls.Add((System.Windows.Forms.Control) this.RepeatCheck);
-			this.FunctionKeyGroup.Controls.Add((System.Windows.Forms.Control) this.FirstModifierCheck);
-			this.FunctionKeyGroup.Controls.Add((System.Windows.Forms.Control) this.SecondModifierCheck);
-			this.FunctionKeyGroup.Controls.Add((System.Windows.Forms.Control) this.BeepCheck);
-			this.FunctionKeyGroup.Controls.Add((System.Windows.Forms.Control) this.TopmostCheck);
-			this.FunctionKeyGroup.Controls.Add((System.Windows.Forms.Control) this.AutoStartCheck);
-			this.FunctionKeyGroup.Controls.Add((System.Windows.Forms.Control) this.ShowHiddenCheck);
-			this.FunctionKeyGroup.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(6988);
-			this.FunctionKeyGroup.TabStop = false;
-			// 
-			// RepeatCheck
-			// 
-			resources.ApplyResources(this.RepeatCheck, ProcessMemory.NativeMemoryPatcher.LoadConfigString(7004));
-			this.RepeatCheck.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(7022);
-			this.RepeatCheck.Tag = ProcessMemory.NativeMemoryPatcher.LoadConfigString(7040);
-			this.RepeatCheck.UseVisualStyleBackColor = true;
-			this.RepeatCheck.Click += new System.EventHandler(this.OnModifierCheckChanged);
-			// 
-			// FirstModifierCheck
-			// 
-			resources.ApplyResources(this.FirstModifierCheck, ProcessMemory.NativeMemoryPatcher.LoadConfigString(7052));
-			this.FirstModifierCheck.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(7084);
-			this.FirstModifierCheck.Tag = ProcessMemory.NativeMemoryPatcher.LoadConfigString(7116);
-			this.FirstModifierCheck.UseVisualStyleBackColor = true;
-			this.FirstModifierCheck.Click += new System.EventHandler(this.OnModifierCheckChanged);
-			// 
-			// SecondModifierCheck
-			// 
-			resources.ApplyResources(this.SecondModifierCheck, ProcessMemory.NativeMemoryPatcher.LoadConfigString(7142));
-			this.SecondModifierCheck.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(7172);
-			this.SecondModifierCheck.Tag = ProcessMemory.NativeMemoryPatcher.LoadConfigString(7202);
-			this.SecondModifierCheck.UseVisualStyleBackColor = true;
-			this.SecondModifierCheck.Click += new System.EventHandler(this.OnModifierCheckChanged);
-			// 
-			// BeepCheck
-			// 
-			resources.ApplyResources(this.BeepCheck, ProcessMemory.NativeMemoryPatcher.LoadConfigString(7226));
-			this.BeepCheck.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(7242);
-			this.BeepCheck.Tag = ProcessMemory.NativeMemoryPatcher.LoadConfigString(7258);
-			this.BeepCheck.UseVisualStyleBackColor = true;
-			this.BeepCheck.Click += new System.EventHandler(this.OnModifierCheckChanged);
-			// 
-			// TopmostCheck
-			// 
-			resources.ApplyResources(this.TopmostCheck, ProcessMemory.NativeMemoryPatcher.LoadConfigString(7268));
-			this.TopmostCheck.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(7292);
-			this.TopmostCheck.Tag = ProcessMemory.NativeMemoryPatcher.LoadConfigString(7316);
-			this.TopmostCheck.UseVisualStyleBackColor = true;
-			this.TopmostCheck.Click += new System.EventHandler(this.OnModifierCheckChanged);
-			// 
-			// AutoStartCheck
-			// 
-			resources.ApplyResources(this.AutoStartCheck, ProcessMemory.NativeMemoryPatcher.LoadConfigString(7334));
-			this.AutoStartCheck.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(7354);
-			this.AutoStartCheck.Tag = ProcessMemory.NativeMemoryPatcher.LoadConfigString(7374);
-			this.AutoStartCheck.UseVisualStyleBackColor = true;
-			this.AutoStartCheck.Click += new System.EventHandler(this.OnModifierCheckChanged);
-			// 
-			// ShowHiddenCheck
-			// 
-			resources.ApplyResources(this.ShowHiddenCheck, ProcessMemory.NativeMemoryPatcher.LoadConfigString(7388));
-			this.ShowHiddenCheck.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.ShowHiddenCheck.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(7416);
-			this.ShowHiddenCheck.Tag = ProcessMemory.NativeMemoryPatcher.LoadConfigString(7444);
-			this.ShowHiddenCheck.UseVisualStyleBackColor = true;
-			this.ShowHiddenCheck.Click += new System.EventHandler(this.OnModifierCheckChanged);
-			// 
-			// ConnectButton2
-			// 
-			resources.ApplyResources(this.ConnectButton2, ProcessMemory.NativeMemoryPatcher.LoadConfigString(7466));
-			this.ConnectButton2.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(7484);
-			this.ConnectButton2.UseVisualStyleBackColor = true;
-			this.ConnectButton2.Click += new System.EventHandler(this.OnWriteKeysClick);
-			// 
-			// MainPanel
-			// 
-			resources.ApplyResources(this.MainPanel, ProcessMemory.NativeMemoryPatcher.LoadConfigString(7502));
-			this.MainPanel.Controls.Add((System.Windows.Forms.Control) this.DisconnectButton);
-			this.MainPanel.Controls.Add((System.Windows.Forms.Control) this.StartButton);
-			this.MainPanel.Controls.Add((System.Windows.Forms.Control) this.StopButton);
-			this.MainPanel.Controls.Add((System.Windows.Forms.Control) this.ConnectButton2);
-			this.MainPanel.Controls.Add((System.Windows.Forms.Control) this.LogoPicture);
-			this.MainPanel.Controls.Add((System.Windows.Forms.Control) this.BannerPicture);
-			this.MainPanel.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(7528);
+			resources.ApplyResources(this.ckbstring, ProcessMemory.NativeMemoryPatcher.LoadConfigString(6812));
+			this.ckbstring.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(6834);
+			this.ckbstring.UseVisualStyleBackColor = true;
+			this.ckbstring.CheckedChanged += new System.EventHandler(this.ckbstring_CheckedChanged);
+			this.ckbstring.Click += new System.EventHandler(this.ckbstring_Click);
+			// 
+			// pictureBox7
+			// 
+			resources.ApplyResources(this.pictureBox7, ProcessMemory.NativeMemoryPatcher.LoadConfigString(6856));
+			this.pictureBox7.BackColor = System.Drawing.Color.SkyBlue;
+			this.pictureBox7.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(6882);
+			this.pictureBox7.TabStop = false;
+			// 
+			// ckbKeyandMouse
+			// 
+			resources.ApplyResources(this.ckbKeyandMouse, ProcessMemory.NativeMemoryPatcher.LoadConfigString(6908));
+			this.ckbKeyandMouse.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(6940);
+			this.ckbKeyandMouse.UseVisualStyleBackColor = true;
+			this.ckbKeyandMouse.CheckedChanged += new System.EventHandler(this.ckbKeyandMouse_CheckedChanged);
+			this.ckbKeyandMouse.Click += new System.EventHandler(this.ckbKeyandMouse_Click);
+			// 
+			// gbkeys
+			// 
+			resources.ApplyResources(this.gbkeys, ProcessMemory.NativeMemoryPatcher.LoadConfigString(6972));
+			this.gbkeys.Controls.Add((System.Windows.Forms.Control) this.ckbCtrl);
+			this.gbkeys.Controls.Add((System.Windows.Forms.Control) this.ckbMouseMiddle);
+			this.gbkeys.Controls.Add((System.Windows.Forms.Control) this.ckbMouseRight);
+			this.gbkeys.Controls.Add((System.Windows.Forms.Control) this.ckbAlt);
+			this.gbkeys.Controls.Add((System.Windows.Forms.Control) this.ckbWindows);
+			this.gbkeys.Controls.Add((System.Windows.Forms.Control) this.ckbShift);
+			this.gbkeys.Controls.Add((System.Windows.Forms.Control) this.ckbMouseLeft);
+			this.gbkeys.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(6988);
+			this.gbkeys.TabStop = false;
+			// 
+			// ckbCtrl
+			// 
+			resources.ApplyResources(this.ckbCtrl, ProcessMemory.NativeMemoryPatcher.LoadConfigString(7004));
+			this.ckbCtrl.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(7022);
+			this.ckbCtrl.Tag = ProcessMemory.NativeMemoryPatcher.LoadConfigString(7040);
+			this.ckbCtrl.UseVisualStyleBackColor = true;
+			this.ckbCtrl.Click += new System.EventHandler(this.ckbAlt_Click);
+			// 
+			// ckbMouseMiddle
+			// 
+			resources.ApplyResources(this.ckbMouseMiddle, ProcessMemory.NativeMemoryPatcher.LoadConfigString(7052));
+			this.ckbMouseMiddle.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(7084);
+			this.ckbMouseMiddle.Tag = ProcessMemory.NativeMemoryPatcher.LoadConfigString(7116);
+			this.ckbMouseMiddle.UseVisualStyleBackColor = true;
+			this.ckbMouseMiddle.Click += new System.EventHandler(this.ckbAlt_Click);
+			// 
+			// ckbMouseRight
+			// 
+			resources.ApplyResources(this.ckbMouseRight, ProcessMemory.NativeMemoryPatcher.LoadConfigString(7142));
+			this.ckbMouseRight.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(7172);
+			this.ckbMouseRight.Tag = ProcessMemory.NativeMemoryPatcher.LoadConfigString(7202);
+			this.ckbMouseRight.UseVisualStyleBackColor = true;
+			this.ckbMouseRight.Click += new System.EventHandler(this.ckbAlt_Click);
+			// 
+			// ckbAlt
+			// 
+			resources.ApplyResources(this.ckbAlt, ProcessMemory.NativeMemoryPatcher.LoadConfigString(7226));
+			this.ckbAlt.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(7242);
+			this.ckbAlt.Tag = ProcessMemory.NativeMemoryPatcher.LoadConfigString(7258);
+			this.ckbAlt.UseVisualStyleBackColor = true;
+			this.ckbAlt.Click += new System.EventHandler(this.ckbAlt_Click);
+			// 
+			// ckbWindows
+			// 
+			resources.ApplyResources(this.ckbWindows, ProcessMemory.NativeMemoryPatcher.LoadConfigString(7268));
+			this.ckbWindows.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(7292);
+			this.ckbWindows.Tag = ProcessMemory.NativeMemoryPatcher.LoadConfigString(7316);
+			this.ckbWindows.UseVisualStyleBackColor = true;
+			this.ckbWindows.Click += new System.EventHandler(this.ckbAlt_Click);
+			// 
+			// ckbShift
+			// 
+			resources.ApplyResources(this.ckbShift, ProcessMemory.NativeMemoryPatcher.LoadConfigString(7334));
+			this.ckbShift.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(7354);
+			this.ckbShift.Tag = ProcessMemory.NativeMemoryPatcher.LoadConfigString(7374);
+			this.ckbShift.UseVisualStyleBackColor = true;
+			this.ckbShift.Click += new System.EventHandler(this.ckbAlt_Click);
+			// 
+			// ckbMouseLeft
+			// 
+			resources.ApplyResources(this.ckbMouseLeft, ProcessMemory.NativeMemoryPatcher.LoadConfigString(7388));
+			this.ckbMouseLeft.ForeColor = System.Drawing.SystemColors.ControlText;
+			this.ckbMouseLeft.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(7416);
+			this.ckbMouseLeft.Tag = ProcessMemory.NativeMemoryPatcher.LoadConfigString(7444);
+			this.ckbMouseLeft.UseVisualStyleBackColor = true;
+			this.ckbMouseLeft.Click += new System.EventHandler(this.ckbAlt_Click);
+			// 
+			// button1
+			// 
+			resources.ApplyResources(this.button1, ProcessMemory.NativeMemoryPatcher.LoadConfigString(7466));
+			this.button1.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(7484);
+			this.button1.UseVisualStyleBackColor = true;
+			this.button1.Click += new System.EventHandler(this.button1_Click);
+			// 
+			// plkeyandsys
+			// 
+			resources.ApplyResources(this.plkeyandsys, ProcessMemory.NativeMemoryPatcher.LoadConfigString(7502));
+			this.plkeyandsys.Controls.Add((System.Windows.Forms.Control) this.button3);
+			this.plkeyandsys.Controls.Add((System.Windows.Forms.Control) this.h_next);
+			this.plkeyandsys.Controls.Add((System.Windows.Forms.Control) this.h_back);
+			this.plkeyandsys.Controls.Add((System.Windows.Forms.Control) this.button1);
+			this.plkeyandsys.Controls.Add((System.Windows.Forms.Control) this.help);
+			this.plkeyandsys.Controls.Add((System.Windows.Forms.Control) this.osk);
+			this.plkeyandsys.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(7528);
 			// 
 			// ExportPicture
 			// 
 			resources.ApplyResources(this.ExportPicture, ProcessMemory.NativeMemoryPatcher.LoadConfigString(7554));
 			this.ExportPicture.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(7578);
 			// 
-			// DisconnectButton
+			// button3
 			// 
-			resources.ApplyResources(this.DisconnectButton, ProcessMemory.NativeMemoryPatcher.LoadConfigString(7602));
-			this.DisconnectButton.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(7620);
-			this.DisconnectButton.UseVisualStyleBackColor = true;
-			this.DisconnectButton.Click += new System.EventHandler(this.WriteKeysToDevice);
+			resources.ApplyResources(this.button3, ProcessMemory.NativeMemoryPatcher.LoadConfigString(7602));
+			this.button3.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(7620);
+			this.button3.UseVisualStyleBackColor = true;
+			this.button3.Click += new System.EventHandler(this.button3_Click);
 			// 
-			// StartButton
+			// h_next
 			// 
-			resources.ApplyResources(this.StartButton, ProcessMemory.NativeMemoryPatcher.LoadConfigString(7638));
-			this.StartButton.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(7654);
-			this.StartButton.UseVisualStyleBackColor = true;
-			this.StartButton.Click += new System.EventHandler(this.AdvanceKeyFocus);
+			resources.ApplyResources(this.h_next, ProcessMemory.NativeMemoryPatcher.LoadConfigString(7638));
+			this.h_next.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(7654);
+			this.h_next.UseVisualStyleBackColor = true;
+			this.h_next.Click += new System.EventHandler(this.h_next_Click);
 			// 
-			// StopButton
+			// h_back
 			// 
-			resources.ApplyResources(this.StopButton, ProcessMemory.NativeMemoryPatcher.LoadConfigString(7670));
-			this.StopButton.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(7686);
-			this.StopButton.UseVisualStyleBackColor = true;
-			this.StopButton.Click += new System.EventHandler(this.MoveFocusToPrevious);
+			resources.ApplyResources(this.h_back, ProcessMemory.NativeMemoryPatcher.LoadConfigString(7670));
+			this.h_back.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(7686);
+			this.h_back.UseVisualStyleBackColor = true;
+			this.h_back.Click += new System.EventHandler(this.h_back_Click);
 			// 
-			// LogoPicture
+			// help
 			// 
-			resources.ApplyResources(this.LogoPicture, ProcessMemory.NativeMemoryPatcher.LoadConfigString(7702));
-			this.LogoPicture.Cursor = System.Windows.Forms.Cursors.Hand;
-			this.LogoPicture.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(7714);
-			this.LogoPicture.TabStop = false;
-			this.LogoPicture.Click += new System.EventHandler(this.ShowHelp);
+			resources.ApplyResources(this.help, ProcessMemory.NativeMemoryPatcher.LoadConfigString(7702));
+			this.help.Cursor = System.Windows.Forms.Cursors.Hand;
+			this.help.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(7714);
+			this.help.TabStop = false;
+			this.help.Click += new System.EventHandler(this.help_Click);
 			// 
-			// BannerPicture
+			// osk
 			// 
-			resources.ApplyResources(this.BannerPicture, ProcessMemory.NativeMemoryPatcher.LoadConfigString(7726));
-			this.BannerPicture.Cursor = System.Windows.Forms.Cursors.Hand;
-			this.BannerPicture.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(7736);
-			this.BannerPicture.TabStop = false;
-			this.BannerPicture.Click += new System.EventHandler(this.LaunchSystemKeyTool);
+			resources.ApplyResources(this.osk, ProcessMemory.NativeMemoryPatcher.LoadConfigString(7726));
+			this.osk.Cursor = System.Windows.Forms.Cursors.Hand;
+			this.osk.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(7736);
+			this.osk.TabStop = false;
+			this.osk.Click += new System.EventHandler(this.osk_Click);
 			// 
-			// FooterPanel
+			// panel3
 			// 
-			resources.ApplyResources(this.FooterPanel, ProcessMemory.NativeMemoryPatcher.LoadConfigString(7746));
-			this.FooterPanel.Controls.Add((System.Windows.Forms.Control) this.ErrorLabel);
-			this.FooterPanel.Controls.Add((System.Windows.Forms.Control) this.EnglishButton);
-			this.FooterPanel.Controls.Add((System.Windows.Forms.Control) this.CancelButton);
-			this.FooterPanel.Controls.Add((System.Windows.Forms.Control) this.StatusLabel);
-			this.FooterPanel.Controls.Add((System.Windows.Forms.Control) this.NameLabel);
-			this.FooterPanel.Controls.Add((System.Windows.Forms.Control) this.FooterInfoLabel);
-			this.FooterPanel.Controls.Add((System.Windows.Forms.Control) this.ProductLabel);
-			this.FooterPanel.Controls.Add((System.Windows.Forms.Control) this.HintLabel);
-			this.FooterPanel.Controls.Add((System.Windows.Forms.Control) this.SerialLabel);
-			this.FooterPanel.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(7762);
-			this.FooterPanel.Paint += new System.Windows.Forms.PaintEventHandler(this.OnPanelPaint);
+			resources.ApplyResources(this.panel3, ProcessMemory.NativeMemoryPatcher.LoadConfigString(7746));
+			this.panel3.Controls.Add((System.Windows.Forms.Control) this.label28);
+			this.panel3.Controls.Add((System.Windows.Forms.Control) this.Chinese);
+			this.panel3.Controls.Add((System.Windows.Forms.Control) this.English);
+			this.panel3.Controls.Add((System.Windows.Forms.Control) this.lblsys);
+			this.panel3.Controls.Add((System.Windows.Forms.Control) this.label22);
+			this.panel3.Controls.Add((System.Windows.Forms.Control) this.lblVersion);
+			this.panel3.Controls.Add((System.Windows.Forms.Control) this.label20);
+			this.panel3.Controls.Add((System.Windows.Forms.Control) this.lbldevicestate);
+			this.panel3.Controls.Add((System.Windows.Forms.Control) this.label18);
+			this.panel3.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(7762);
+			this.panel3.Paint += new System.Windows.Forms.PaintEventHandler(this.panel3_Paint);
 			// 
-			// ErrorLabel
+			// label28
 			// 
-			resources.ApplyResources(this.ErrorLabel, ProcessMemory.NativeMemoryPatcher.LoadConfigString(7778));
-			this.ErrorLabel.ForeColor = System.Drawing.Color.Red;
-			this.ErrorLabel.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(7796);
+			resources.ApplyResources(this.label28, ProcessMemory.NativeMemoryPatcher.LoadConfigString(7778));
+			this.label28.ForeColor = System.Drawing.Color.Red;
+			this.label28.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(7796);
 			// 
-			// EnglishButton
+			// Chinese
 			// 
-			resources.ApplyResources(this.EnglishButton, ProcessMemory.NativeMemoryPatcher.LoadConfigString(7814));
-			this.EnglishButton.Cursor = System.Windows.Forms.Cursors.Hand;
-			this.EnglishButton.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(7832);
-			this.EnglishButton.UseVisualStyleBackColor = true;
-			this.EnglishButton.Click += new System.EventHandler(this.SetEnglish);
+			resources.ApplyResources(this.Chinese, ProcessMemory.NativeMemoryPatcher.LoadConfigString(7814));
+			this.Chinese.Cursor = System.Windows.Forms.Cursors.Hand;
+			this.Chinese.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(7832);
+			this.Chinese.UseVisualStyleBackColor = true;
+			this.Chinese.Click += new System.EventHandler(this.Chinese_Click);
 			// 
-			// CancelButton
+			// English
 			// 
-			resources.ApplyResources(this.CancelButton, ProcessMemory.NativeMemoryPatcher.LoadConfigString(7850));
-			this.CancelButton.Cursor = System.Windows.Forms.Cursors.Hand;
-			this.CancelButton.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(7868);
-			this.CancelButton.UseVisualStyleBackColor = true;
-			this.CancelButton.Click += new System.EventHandler(this.SetChinese);
+			resources.ApplyResources(this.English, ProcessMemory.NativeMemoryPatcher.LoadConfigString(7850));
+			this.English.Cursor = System.Windows.Forms.Cursors.Hand;
+			this.English.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(7868);
+			this.English.UseVisualStyleBackColor = true;
+			this.English.Click += new System.EventHandler(this.English_Click);
 			// 
-			// StatusLabel
+			// lblsys
 			// 
-			resources.ApplyResources(this.StatusLabel, ProcessMemory.NativeMemoryPatcher.LoadConfigString(7886));
-			this.StatusLabel.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(7902);
+			resources.ApplyResources(this.lblsys, ProcessMemory.NativeMemoryPatcher.LoadConfigString(7886));
+			this.lblsys.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(7902);
 			// 
-			// NameLabel
+			// label22
 			// 
-			resources.ApplyResources(this.NameLabel, ProcessMemory.NativeMemoryPatcher.LoadConfigString(7918));
-			this.NameLabel.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(7936);
+			resources.ApplyResources(this.label22, ProcessMemory.NativeMemoryPatcher.LoadConfigString(7918));
+			this.label22.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(7936);
 			// 
-			// FooterInfoLabel
+			// lblVersion
 			// 
-			resources.ApplyResources(this.FooterInfoLabel, ProcessMemory.NativeMemoryPatcher.LoadConfigString(7954));
-			this.FooterInfoLabel.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(7978);
+			resources.ApplyResources(this.lblVersion, ProcessMemory.NativeMemoryPatcher.LoadConfigString(7954));
+			this.lblVersion.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(7978);
 			// 
-			// ProductLabel
+			// label20
 			// 
-			resources.ApplyResources(this.ProductLabel, ProcessMemory.NativeMemoryPatcher.LoadConfigString(8002));
-			this.ProductLabel.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(8020);
+			resources.ApplyResources(this.label20, ProcessMemory.NativeMemoryPatcher.LoadConfigString(8002));
+			this.label20.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(8020);
 			// 
-			// HintLabel
+			// lbldevicestate
 			// 
-			resources.ApplyResources(this.HintLabel, ProcessMemory.NativeMemoryPatcher.LoadConfigString(8038));
-			this.HintLabel.ForeColor = System.Drawing.Color.Red;
-			this.HintLabel.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(8070);
+			resources.ApplyResources(this.lbldevicestate, ProcessMemory.NativeMemoryPatcher.LoadConfigString(8038));
+			this.lbldevicestate.ForeColor = System.Drawing.Color.Red;
+			this.lbldevicestate.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(8070);
 			// 
-			// SerialLabel
+			// label18
 			// 
-			resources.ApplyResources(this.SerialLabel, ProcessMemory.NativeMemoryPatcher.LoadConfigString(8102));
-			this.SerialLabel.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(8120);
+			resources.ApplyResources(this.label18, ProcessMemory.NativeMemoryPatcher.LoadConfigString(8102));
+			this.label18.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(8120);
 			// 
 			// timer1
 			// 
 			this.timer1.Interval = 8000;
-			this.timer1.Tick += new System.EventHandler(this.OnPollTimerTick);
+			this.timer1.Tick += new System.EventHandler(this.timer1_Tick);
 			// 
-			// RetryTimer
+			// timer2
 			// 
-			this.RetryTimer.Enabled = true;
-			this.RetryTimer.Interval = 5000;
-			this.RetryTimer.Tick += new System.EventHandler(this.RetryOpenDevice);
+			this.timer2.Enabled = true;
+			this.timer2.Interval = 5000;
+			this.timer2.Tick += new System.EventHandler(this.timer2_Tick);
 			// 
-			// InputGroup
+			// groupBox1
 			// 
-			resources.ApplyResources(this.InputGroup, ProcessMemory.NativeMemoryPatcher.LoadConfigString(8138));
-			this.InputGroup.Controls.Add((System.Windows.Forms.Control) this.OutputBox);
-			this.InputGroup.Controls.Add((System.Windows.Forms.Control) this.BaseTextBox);
-			this.InputGroup.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(8160);
-			this.InputGroup.TabStop = false;
+			resources.ApplyResources(this.groupBox1, ProcessMemory.NativeMemoryPatcher.LoadConfigString(8138));
+			this.groupBox1.Controls.Add((System.Windows.Forms.Control) this.richTextBox1);
+			this.groupBox1.Controls.Add((System.Windows.Forms.Control) this.textBox1);
+			this.groupBox1.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(8160);
+			this.groupBox1.TabStop = false;
 			// 
-			// OutputBox
+			// richTextBox1
 			// 
-			resources.ApplyResources(this.OutputBox, ProcessMemory.NativeMemoryPatcher.LoadConfigString(8182));
-			this.OutputBox.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(8210);
+			resources.ApplyResources(this.richTextBox1, ProcessMemory.NativeMemoryPatcher.LoadConfigString(8182));
+			this.richTextBox1.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(8210);
 			// 
-			// BaseTextBox
+			// textBox1
 			// 
-			resources.ApplyResources(this.BaseTextBox, ProcessMemory.NativeMemoryPatcher.LoadConfigString(8238));
-			this.BaseTextBox.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(8258);
-			this.BaseTextBox.Click += new System.EventHandler(this.ClearInputText);
-			this.BaseTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnKeyUpCount);
-			this.BaseTextBox.KeyUp += new System.Windows.Forms.KeyEventHandler(this.OnKeyDownCapture);
-			this.BaseTextBox.Leave += new System.EventHandler(this.RestoreInputText);
+			resources.ApplyResources(this.textBox1, ProcessMemory.NativeMemoryPatcher.LoadConfigString(8238));
+			this.textBox1.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(8258);
+			this.textBox1.Click += new System.EventHandler(this.textBox1_Click);
+			this.textBox1.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBox1_KeyDown);
+			this.textBox1.KeyUp += new System.Windows.Forms.KeyEventHandler(this.textBox1_KeyUp);
+			this.textBox1.Leave += new System.EventHandler(this.textBox1_Leave);
 			// 
-			// MainTabs
+			// tabControl1
 			// 
-			resources.ApplyResources(this.MainTabs, ProcessMemory.NativeMemoryPatcher.LoadConfigString(8278));
-			this.MainTabs.Controls.Add((System.Windows.Forms.Control) this.HelpTab);
-			this.MainTabs.Controls.Add((System.Windows.Forms.Control) this.LogTab);
-			this.MainTabs.Controls.Add((System.Windows.Forms.Control) this.ReportTab);
-			this.MainTabs.Controls.Add((System.Windows.Forms.Control) this.DescriptorTab);
-			this.MainTabs.Controls.Add((System.Windows.Forms.Control) this.MonitorTab);
-			this.MainTabs.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(8304);
-			this.MainTabs.SelectedIndex = 0;
-			this.MainTabs.SelectedIndexChanged += new System.EventHandler(this.OnTabIndexChanged);
+			resources.ApplyResources(this.tabControl1, ProcessMemory.NativeMemoryPatcher.LoadConfigString(8278));
+			this.tabControl1.Controls.Add((System.Windows.Forms.Control) this.tabPage1);
+			this.tabControl1.Controls.Add((System.Windows.Forms.Control) this.tabPage2);
+			this.tabControl1.Controls.Add((System.Windows.Forms.Control) this.tabPage5);
+			this.tabControl1.Controls.Add((System.Windows.Forms.Control) this.tabPage3);
+			this.tabControl1.Controls.Add((System.Windows.Forms.Control) this.tabPage4);
+			this.tabControl1.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(8304);
+			this.tabControl1.SelectedIndex = 0;
+			this.tabControl1.SelectedIndexChanged += new System.EventHandler(this.tabControl1_SelectedIndexChanged);
 			// 
-			// HelpTab
+			// tabPage1
 			// 
-			resources.ApplyResources(this.HelpTab, ProcessMemory.NativeMemoryPatcher.LoadConfigString(8330));
-			this.HelpTab.Controls.Add((System.Windows.Forms.Control) this.FsSingleKeyBox);
-			this.HelpTab.Controls.Add((System.Windows.Forms.Control) this.HelpLabel);
-			this.HelpTab.Controls.Add((System.Windows.Forms.Control) this.HelpPicture);
-			this.HelpTab.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(8350);
-			this.HelpTab.UseVisualStyleBackColor = true;
-			this.HelpTab.Click += new System.EventHandler(this.OnTextChangedIdle);
+			resources.ApplyResources(this.tabPage1, ProcessMemory.NativeMemoryPatcher.LoadConfigString(8330));
+			this.tabPage1.Controls.Add((System.Windows.Forms.Control) this.txtFS1_1);
+			this.tabPage1.Controls.Add((System.Windows.Forms.Control) this.label27);
+			this.tabPage1.Controls.Add((System.Windows.Forms.Control) this.pictureBox3);
+			this.tabPage1.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(8350);
+			this.tabPage1.UseVisualStyleBackColor = true;
+			this.tabPage1.Click += new System.EventHandler(this.tabPage1_Click);
 			// 
-			// FsSingleKeyBox
+			// txtFS1_1
 			// 
-			this.FsSingleKeyBox.AcceptsTab = true;
-			resources.ApplyResources(this.FsSingleKeyBox, ProcessMemory.NativeMemoryPatcher.LoadConfigString(8370));
-			this.FsSingleKeyBox.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(8390);
-			this.FsSingleKeyBox.TextChanged += new System.EventHandler(this.OnResizeIdle);
-			this.FsSingleKeyBox.KeyUp += new System.Windows.Forms.KeyEventHandler(this.HandleKeyDown);
+			this.txtFS1_1.AcceptsTab = true;
+			resources.ApplyResources(this.txtFS1_1, ProcessMemory.NativeMemoryPatcher.LoadConfigString(8370));
+			this.txtFS1_1.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(8390);
+			this.txtFS1_1.TextChanged += new System.EventHandler(this.txtFS1_1_TextChanged);
+			this.txtFS1_1.KeyUp += new System.Windows.Forms.KeyEventHandler(this.txtkey1_KeyUp);
 			// 
-			// HelpLabel
+			// label27
 			// 
-			resources.ApplyResources(this.HelpLabel, ProcessMemory.NativeMemoryPatcher.LoadConfigString(8410));
-			this.HelpLabel.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(8428);
+			resources.ApplyResources(this.label27, ProcessMemory.NativeMemoryPatcher.LoadConfigString(8410));
+			this.label27.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(8428);
 			// 
-			// HelpPicture
+			// pictureBox3
 			// 
-			resources.ApplyResources(this.HelpPicture, ProcessMemory.NativeMemoryPatcher.LoadConfigString(8446));
-			this.HelpPicture.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(8472);
-			this.HelpPicture.TabStop = false;
-			this.HelpPicture.Click += new System.EventHandler(this.OnShownIdle);
+			resources.ApplyResources(this.pictureBox3, ProcessMemory.NativeMemoryPatcher.LoadConfigString(8446));
+			this.pictureBox3.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(8472);
+			this.pictureBox3.TabStop = false;
+			this.pictureBox3.Click += new System.EventHandler(this.pictureBox3_Click);
 			// 
-			// LogTab
+			// tabPage2
 			// 
-			resources.ApplyResources(this.LogTab, ProcessMemory.NativeMemoryPatcher.LoadConfigString(8498));
-			this.LogTab.Controls.Add((System.Windows.Forms.Control) this.FsKeyBox3);
-			this.LogTab.Controls.Add((System.Windows.Forms.Control) this.FsKeyBox2);
-			this.LogTab.Controls.Add((System.Windows.Forms.Control) this.FirstInputBox);
-			this.LogTab.Controls.Add((System.Windows.Forms.Control) this.LogFilterLabel);
-			this.LogTab.Controls.Add((System.Windows.Forms.Control) this.LogPathLabel);
-			this.LogTab.Controls.Add((System.Windows.Forms.Control) this.LogCountLabel);
-			this.LogTab.Controls.Add((System.Windows.Forms.Control) this.LogPicture);
-			this.LogTab.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(8518);
-			this.LogTab.UseVisualStyleBackColor = true;
+			resources.ApplyResources(this.tabPage2, ProcessMemory.NativeMemoryPatcher.LoadConfigString(8498));
+			this.tabPage2.Controls.Add((System.Windows.Forms.Control) this.txtFS3_3);
+			this.tabPage2.Controls.Add((System.Windows.Forms.Control) this.txtFS3_2);
+			this.tabPage2.Controls.Add((System.Windows.Forms.Control) this.txtFS3_1);
+			this.tabPage2.Controls.Add((System.Windows.Forms.Control) this.label26);
+			this.tabPage2.Controls.Add((System.Windows.Forms.Control) this.label25);
+			this.tabPage2.Controls.Add((System.Windows.Forms.Control) this.label24);
+			this.tabPage2.Controls.Add((System.Windows.Forms.Control) this.pictureBox2);
+			this.tabPage2.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(8518);
+			this.tabPage2.UseVisualStyleBackColor = true;
 			// 
-			// FsKeyBox3
+			// txtFS3_3
 			// 
-			this.FsKeyBox3.AcceptsTab = true;
-			resources.ApplyResources(this.FsKeyBox3, ProcessMemory.NativeMemoryPatcher.LoadConfigString(8538));
-			this.FsKeyBox3.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(8558);
-			this.FsKeyBox3.KeyUp += new System.Windows.Forms.KeyEventHandler(this.HandleKeyDown);
+			this.txtFS3_3.AcceptsTab = true;
+			resources.ApplyResources(this.txtFS3_3, ProcessMemory.NativeMemoryPatcher.LoadConfigString(8538));
+			this.txtFS3_3.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(8558);
+			this.txtFS3_3.KeyUp += new System.Windows.Forms.KeyEventHandler(this.txtkey1_KeyUp);
 			// 
-			// FsKeyBox2
+			// txtFS3_2
 			// 
-			this.FsKeyBox2.AcceptsTab = true;
-			resources.ApplyResources(this.FsKeyBox2, ProcessMemory.NativeMemoryPatcher.LoadConfigString(8578));
-			this.FsKeyBox2.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(8598);
-			this.FsKeyBox2.KeyUp += new System.Windows.Forms.KeyEventHandler(this.HandleKeyDown);
+			this.txtFS3_2.AcceptsTab = true;
+			resources.ApplyResources(this.txtFS3_2, ProcessMemory.NativeMemoryPatcher.LoadConfigString(8578));
+			this.txtFS3_2.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(8598);
+			this.txtFS3_2.KeyUp += new System.Windows.Forms.KeyEventHandler(this.txtkey1_KeyUp);
 			// 
-			// FirstInputBox
+			// txtFS3_1
 			// 
-			this.FirstInputBox.AcceptsTab = true;
-			resources.ApplyResources(this.FirstInputBox, ProcessMemory.NativeMemoryPatcher.LoadConfigString(8618));
-			this.FirstInputBox.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(8638);
-			this.FirstInputBox.KeyUp += new System.Windows.Forms.KeyEventHandler(this.HandleKeyDown);
+			this.txtFS3_1.AcceptsTab = true;
+			resources.ApplyResources(this.txtFS3_1, ProcessMemory.NativeMemoryPatcher.LoadConfigString(8618));
+			this.txtFS3_1.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(8638);
+			this.txtFS3_1.KeyUp += new System.Windows.Forms.KeyEventHandler(this.txtkey1_KeyUp);
 			// 
-			// LogFilterLabel
+			// label26
 			// 
-			resources.ApplyResources(this.LogFilterLabel, ProcessMemory.NativeMemoryPatcher.LoadConfigString(8658));
-			this.LogFilterLabel.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(8676);
+			resources.ApplyResources(this.label26, ProcessMemory.NativeMemoryPatcher.LoadConfigString(8658));
+			this.label26.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(8676);
 			// 
-			// LogPathLabel
+			// label25
 			// 
-			resources.ApplyResources(this.LogPathLabel, ProcessMemory.NativeMemoryPatcher.LoadConfigString(8694));
-			this.LogPathLabel.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(8712);
+			resources.ApplyResources(this.label25, ProcessMemory.NativeMemoryPatcher.LoadConfigString(8694));
+			this.label25.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(8712);
 			// 
-			// LogCountLabel
+			// label24
 			// 
-			resources.ApplyResources(this.LogCountLabel, ProcessMemory.NativeMemoryPatcher.LoadConfigString(8730));
-			this.LogCountLabel.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(8748);
+			resources.ApplyResources(this.label24, ProcessMemory.NativeMemoryPatcher.LoadConfigString(8730));
+			this.label24.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(8748);
 			// 
-			// LogPicture
+			// pictureBox2
 			// 
-			resources.ApplyResources(this.LogPicture, ProcessMemory.NativeMemoryPatcher.LoadConfigString(8766));
-			this.LogPicture.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(8792);
-			this.LogPicture.TabStop = false;
+			resources.ApplyResources(this.pictureBox2, ProcessMemory.NativeMemoryPatcher.LoadConfigString(8766));
+			this.pictureBox2.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(8792);
+			this.pictureBox2.TabStop = false;
 			// 
-			// ReportTab
+			// tabPage5
 			// 
-			resources.ApplyResources(this.ReportTab, ProcessMemory.NativeMemoryPatcher.LoadConfigString(8818));
-			this.ReportTab.Controls.Add((System.Windows.Forms.Control) this.ReportPanel);
-			this.ReportTab.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(8838);
-			this.ReportTab.UseVisualStyleBackColor = true;
+			resources.ApplyResources(this.tabPage5, ProcessMemory.NativeMemoryPatcher.LoadConfigString(8818));
+			this.tabPage5.Controls.Add((System.Windows.Forms.Control) this.panelHK4);
+			this.tabPage5.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(8838);
+			this.tabPage5.UseVisualStyleBackColor = true;
 			// 
-			// ReportPanel
+			// panelHK4
 			// 
-			resources.ApplyResources(this.ReportPanel, ProcessMemory.NativeMemoryPatcher.LoadConfigString(8858));
-			this.ReportPanel.Controls.Add((System.Windows.Forms.Control) this.ReportPicture);
-			this.ReportPanel.Controls.Add((System.Windows.Forms.Control) this.ReportLabel);
-			this.ReportPanel.Controls.Add((System.Windows.Forms.Control) this.ReportBox);
-			this.ReportPanel.Controls.Add((System.Windows.Forms.Control) this.ReportCountLabel);
-			this.ReportPanel.Controls.Add((System.Windows.Forms.Control) this.ReportCountBox);
-			this.ReportPanel.Controls.Add((System.Windows.Forms.Control) this.ReportIdLabel);
-			this.ReportPanel.Controls.Add((System.Windows.Forms.Control) this.ReportIdBox);
-			this.ReportPanel.Controls.Add((System.Windows.Forms.Control) this.ReportSizeLabel);
-			this.ReportPanel.Controls.Add((System.Windows.Forms.Control) this.HK4KeyBox);
-			this.ReportPanel.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(8878);
+			resources.ApplyResources(this.panelHK4, ProcessMemory.NativeMemoryPatcher.LoadConfigString(8858));
+			this.panelHK4.Controls.Add((System.Windows.Forms.Control) this.pictureBox9);
+			this.panelHK4.Controls.Add((System.Windows.Forms.Control) this.label29);
+			this.panelHK4.Controls.Add((System.Windows.Forms.Control) this.txtHK4Key4);
+			this.panelHK4.Controls.Add((System.Windows.Forms.Control) this.label30);
+			this.panelHK4.Controls.Add((System.Windows.Forms.Control) this.txtHK4Key3);
+			this.panelHK4.Controls.Add((System.Windows.Forms.Control) this.label31);
+			this.panelHK4.Controls.Add((System.Windows.Forms.Control) this.txtHK4Key2);
+			this.panelHK4.Controls.Add((System.Windows.Forms.Control) this.label32);
+			this.panelHK4.Controls.Add((System.Windows.Forms.Control) this.txtHK4Key1);
+			this.panelHK4.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(8878);
 			// 
-			// ReportPicture
+			// pictureBox9
 			// 
-			resources.ApplyResources(this.ReportPicture, ProcessMemory.NativeMemoryPatcher.LoadConfigString(8898));
-			this.ReportPicture.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(8924);
-			this.ReportPicture.TabStop = false;
+			resources.ApplyResources(this.pictureBox9, ProcessMemory.NativeMemoryPatcher.LoadConfigString(8898));
+			this.pictureBox9.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(8924);
+			this.pictureBox9.TabStop = false;
 			// 
-			// ReportLabel
+			// label29
 			// 
-			resources.ApplyResources(this.ReportLabel, ProcessMemory.NativeMemoryPatcher.LoadConfigString(8950));
-			this.ReportLabel.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(8968);
+			resources.ApplyResources(this.label29, ProcessMemory.NativeMemoryPatcher.LoadConfigString(8950));
+			this.label29.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(8968);
 			// 
-			// ReportBox
+			// txtHK4Key4
 			// 
-			resources.ApplyResources(this.ReportBox, ProcessMemory.NativeMemoryPatcher.LoadConfigString(8986));
-			this.ReportBox.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(9010);
-			this.ReportBox.KeyUp += new System.Windows.Forms.KeyEventHandler(this.HandleKeyDown);
+			resources.ApplyResources(this.txtHK4Key4, ProcessMemory.NativeMemoryPatcher.LoadConfigString(8986));
+			this.txtHK4Key4.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(9010);
+			this.txtHK4Key4.KeyUp += new System.Windows.Forms.KeyEventHandler(this.txtkey1_KeyUp);
 			// 
-			// ReportCountLabel
+			// label30
 			// 
-			resources.ApplyResources(this.ReportCountLabel, ProcessMemory.NativeMemoryPatcher.LoadConfigString(9034));
-			this.ReportCountLabel.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(9052);
+			resources.ApplyResources(this.label30, ProcessMemory.NativeMemoryPatcher.LoadConfigString(9034));
+			this.label30.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(9052);
 			// 
-			// ReportCountBox
+			// txtHK4Key3
 			// 
-			resources.ApplyResources(this.ReportCountBox, ProcessMemory.NativeMemoryPatcher.LoadConfigString(9070));
-			this.ReportCountBox.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(9094);
-			this.ReportCountBox.KeyUp += new System.Windows.Forms.KeyEventHandler(this.HandleKeyDown);
+			resources.ApplyResources(this.txtHK4Key3, ProcessMemory.NativeMemoryPatcher.LoadConfigString(9070));
+			this.txtHK4Key3.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(9094);
+			this.txtHK4Key3.KeyUp += new System.Windows.Forms.KeyEventHandler(this.txtkey1_KeyUp);
 			// 
-			// ReportIdLabel
+			// label31
 			// 
-			resources.ApplyResources(this.ReportIdLabel, ProcessMemory.NativeMemoryPatcher.LoadConfigString(9118));
-			this.ReportIdLabel.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(9136);
+			resources.ApplyResources(this.label31, ProcessMemory.NativeMemoryPatcher.LoadConfigString(9118));
+			this.label31.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(9136);
 			// 
-			// ReportIdBox
+			// txtHK4Key2
 			// 
-			resources.ApplyResources(this.ReportIdBox, ProcessMemory.NativeMemoryPatcher.LoadConfigString(9154));
-			this.ReportIdBox.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(9178);
-			this.ReportIdBox.KeyUp += new System.Windows.Forms.KeyEventHandler(this.HandleKeyDown);
+			resources.ApplyResources(this.txtHK4Key2, ProcessMemory.NativeMemoryPatcher.LoadConfigString(9154));
+			this.txtHK4Key2.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(9178);
+			this.txtHK4Key2.KeyUp += new System.Windows.Forms.KeyEventHandler(this.txtkey1_KeyUp);
 			// 
-			// ReportSizeLabel
+			// label32
 			// 
-			resources.ApplyResources(this.ReportSizeLabel, ProcessMemory.NativeMemoryPatcher.LoadConfigString(9202));
-			this.ReportSizeLabel.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(9220);
+			resources.ApplyResources(this.label32, ProcessMemory.NativeMemoryPatcher.LoadConfigString(9202));
+			this.label32.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(9220);
 			// 
-			// HK4KeyBox
+			// txtHK4Key1
 			// 
-			resources.ApplyResources(this.HK4KeyBox, ProcessMemory.NativeMemoryPatcher.LoadConfigString(9238));
-			this.HK4KeyBox.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(9262);
-			this.HK4KeyBox.TextChanged += new System.EventHandler(this.OnFormClosingIdle);
-			this.HK4KeyBox.KeyUp += new System.Windows.Forms.KeyEventHandler(this.HandleKeyDown);
+			resources.ApplyResources(this.txtHK4Key1, ProcessMemory.NativeMemoryPatcher.LoadConfigString(9238));
+			this.txtHK4Key1.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(9262);
+			this.txtHK4Key1.TextChanged += new System.EventHandler(this.txtHK4Key1_TextChanged);
+			this.txtHK4Key1.KeyUp += new System.Windows.Forms.KeyEventHandler(this.txtkey1_KeyUp);
 			// 
-			// DescriptorTab
+			// tabPage3
 			// 
-			resources.ApplyResources(this.DescriptorTab, ProcessMemory.NativeMemoryPatcher.LoadConfigString(9286));
-			this.DescriptorTab.Controls.Add((System.Windows.Forms.Control) this.DescriptorPanel);
-			this.DescriptorTab.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(9306);
-			this.DescriptorTab.UseVisualStyleBackColor = true;
+			resources.ApplyResources(this.tabPage3, ProcessMemory.NativeMemoryPatcher.LoadConfigString(9286));
+			this.tabPage3.Controls.Add((System.Windows.Forms.Control) this.panel1);
+			this.tabPage3.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(9306);
+			this.tabPage3.UseVisualStyleBackColor = true;
 			// 
-			// DescriptorPanel
+			// panel1
 			// 
-			resources.ApplyResources(this.DescriptorPanel, ProcessMemory.NativeMemoryPatcher.LoadConfigString(9326));
-			this.DescriptorPanel.Controls.Add((System.Windows.Forms.Control) this.BufferBox);
-			this.DescriptorPanel.Controls.Add((System.Windows.Forms.Control) this.BufferLabel);
-			this.DescriptorPanel.Controls.Add((System.Windows.Forms.Control) this.KeyBox5);
-			this.DescriptorPanel.Controls.Add((System.Windows.Forms.Control) this.KeyLabel4);
-			this.DescriptorPanel.Controls.Add((System.Windows.Forms.Control) this.KeyBox4);
-			this.DescriptorPanel.Controls.Add((System.Windows.Forms.Control) this.KeyLabel3);
-			this.DescriptorPanel.Controls.Add((System.Windows.Forms.Control) this.KeyBox3);
-			this.DescriptorPanel.Controls.Add((System.Windows.Forms.Control) this.KeyLabel2);
-			this.DescriptorPanel.Controls.Add((System.Windows.Forms.Control) this.KeyBox2);
-			this.DescriptorPanel.Controls.Add((System.Windows.Forms.Control) this.KeyLabel1);
-			this.DescriptorPanel.Controls.Add((System.Windows.Forms.Control) this.AddressBox);
-			this.DescriptorPanel.Controls.Add((System.Windows.Forms.Control) this.AddressLabel);
-			this.DescriptorPanel.Controls.Add((System.Windows.Forms.Control) this.DescriptorPicture);
-			this.DescriptorPanel.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(9342);
+			resources.ApplyResources(this.panel1, ProcessMemory.NativeMemoryPatcher.LoadConfigString(9326));
+			this.panel1.Controls.Add((System.Windows.Forms.Control) this.txthandle6);
+			this.panel1.Controls.Add((System.Windows.Forms.Control) this.labk6);
+			this.panel1.Controls.Add((System.Windows.Forms.Control) this.txthandle5);
+			this.panel1.Controls.Add((System.Windows.Forms.Control) this.labk5);
+			this.panel1.Controls.Add((System.Windows.Forms.Control) this.txthandle4);
+			this.panel1.Controls.Add((System.Windows.Forms.Control) this.labk4);
+			this.panel1.Controls.Add((System.Windows.Forms.Control) this.txthandle3);
+			this.panel1.Controls.Add((System.Windows.Forms.Control) this.labk3);
+			this.panel1.Controls.Add((System.Windows.Forms.Control) this.txthandle2);
+			this.panel1.Controls.Add((System.Windows.Forms.Control) this.labk2);
+			this.panel1.Controls.Add((System.Windows.Forms.Control) this.txthandle1);
+			this.panel1.Controls.Add((System.Windows.Forms.Control) this.labk1);
+			this.panel1.Controls.Add((System.Windows.Forms.Control) this.pictureBox1);
+			this.panel1.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(9342);
 			// 
-			// BufferBox
+			// txthandle6
 			// 
-			this.BufferBox.AcceptsTab = true;
-			resources.ApplyResources(this.BufferBox, ProcessMemory.NativeMemoryPatcher.LoadConfigString(9358));
-			this.BufferBox.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(9382);
-			this.BufferBox.KeyUp += new System.Windows.Forms.KeyEventHandler(this.HandleKeyDown);
+			this.txthandle6.AcceptsTab = true;
+			resources.ApplyResources(this.txthandle6, ProcessMemory.NativeMemoryPatcher.LoadConfigString(9358));
+			this.txthandle6.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(9382);
+			this.txthandle6.KeyUp += new System.Windows.Forms.KeyEventHandler(this.txtkey1_KeyUp);
 			// 
-			// BufferLabel
+			// labk6
 			// 
-			resources.ApplyResources(this.BufferLabel, ProcessMemory.NativeMemoryPatcher.LoadConfigString(9406));
-			this.BufferLabel.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(9420);
+			resources.ApplyResources(this.labk6, ProcessMemory.NativeMemoryPatcher.LoadConfigString(9406));
+			this.labk6.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(9420);
 			// 
-			// KeyBox5
+			// txthandle5
 			// 
-			this.KeyBox5.AcceptsTab = true;
-			resources.ApplyResources(this.KeyBox5, ProcessMemory.NativeMemoryPatcher.LoadConfigString(9434));
-			this.KeyBox5.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(9458);
-			this.KeyBox5.KeyUp += new System.Windows.Forms.KeyEventHandler(this.HandleKeyDown);
+			this.txthandle5.AcceptsTab = true;
+			resources.ApplyResources(this.txthandle5, ProcessMemory.NativeMemoryPatcher.LoadConfigString(9434));
+			this.txthandle5.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(9458);
+			this.txthandle5.KeyUp += new System.Windows.Forms.KeyEventHandler(this.txtkey1_KeyUp);
 			// 
-			// KeyLabel4
+			// labk5
 			// 
-			resources.ApplyResources(this.KeyLabel4, ProcessMemory.NativeMemoryPatcher.LoadConfigString(9482));
-			this.KeyLabel4.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(9496);
+			resources.ApplyResources(this.labk5, ProcessMemory.NativeMemoryPatcher.LoadConfigString(9482));
+			this.labk5.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(9496);
 			// 
-			// KeyBox4
+			// txthandle4
 			// 
-			this.KeyBox4.AcceptsTab = true;
-			resources.ApplyResources(this.KeyBox4, ProcessMemory.NativeMemoryPatcher.LoadConfigString(9510));
-			this.KeyBox4.BackColor = System.Drawing.SystemColors.Window;
-			this.KeyBox4.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(9534);
-			this.KeyBox4.KeyUp += new System.Windows.Forms.KeyEventHandler(this.HandleKeyDown);
+			this.txthandle4.AcceptsTab = true;
+			resources.ApplyResources(this.txthandle4, ProcessMemory.NativeMemoryPatcher.LoadConfigString(9510));
+			this.txthandle4.BackColor = System.Drawing.SystemColors.Window;
+			this.txthandle4.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(9534);
+			this.txthandle4.KeyUp += new System.Windows.Forms.KeyEventHandler(this.txtkey1_KeyUp);
 			// 
-			// KeyLabel3
+			// labk4
 			// 
-			resources.ApplyResources(this.KeyLabel3, ProcessMemory.NativeMemoryPatcher.LoadConfigString(9558));
-			this.KeyLabel3.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(9572);
+			resources.ApplyResources(this.labk4, ProcessMemory.NativeMemoryPatcher.LoadConfigString(9558));
+			this.labk4.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(9572);
 			// 
-			// KeyBox3
+			// txthandle3
 			// 
-			this.KeyBox3.AcceptsTab = true;
-			resources.ApplyResources(this.KeyBox3, ProcessMemory.NativeMemoryPatcher.LoadConfigString(9586));
-			this.KeyBox3.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(9610);
-			this.KeyBox3.KeyUp += new System.Windows.Forms.KeyEventHandler(this.HandleKeyDown);
+			this.txthandle3.AcceptsTab = true;
+			resources.ApplyResources(this.txthandle3, ProcessMemory.NativeMemoryPatcher.LoadConfigString(9586));
+			this.txthandle3.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(9610);
+			this.txthandle3.KeyUp += new System.Windows.Forms.KeyEventHandler(this.txtkey1_KeyUp);
 			// 
-			// KeyLabel2
+			// labk3
 			// 
-			resources.ApplyResources(this.KeyLabel2, ProcessMemory.NativeMemoryPatcher.LoadConfigString(9634));
-			this.KeyLabel2.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(9648);
+			resources.ApplyResources(this.labk3, ProcessMemory.NativeMemoryPatcher.LoadConfigString(9634));
+			this.labk3.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(9648);
 			// 
-			// KeyBox2
+			// txthandle2
 			// 
-			this.KeyBox2.AcceptsTab = true;
-			resources.ApplyResources(this.KeyBox2, ProcessMemory.NativeMemoryPatcher.LoadConfigString(9662));
-			this.KeyBox2.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(9686);
-			this.KeyBox2.KeyUp += new System.Windows.Forms.KeyEventHandler(this.HandleKeyDown);
+			this.txthandle2.AcceptsTab = true;
+			resources.ApplyResources(this.txthandle2, ProcessMemory.NativeMemoryPatcher.LoadConfigString(9662));
+			this.txthandle2.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(9686);
+			this.txthandle2.KeyUp += new System.Windows.Forms.KeyEventHandler(this.txtkey1_KeyUp);
 			// 
-			// KeyLabel1
+			// labk2
 			// 
-			resources.ApplyResources(this.KeyLabel1, ProcessMemory.NativeMemoryPatcher.LoadConfigString(9710));
-			this.KeyLabel1.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(9724);
+			resources.ApplyResources(this.labk2, ProcessMemory.NativeMemoryPatcher.LoadConfigString(9710));
+			this.labk2.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(9724);
 			// 
-			// AddressBox
+			// txthandle1
 			// 
-			this.AddressBox.AcceptsTab = true;
-			resources.ApplyResources(this.AddressBox, ProcessMemory.NativeMemoryPatcher.LoadConfigString(9738));
-			this.AddressBox.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(9762);
-			this.AddressBox.KeyUp += new System.Windows.Forms.KeyEventHandler(this.HandleKeyDown);
+			this.txthandle1.AcceptsTab = true;
+			resources.ApplyResources(this.txthandle1, ProcessMemory.NativeMemoryPatcher.LoadConfigString(9738));
+			this.txthandle1.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(9762);
+			this.txthandle1.KeyUp += new System.Windows.Forms.KeyEventHandler(this.txtkey1_KeyUp);
 			// 
-			// AddressLabel
+			// labk1
 			// 
-			resources.ApplyResources(this.AddressLabel, ProcessMemory.NativeMemoryPatcher.LoadConfigString(9786));
-			this.AddressLabel.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(9800);
+			resources.ApplyResources(this.labk1, ProcessMemory.NativeMemoryPatcher.LoadConfigString(9786));
+			this.labk1.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(9800);
 			// 
-			// DescriptorPicture
+			// pictureBox1
 			// 
-			resources.ApplyResources(this.DescriptorPicture, ProcessMemory.NativeMemoryPatcher.LoadConfigString(9814));
-			this.DescriptorPicture.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(9840);
-			this.DescriptorPicture.TabStop = false;
+			resources.ApplyResources(this.pictureBox1, ProcessMemory.NativeMemoryPatcher.LoadConfigString(9814));
+			this.pictureBox1.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(9840);
+			this.pictureBox1.TabStop = false;
 			// 
-			// MonitorTab
+			// tabPage4
 			// 
-			resources.ApplyResources(this.MonitorTab, ProcessMemory.NativeMemoryPatcher.LoadConfigString(9866));
-			this.MonitorTab.Controls.Add((System.Windows.Forms.Control) this.InputPanel);
-			this.MonitorTab.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(9886);
-			this.MonitorTab.UseVisualStyleBackColor = true;
+			resources.ApplyResources(this.tabPage4, ProcessMemory.NativeMemoryPatcher.LoadConfigString(9866));
+			this.tabPage4.Controls.Add((System.Windows.Forms.Control) this.plkeyvalue);
+			this.tabPage4.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(9886);
+			this.tabPage4.UseVisualStyleBackColor = true;
 			// 
-			// InputPanel
+			// plkeyvalue
 			// 
-			resources.ApplyResources(this.InputPanel, ProcessMemory.NativeMemoryPatcher.LoadConfigString(9906));
-			this.InputPanel.Controls.Add((System.Windows.Forms.Control) this.FooterPicture);
-			this.InputPanel.Controls.Add((System.Windows.Forms.Control) this.VendorIdLabel);
-			this.InputPanel.Controls.Add((System.Windows.Forms.Control) this.VendorIdBox);
-			this.InputPanel.Controls.Add((System.Windows.Forms.Control) this.ProductIdLabel);
-			this.InputPanel.Controls.Add((System.Windows.Forms.Control) this.ProductIdBox);
-			this.InputPanel.Controls.Add((System.Windows.Forms.Control) this.SerialNoLabel);
-			this.InputPanel.Controls.Add((System.Windows.Forms.Control) this.SerialNoBox);
-			this.InputPanel.Controls.Add((System.Windows.Forms.Control) this.ManufacturerLabel);
-			this.InputPanel.Controls.Add((System.Windows.Forms.Control) this.ManufacturerBox);
-			this.InputPanel.Controls.Add((System.Windows.Forms.Control) this.ReleaseLabel);
-			this.InputPanel.Controls.Add((System.Windows.Forms.Control) this.ReleaseBox);
-			this.InputPanel.Controls.Add((System.Windows.Forms.Control) this.ClassLabel);
-			this.InputPanel.Controls.Add((System.Windows.Forms.Control) this.ClassBox);
-			this.InputPanel.Controls.Add((System.Windows.Forms.Control) this.SubClassLabel);
-			this.InputPanel.Controls.Add((System.Windows.Forms.Control) this.SubClassBox);
-			this.InputPanel.Controls.Add((System.Windows.Forms.Control) this.ProtocolBox);
-			this.InputPanel.Controls.Add((System.Windows.Forms.Control) this.ProtocolLabel);
-			this.InputPanel.Controls.Add((System.Windows.Forms.Control) this.MaxPowerBox);
-			this.InputPanel.Controls.Add((System.Windows.Forms.Control) this.MaxPowerLabel);
-			this.InputPanel.Controls.Add((System.Windows.Forms.Control) this.SpeedBox);
-			this.InputPanel.Controls.Add((System.Windows.Forms.Control) this.SpeedLabel);
-			this.InputPanel.Controls.Add((System.Windows.Forms.Control) this.ConfigCountBox);
-			this.InputPanel.Controls.Add((System.Windows.Forms.Control) this.ConfigCountLabel);
-			this.InputPanel.Controls.Add((System.Windows.Forms.Control) this.InterfaceBox);
-			this.InputPanel.Controls.Add((System.Windows.Forms.Control) this.InterfaceLabel);
-			this.InputPanel.Controls.Add((System.Windows.Forms.Control) this.EndpointBox);
-			this.InputPanel.Controls.Add((System.Windows.Forms.Control) this.EndpointLabel);
-			this.InputPanel.Controls.Add((System.Windows.Forms.Control) this.StringBox);
-			this.InputPanel.Controls.Add((System.Windows.Forms.Control) this.StringLabel);
-			this.InputPanel.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(9930);
+			resources.ApplyResources(this.plkeyvalue, ProcessMemory.NativeMemoryPatcher.LoadConfigString(9906));
+			this.plkeyvalue.Controls.Add((System.Windows.Forms.Control) this.pictureBox10);
+			this.plkeyvalue.Controls.Add((System.Windows.Forms.Control) this.label15);
+			this.plkeyvalue.Controls.Add((System.Windows.Forms.Control) this.txtkey13);
+			this.plkeyvalue.Controls.Add((System.Windows.Forms.Control) this.label14);
+			this.plkeyvalue.Controls.Add((System.Windows.Forms.Control) this.txtkey12);
+			this.plkeyvalue.Controls.Add((System.Windows.Forms.Control) this.label13);
+			this.plkeyvalue.Controls.Add((System.Windows.Forms.Control) this.txtkey11);
+			this.plkeyvalue.Controls.Add((System.Windows.Forms.Control) this.label12);
+			this.plkeyvalue.Controls.Add((System.Windows.Forms.Control) this.txtkey10);
+			this.plkeyvalue.Controls.Add((System.Windows.Forms.Control) this.label11);
+			this.plkeyvalue.Controls.Add((System.Windows.Forms.Control) this.txtkey9);
+			this.plkeyvalue.Controls.Add((System.Windows.Forms.Control) this.label10);
+			this.plkeyvalue.Controls.Add((System.Windows.Forms.Control) this.txtkey8);
+			this.plkeyvalue.Controls.Add((System.Windows.Forms.Control) this.label9);
+			this.plkeyvalue.Controls.Add((System.Windows.Forms.Control) this.txtkey14);
+			this.plkeyvalue.Controls.Add((System.Windows.Forms.Control) this.txtkey7);
+			this.plkeyvalue.Controls.Add((System.Windows.Forms.Control) this.label7);
+			this.plkeyvalue.Controls.Add((System.Windows.Forms.Control) this.txtkey6);
+			this.plkeyvalue.Controls.Add((System.Windows.Forms.Control) this.label6);
+			this.plkeyvalue.Controls.Add((System.Windows.Forms.Control) this.txtkey5);
+			this.plkeyvalue.Controls.Add((System.Windows.Forms.Control) this.label5);
+			this.plkeyvalue.Controls.Add((System.Windows.Forms.Control) this.txtkey4);
+			this.plkeyvalue.Controls.Add((System.Windows.Forms.Control) this.label4);
+			this.plkeyvalue.Controls.Add((System.Windows.Forms.Control) this.txtkey3);
+			this.plkeyvalue.Controls.Add((System.Windows.Forms.Control) this.label3);
+			this.plkeyvalue.Controls.Add((System.Windows.Forms.Control) this.txtkey2);
+			this.plkeyvalue.Controls.Add((System.Windows.Forms.Control) this.label2);
+			this.plkeyvalue.Controls.Add((System.Windows.Forms.Control) this.txtkey1);
+			this.plkeyvalue.Controls.Add((System.Windows.Forms.Control) this.label1);
+			this.plkeyvalue.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(9930);
 			// 
-			// FooterPicture
+			// pictureBox10
 			// 
-			resources.ApplyResources(this.FooterPicture, ProcessMemory.NativeMemoryPatcher.LoadConfigString(9954));
-			this.FooterPicture.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(9982);
-			this.FooterPicture.TabStop = false;
+			resources.ApplyResources(this.pictureBox10, ProcessMemory.NativeMemoryPatcher.LoadConfigString(9954));
+			this.pictureBox10.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(9982);
+			this.pictureBox10.TabStop = false;
 			// 
-			// VendorIdLabel
+			// label15
 			// 
-			resources.ApplyResources(this.VendorIdLabel, ProcessMemory.NativeMemoryPatcher.LoadConfigString(10010));
-			this.VendorIdLabel.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(10028);
+			resources.ApplyResources(this.label15, ProcessMemory.NativeMemoryPatcher.LoadConfigString(10010));
+			this.label15.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(10028);
 			// 
-			// VendorIdBox
+			// txtkey13
 			// 
-			this.VendorIdBox.AcceptsTab = true;
-			resources.ApplyResources(this.VendorIdBox, ProcessMemory.NativeMemoryPatcher.LoadConfigString(10046));
-			this.VendorIdBox.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(10066);
-			this.VendorIdBox.KeyUp += new System.Windows.Forms.KeyEventHandler(this.HandleKeyDown);
+			this.txtkey13.AcceptsTab = true;
+			resources.ApplyResources(this.txtkey13, ProcessMemory.NativeMemoryPatcher.LoadConfigString(10046));
+			this.txtkey13.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(10066);
+			this.txtkey13.KeyUp += new System.Windows.Forms.KeyEventHandler(this.txtkey1_KeyUp);
 			// 
-			// ProductIdLabel
+			// label14
 			// 
-			resources.ApplyResources(this.ProductIdLabel, ProcessMemory.NativeMemoryPatcher.LoadConfigString(10086));
-			this.ProductIdLabel.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(10104);
+			resources.ApplyResources(this.label14, ProcessMemory.NativeMemoryPatcher.LoadConfigString(10086));
+			this.label14.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(10104);
 			// 
-			// ProductIdBox
+			// txtkey12
 			// 
-			this.ProductIdBox.AcceptsTab = true;
-			resources.ApplyResources(this.ProductIdBox, ProcessMemory.NativeMemoryPatcher.LoadConfigString(10122));
-			this.ProductIdBox.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(10142);
-			this.ProductIdBox.KeyUp += new System.Windows.Forms.KeyEventHandler(this.HandleKeyDown);
+			this.txtkey12.AcceptsTab = true;
+			resources.ApplyResources(this.txtkey12, ProcessMemory.NativeMemoryPatcher.LoadConfigString(10122));
+			this.txtkey12.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(10142);
+			this.txtkey12.KeyUp += new System.Windows.Forms.KeyEventHandler(this.txtkey1_KeyUp);
 			// 
-			// SerialNoLabel
+			// label13
 			// 
-			resources.ApplyResources(this.SerialNoLabel, ProcessMemory.NativeMemoryPatcher.LoadConfigString(10162));
-			this.SerialNoLabel.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(10180);
+			resources.ApplyResources(this.label13, ProcessMemory.NativeMemoryPatcher.LoadConfigString(10162));
+			this.label13.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(10180);
 			// 
-			// SerialNoBox
+			// txtkey11
 			// 
-			this.SerialNoBox.AcceptsTab = true;
-			resources.ApplyResources(this.SerialNoBox, ProcessMemory.NativeMemoryPatcher.LoadConfigString(10198));
-			this.SerialNoBox.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(10218);
-			this.SerialNoBox.KeyUp += new System.Windows.Forms.KeyEventHandler(this.HandleKeyDown);
+			this.txtkey11.AcceptsTab = true;
+			resources.ApplyResources(this.txtkey11, ProcessMemory.NativeMemoryPatcher.LoadConfigString(10198));
+			this.txtkey11.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(10218);
+			this.txtkey11.KeyUp += new System.Windows.Forms.KeyEventHandler(this.txtkey1_KeyUp);
 			// 
-			// ManufacturerLabel
+			// label12
 			// 
-			resources.ApplyResources(this.ManufacturerLabel, ProcessMemory.NativeMemoryPatcher.LoadConfigString(10238));
-			this.ManufacturerLabel.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(10256);
+			resources.ApplyResources(this.label12, ProcessMemory.NativeMemoryPatcher.LoadConfigString(10238));
+			this.label12.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(10256);
 			// 
-			// ManufacturerBox
+			// txtkey10
 			// 
-			this.ManufacturerBox.AcceptsTab = true;
-			resources.ApplyResources(this.ManufacturerBox, ProcessMemory.NativeMemoryPatcher.LoadConfigString(10274));
-			this.ManufacturerBox.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(10294);
-			this.ManufacturerBox.KeyUp += new System.Windows.Forms.KeyEventHandler(this.HandleKeyDown);
+			this.txtkey10.AcceptsTab = true;
+			resources.ApplyResources(this.txtkey10, ProcessMemory.NativeMemoryPatcher.LoadConfigString(10274));
+			this.txtkey10.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(10294);
+			this.txtkey10.KeyUp += new System.Windows.Forms.KeyEventHandler(this.txtkey1_KeyUp);
 			// 
-			// ReleaseLabel
+			// label11
 			// 
-			resources.ApplyResources(this.ReleaseLabel, ProcessMemory.NativeMemoryPatcher.LoadConfigString(10314));
-			this.ReleaseLabel.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(10332);
+			resources.ApplyResources(this.label11, ProcessMemory.NativeMemoryPatcher.LoadConfigString(10314));
+			this.label11.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(10332);
 			// 
-			// ReleaseBox
+			// txtkey9
 			// 
-			this.ReleaseBox.AcceptsTab = true;
-			resources.ApplyResources(this.ReleaseBox, ProcessMemory.NativeMemoryPatcher.LoadConfigString(10350));
-			this.ReleaseBox.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(10368);
-			this.ReleaseBox.KeyUp += new System.Windows.Forms.KeyEventHandler(this.HandleKeyDown);
+			this.txtkey9.AcceptsTab = true;
+			resources.ApplyResources(this.txtkey9, ProcessMemory.NativeMemoryPatcher.LoadConfigString(10350));
+			this.txtkey9.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(10368);
+			this.txtkey9.KeyUp += new System.Windows.Forms.KeyEventHandler(this.txtkey1_KeyUp);
 			// 
-			// ClassLabel
+			// label10
 			// 
-			resources.ApplyResources(this.ClassLabel, ProcessMemory.NativeMemoryPatcher.LoadConfigString(10386));
-			this.ClassLabel.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(10404);
+			resources.ApplyResources(this.label10, ProcessMemory.NativeMemoryPatcher.LoadConfigString(10386));
+			this.label10.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(10404);
 			// 
-			// ClassBox
+			// txtkey8
 			// 
-			this.ClassBox.AcceptsTab = true;
-			resources.ApplyResources(this.ClassBox, ProcessMemory.NativeMemoryPatcher.LoadConfigString(10422));
-			this.ClassBox.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(10440);
-			this.ClassBox.KeyUp += new System.Windows.Forms.KeyEventHandler(this.HandleKeyDown);
+			this.txtkey8.AcceptsTab = true;
+			resources.ApplyResources(this.txtkey8, ProcessMemory.NativeMemoryPatcher.LoadConfigString(10422));
+			this.txtkey8.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(10440);
+			this.txtkey8.KeyUp += new System.Windows.Forms.KeyEventHandler(this.txtkey1_KeyUp);
 			// 
-			// SubClassLabel
+			// label9
 			// 
-			resources.ApplyResources(this.SubClassLabel, ProcessMemory.NativeMemoryPatcher.LoadConfigString(10458));
-			this.SubClassLabel.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(10474);
+			resources.ApplyResources(this.label9, ProcessMemory.NativeMemoryPatcher.LoadConfigString(10458));
+			this.label9.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(10474);
 			// 
-			// SubClassBox
+			// txtkey14
 			// 
-			this.SubClassBox.AcceptsTab = true;
-			resources.ApplyResources(this.SubClassBox, ProcessMemory.NativeMemoryPatcher.LoadConfigString(10490));
-			this.SubClassBox.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(10510);
-			this.SubClassBox.KeyUp += new System.Windows.Forms.KeyEventHandler(this.HandleKeyDown);
+			this.txtkey14.AcceptsTab = true;
+			resources.ApplyResources(this.txtkey14, ProcessMemory.NativeMemoryPatcher.LoadConfigString(10490));
+			this.txtkey14.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(10510);
+			this.txtkey14.KeyUp += new System.Windows.Forms.KeyEventHandler(this.txtkey1_KeyUp);
 			// 
-			// ProtocolBox
+			// txtkey7
 			// 
-			this.ProtocolBox.AcceptsTab = true;
-			resources.ApplyResources(this.ProtocolBox, ProcessMemory.NativeMemoryPatcher.LoadConfigString(10530));
-			this.ProtocolBox.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(10548);
-			this.ProtocolBox.KeyUp += new System.Windows.Forms.KeyEventHandler(this.HandleKeyDown);
+			this.txtkey7.AcceptsTab = true;
+			resources.ApplyResources(this.txtkey7, ProcessMemory.NativeMemoryPatcher.LoadConfigString(10530));
+			this.txtkey7.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(10548);
+			this.txtkey7.KeyUp += new System.Windows.Forms.KeyEventHandler(this.txtkey1_KeyUp);
 			// 
-			// ProtocolLabel
+			// label7
 			// 
-			resources.ApplyResources(this.ProtocolLabel, ProcessMemory.NativeMemoryPatcher.LoadConfigString(10566));
-			this.ProtocolLabel.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(10582);
+			resources.ApplyResources(this.label7, ProcessMemory.NativeMemoryPatcher.LoadConfigString(10566));
+			this.label7.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(10582);
 			// 
-			// MaxPowerBox
+			// txtkey6
 			// 
-			this.MaxPowerBox.AcceptsTab = true;
-			resources.ApplyResources(this.MaxPowerBox, ProcessMemory.NativeMemoryPatcher.LoadConfigString(10598));
-			this.MaxPowerBox.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(10616);
-			this.MaxPowerBox.KeyUp += new System.Windows.Forms.KeyEventHandler(this.HandleKeyDown);
+			this.txtkey6.AcceptsTab = true;
+			resources.ApplyResources(this.txtkey6, ProcessMemory.NativeMemoryPatcher.LoadConfigString(10598));
+			this.txtkey6.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(10616);
+			this.txtkey6.KeyUp += new System.Windows.Forms.KeyEventHandler(this.txtkey1_KeyUp);
 			// 
-			// MaxPowerLabel
+			// label6
 			// 
-			resources.ApplyResources(this.MaxPowerLabel, ProcessMemory.NativeMemoryPatcher.LoadConfigString(10634));
-			this.MaxPowerLabel.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(10650);
+			resources.ApplyResources(this.label6, ProcessMemory.NativeMemoryPatcher.LoadConfigString(10634));
+			this.label6.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(10650);
 			// 
-			// SpeedBox
+			// txtkey5
 			// 
-			this.SpeedBox.AcceptsTab = true;
-			resources.ApplyResources(this.SpeedBox, ProcessMemory.NativeMemoryPatcher.LoadConfigString(10666));
-			this.SpeedBox.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(10684);
-			this.SpeedBox.KeyUp += new System.Windows.Forms.KeyEventHandler(this.HandleKeyDown);
+			this.txtkey5.AcceptsTab = true;
+			resources.ApplyResources(this.txtkey5, ProcessMemory.NativeMemoryPatcher.LoadConfigString(10666));
+			this.txtkey5.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(10684);
+			this.txtkey5.KeyUp += new System.Windows.Forms.KeyEventHandler(this.txtkey1_KeyUp);
 			// 
-			// SpeedLabel
+			// label5
 			// 
-			resources.ApplyResources(this.SpeedLabel, ProcessMemory.NativeMemoryPatcher.LoadConfigString(10702));
-			this.SpeedLabel.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(10718);
+			resources.ApplyResources(this.label5, ProcessMemory.NativeMemoryPatcher.LoadConfigString(10702));
+			this.label5.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(10718);
 			// 
-			// ConfigCountBox
+			// txtkey4
 			// 
-			this.ConfigCountBox.AcceptsTab = true;
-			resources.ApplyResources(this.ConfigCountBox, ProcessMemory.NativeMemoryPatcher.LoadConfigString(10734));
-			this.ConfigCountBox.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(10752);
-			this.ConfigCountBox.KeyUp += new System.Windows.Forms.KeyEventHandler(this.HandleKeyDown);
+			this.txtkey4.AcceptsTab = true;
+			resources.ApplyResources(this.txtkey4, ProcessMemory.NativeMemoryPatcher.LoadConfigString(10734));
+			this.txtkey4.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(10752);
+			this.txtkey4.KeyUp += new System.Windows.Forms.KeyEventHandler(this.txtkey1_KeyUp);
 			// 
-			// ConfigCountLabel
+			// label4
 			// 
-			resources.ApplyResources(this.ConfigCountLabel, ProcessMemory.NativeMemoryPatcher.LoadConfigString(10770));
-			this.ConfigCountLabel.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(10786);
+			resources.ApplyResources(this.label4, ProcessMemory.NativeMemoryPatcher.LoadConfigString(10770));
+			this.label4.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(10786);
 			// 
-			// InterfaceBox
+			// txtkey3
 			// 
-			this.InterfaceBox.AcceptsTab = true;
-			resources.ApplyResources(this.InterfaceBox, ProcessMemory.NativeMemoryPatcher.LoadConfigString(10802));
-			this.InterfaceBox.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(10820);
-			this.InterfaceBox.KeyUp += new System.Windows.Forms.KeyEventHandler(this.HandleKeyDown);
+			this.txtkey3.AcceptsTab = true;
+			resources.ApplyResources(this.txtkey3, ProcessMemory.NativeMemoryPatcher.LoadConfigString(10802));
+			this.txtkey3.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(10820);
+			this.txtkey3.KeyUp += new System.Windows.Forms.KeyEventHandler(this.txtkey1_KeyUp);
 			// 
-			// InterfaceLabel
+			// label3
 			// 
-			resources.ApplyResources(this.InterfaceLabel, ProcessMemory.NativeMemoryPatcher.LoadConfigString(10838));
-			this.InterfaceLabel.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(10854);
+			resources.ApplyResources(this.label3, ProcessMemory.NativeMemoryPatcher.LoadConfigString(10838));
+			this.label3.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(10854);
 			// 
-			// EndpointBox
+			// txtkey2
 			// 
-			this.EndpointBox.AcceptsTab = true;
-			resources.ApplyResources(this.EndpointBox, ProcessMemory.NativeMemoryPatcher.LoadConfigString(10870));
-			this.EndpointBox.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(10888);
-			this.EndpointBox.KeyUp += new System.Windows.Forms.KeyEventHandler(this.HandleKeyDown);
+			this.txtkey2.AcceptsTab = true;
+			resources.ApplyResources(this.txtkey2, ProcessMemory.NativeMemoryPatcher.LoadConfigString(10870));
+			this.txtkey2.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(10888);
+			this.txtkey2.KeyUp += new System.Windows.Forms.KeyEventHandler(this.txtkey1_KeyUp);
 			// 
-			// EndpointLabel
+			// label2
 			// 
-			resources.ApplyResources(this.EndpointLabel, ProcessMemory.NativeMemoryPatcher.LoadConfigString(10906));
-			this.EndpointLabel.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(10922);
+			resources.ApplyResources(this.label2, ProcessMemory.NativeMemoryPatcher.LoadConfigString(10906));
+			this.label2.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(10922);
 			// 
-			// StringBox
+			// txtkey1
 			// 
-			this.StringBox.AcceptsTab = true;
-			resources.ApplyResources(this.StringBox, ProcessMemory.NativeMemoryPatcher.LoadConfigString(10938));
-			this.StringBox.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(10956);
-			this.StringBox.KeyUp += new System.Windows.Forms.KeyEventHandler(this.HandleKeyDown);
+			this.txtkey1.AcceptsTab = true;
+			resources.ApplyResources(this.txtkey1, ProcessMemory.NativeMemoryPatcher.LoadConfigString(10938));
+			this.txtkey1.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(10956);
+			this.txtkey1.KeyUp += new System.Windows.Forms.KeyEventHandler(this.txtkey1_KeyUp);
 			// 
-			// StringLabel
+			// label1
 			// 
-			resources.ApplyResources(this.StringLabel, ProcessMemory.NativeMemoryPatcher.LoadConfigString(10974));
-			this.StringLabel.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(10990);
+			resources.ApplyResources(this.label1, ProcessMemory.NativeMemoryPatcher.LoadConfigString(10974));
+			this.label1.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(10990);
 			// 
 			// MainForm
 			// 
 			resources.ApplyResources(this, ProcessMemory.NativeMemoryPatcher.LoadConfigString(11006));
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-			this.Controls.Add((System.Windows.Forms.Control) this.MainPanel);
-			this.Controls.Add((System.Windows.Forms.Control) this.InputGroup);
-			this.Controls.Add((System.Windows.Forms.Control) this.MainTabs);
-			this.Controls.Add((System.Windows.Forms.Control) this.FooterPanel);
-			this.Controls.Add((System.Windows.Forms.Control) this.UsbGroup);
+			this.Controls.Add((System.Windows.Forms.Control) this.plkeyandsys);
+			this.Controls.Add((System.Windows.Forms.Control) this.groupBox1);
+			this.Controls.Add((System.Windows.Forms.Control) this.tabControl1);
+			this.Controls.Add((System.Windows.Forms.Control) this.panel3);
+			this.Controls.Add((System.Windows.Forms.Control) this.gbkeyset);
 			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
 			this.MaximizeBox = false;
 			this.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(11020);
-			this.Load += new System.EventHandler(this.OnFormLoad);
-			this.KeyUp += new System.Windows.Forms.KeyEventHandler(this.HandleKeyDown);
-			this.UsbGroup.ResumeLayout(false);
-			this.UsbGroup.PerformLayout();
-			((System.ComponentModel.ISupportInitialize) (this.IndicatorPicture)).EndInit();
-			((System.ComponentModel.ISupportInitialize) (this.SignalPicture)).EndInit();
-			((System.ComponentModel.ISupportInitialize) (this.ArrowPicture)).EndInit();
-			this.ConfigGroup.ResumeLayout(false);
-			this.ConfigGroup.PerformLayout();
-			this.ExtraOptionsGroup.ResumeLayout(false);
-			this.ExtraOptionsGroup.PerformLayout();
-			((System.ComponentModel.ISupportInitialize) (this.StatusPicture)).EndInit();
-			((System.ComponentModel.ISupportInitialize) (this.IconPicture)).EndInit();
-			this.FunctionKeyGroup.ResumeLayout(false);
-			this.FunctionKeyGroup.PerformLayout();
-			this.MainPanel.ResumeLayout(false);
-			this.MainPanel.PerformLayout();
-			((System.ComponentModel.ISupportInitialize) (this.LogoPicture)).EndInit();
-			((System.ComponentModel.ISupportInitialize) (this.BannerPicture)).EndInit();
-			this.FooterPanel.ResumeLayout(false);
-			this.FooterPanel.PerformLayout();
-			this.InputGroup.ResumeLayout(false);
-			this.InputGroup.PerformLayout();
-			this.MainTabs.ResumeLayout(false);
-			this.HelpTab.ResumeLayout(false);
-			this.HelpTab.PerformLayout();
-			((System.ComponentModel.ISupportInitialize) (this.HelpPicture)).EndInit();
-			this.LogTab.ResumeLayout(false);
-			this.LogTab.PerformLayout();
-			((System.ComponentModel.ISupportInitialize) (this.LogPicture)).EndInit();
-			this.ReportTab.ResumeLayout(false);
-			this.ReportPanel.ResumeLayout(false);
-			this.ReportPanel.PerformLayout();
-			((System.ComponentModel.ISupportInitialize) (this.ReportPicture)).EndInit();
-			this.DescriptorTab.ResumeLayout(false);
-			this.DescriptorPanel.ResumeLayout(false);
-			this.DescriptorPanel.PerformLayout();
-			((System.ComponentModel.ISupportInitialize) (this.DescriptorPicture)).EndInit();
-			this.MonitorTab.ResumeLayout(false);
-			this.InputPanel.ResumeLayout(false);
-			this.InputPanel.PerformLayout();
-			((System.ComponentModel.ISupportInitialize) (this.FooterPicture)).EndInit();
+			this.Load += new System.EventHandler(this.MainForm_Load);
+			this.KeyUp += new System.Windows.Forms.KeyEventHandler(this.txtkey1_KeyUp);
+			this.gbkeyset.ResumeLayout(false);
+			this.gbkeyset.PerformLayout();
+			((System.ComponentModel.ISupportInitialize) (this.pictureBox8)).EndInit();
+			((System.ComponentModel.ISupportInitialize) (this.pictureBox5)).EndInit();
+			((System.ComponentModel.ISupportInitialize) (this.pictureBox4)).EndInit();
+			this.gbMouseMove.ResumeLayout(false);
+			this.gbMouseMove.PerformLayout();
+			this.mode1.ResumeLayout(false);
+			this.mode1.PerformLayout();
+			((System.ComponentModel.ISupportInitialize) (this.pictureBox6)).EndInit();
+			((System.ComponentModel.ISupportInitialize) (this.pictureBox7)).EndInit();
+			this.gbkeys.ResumeLayout(false);
+			this.gbkeys.PerformLayout();
+			this.plkeyandsys.ResumeLayout(false);
+			this.plkeyandsys.PerformLayout();
+			((System.ComponentModel.ISupportInitialize) (this.help)).EndInit();
+			((System.ComponentModel.ISupportInitialize) (this.osk)).EndInit();
+			this.panel3.ResumeLayout(false);
+			this.panel3.PerformLayout();
+			this.groupBox1.ResumeLayout(false);
+			this.groupBox1.PerformLayout();
+			this.tabControl1.ResumeLayout(false);
+			this.tabPage1.ResumeLayout(false);
+			this.tabPage1.PerformLayout();
+			((System.ComponentModel.ISupportInitialize) (this.pictureBox3)).EndInit();
+			this.tabPage2.ResumeLayout(false);
+			this.tabPage2.PerformLayout();
+			((System.ComponentModel.ISupportInitialize) (this.pictureBox2)).EndInit();
+			this.tabPage5.ResumeLayout(false);
+			this.panelHK4.ResumeLayout(false);
+			this.panelHK4.PerformLayout();
+			((System.ComponentModel.ISupportInitialize) (this.pictureBox9)).EndInit();
+			this.tabPage3.ResumeLayout(false);
+			this.panel1.ResumeLayout(false);
+			this.panel1.PerformLayout();
+			((System.ComponentModel.ISupportInitialize) (this.pictureBox1)).EndInit();
+			this.tabPage4.ResumeLayout(false);
+			this.plkeyvalue.ResumeLayout(false);
+			this.plkeyvalue.PerformLayout();
+			((System.ComponentModel.ISupportInitialize) (this.pictureBox10)).EndInit();
 			this.ResumeLayout(false);
 		}
 	}

@@ -20,10 +20,10 @@ namespace USBHandleKeyBoard_14
         public MainForm()
         {
             this.pid = 3141;
-            this.VendorId = 0x7403;
+            this.vid = 0x7403;
             // Slot numbers start at 1 and are compared with text box TabIndex values, so a box's
             // TabIndex doubles as its slot number.
-            this.CurrentKeyIndex = 1;
+            this.keyindex = 1;
             // Both events start unsignalled, so a wait on either one blocks until something sets
             // it.
             WaitLoginEvent = new AutoResetEvent(false);
@@ -33,8 +33,8 @@ namespace USBHandleKeyBoard_14
             // "KEY_Ctrl_Alt_F5" matches whole. F10 to F12 are tried before F1, so "F12" is not cut
             // to "F1". There are no anchors, so a match can sit inside a longer string.
             this.pattern = @"(?<keyfixed>((KEY){1}(_)(((Ctrl|Alt|Shift){1})(_)){0,3})?((F){1}((1)(0)|(1)(1)|(1)(2)|(1){1}|(2){1}|(3){1}|(4){1}|(5){1}|(6){1}|(7){1}|(8){1}|(9){1}){1}|(ENTER){1}|(TABLE){1}){1})";
-            cachedKeyText = "";
-            baseText = "";
+            keyNames = "";
+            promptText = "";
             // The fields above are set before the designer builds the controls.
             InitializeComponent();
         }
@@ -62,24 +62,24 @@ namespace USBHandleKeyBoard_14
         {
             // A handle of -1 means the device could not be opened. The report lengths are queried
             // only after a successful open.
-            DeviceHandle = UsbDeviceApi.OpenUSBDevice(pid, VendorId);
+            DeviceHandle = UsbDeviceApi.OpenUSBDevice(pid, vid);
             if (DeviceHandle.ToInt32() != -1)
             {
                 dwBytesToRead = UsbDeviceApi.GetInputLength(DeviceHandle);
                 dwBytesToWrite = UsbDeviceApi.GetOutputLength(DeviceHandle);
-                InputPanel.Enabled = true;
-                MainPanel.Enabled = true;
-                UsbGroup.Enabled = true;
-                MainTabs.Enabled = true;
+                plkeyvalue.Enabled = true;
+                plkeyandsys.Enabled = true;
+                gbkeyset.Enabled = true;
+                tabControl1.Enabled = true;
                 // With the Language setting off the status text is English. With it on, the label
                 // is emptied.
                 if (!Properties.Settings.Default.Language)
                 {
-                    HintLabel.Text = "Foot opening is successful";
+                    lbldevicestate.Text = "Foot opening is successful";
                 }
                 else
                 {
-                    HintLabel.Text = "";
+                    lbldevicestate.Text = "";
                 }
                 return true;
             }
@@ -87,18 +87,18 @@ namespace USBHandleKeyBoard_14
             {
                 if (!Properties.Settings.Default.Language)
                 {
-                    HintLabel.Text = "Unable to (Check the lines Or log in as an administrator)";
+                    lbldevicestate.Text = "Unable to (Check the lines Or log in as an administrator)";
                 }
                 else
                 {
-                    HintLabel.Text = "";
+                    lbldevicestate.Text = "";
                 }
                 // All editing panels stay disabled while no device is open, so no assignment can
                 // be edited without the pedal.
-                InputPanel.Enabled = false;
-                MainPanel.Enabled = false;
-                UsbGroup.Enabled = false;
-                MainTabs.Enabled = false;
+                plkeyvalue.Enabled = false;
+                plkeyandsys.Enabled = false;
+                gbkeyset.Enabled = false;
+                tabControl1.Enabled = false;
                 return false;
             }
         }
@@ -109,9 +109,9 @@ namespace USBHandleKeyBoard_14
         {
             // Every TextBox whose TabIndex equals the current slot gets focus. If several match,
             // the last one keeps it.
-            foreach (Control cont in InputPanel.Controls)
+            foreach (Control cont in plkeyvalue.Controls)
             {
-                if (cont is TextBox && cont.TabIndex == CurrentKeyIndex)
+                if (cont is TextBox && cont.TabIndex == keyindex)
                 {
                     cont.Focus();
                 }
@@ -123,9 +123,9 @@ namespace USBHandleKeyBoard_14
         public void ClearCheckBox()
         {
 
-            // Only direct children of FunctionKeyGroup are cleared; check boxes nested deeper keep
+            // Only direct children of gbkeys are cleared; check boxes nested deeper keep
             // their state.
-            foreach (Control cont in FunctionKeyGroup.Controls)
+            foreach (Control cont in gbkeys.Controls)
             {
                 if (cont is CheckBox)
                 {
@@ -141,37 +141,37 @@ namespace USBHandleKeyBoard_14
         /// </summary>
         public void SetFocusEvent()
         {
-            foreach (Control cont in InputPanel.Controls)
+            foreach (Control cont in plkeyvalue.Controls)
             {
                 if (cont is TextBox)
                 {
 
 
-                    cont.GotFocus += new EventHandler(OnKeyPanelFocus);
+                    cont.GotFocus += new EventHandler(textbox_focus);
 
 
 
                 }
             }
-            foreach (Control cont in DescriptorPanel.Controls)
+            foreach (Control cont in panel1.Controls)
             {
                 if (cont is TextBox)
                 {
 
 
-                    cont.GotFocus += new EventHandler(OnTextPanelFocus);
+                    cont.GotFocus += new EventHandler(textboxHandle_focus);
 
 
 
                 }
             }
-            foreach (Control cont in ReportPanel.Controls)
+            foreach (Control cont in panelHK4.Controls)
             {
                 if (cont is TextBox)
                 {
 
 
-                    cont.GotFocus += new EventHandler(OnHotkeyPanelFocus);
+                    cont.GotFocus += new EventHandler(txtHk4Key_focus);
 
 
 
@@ -179,24 +179,24 @@ namespace USBHandleKeyBoard_14
             }
             // The three slot boxes and the single-key box are wired separately, because they are
             // looked up without the panel name search.
-            FsSingleKeyBox.GotFocus += new EventHandler(OnPrimaryFocus);
-            FirstInputBox.GotFocus += new EventHandler(OnSlotFocus);
-            FsKeyBox2.GotFocus += new EventHandler(OnSlotFocus);
-            FsKeyBox3.GotFocus += new EventHandler(OnSlotFocus);
+            txtFS1_1.GotFocus += new EventHandler(textboxFS1_focus);
+            txtFS3_1.GotFocus += new EventHandler(textboxFS3_focus);
+            txtFS3_2.GotFocus += new EventHandler(textboxFS3_focus);
+            txtFS3_3.GotFocus += new EventHandler(textboxFS3_focus);
 
         }
         /// <summary>
         /// Focus handler for the three fixed slot boxes. It loads the KeyModel in the box's Tag
         /// into the shared editor controls, then makes this box the current slot.
         /// </summary>
-        private void OnSlotFocus(object sender, EventArgs e)
+        private void textboxFS3_focus(object sender, EventArgs e)
         {
             try
             {
-                // Every focus handler sets isConnected before anything else, even when it returns
+                // Every focus handler sets isLoadingKey before anything else, even when it returns
                 // early, and clears it once the key is loaded, so the mouse fields it refills do
                 // not write into the previous key.
-                isConnected = true;
+                isLoadingKey = true;
                 TextBox text = (TextBox)sender;
                 KeyModel key = (KeyModel)text.Tag;
 
@@ -206,20 +206,20 @@ namespace USBHandleKeyBoard_14
                     return;
                 }
 
-                // CurrentKeyIndex still holds the previously selected slot here. That slot's box
+                // keyindex still holds the previously selected slot here. That slot's box
                 // is looked up so its highlight can be reset to white. Any index other than 1, 2
                 // or 3 is a key of another device's page, and this box stands in for it.
-                if (CurrentKeyIndex == 1)
+                if (keyindex == 1)
                 {
-                    textbox = FirstInputBox;
+                    textbox = txtFS3_1;
                 }
-                if (CurrentKeyIndex == 2)
+                if (keyindex == 2)
                 {
-                    textbox = FsKeyBox2;
+                    textbox = txtFS3_2;
                 }
-                if (CurrentKeyIndex == 3)
+                if (keyindex == 3)
                 {
-                    textbox = FsKeyBox3;
+                    textbox = txtFS3_3;
                 }
                 if (textbox == null)
                 {
@@ -229,42 +229,42 @@ namespace USBHandleKeyBoard_14
                 textbox.BackColor = System.Drawing.Color.White;
                 ClearCheckBox();
                 // Combin 4 is the typed-text mode. Mouse and wheel fields are cleared and
-                // ConfigGroup is locked.
+                // gbMouseMove is locked.
                 if (key.Combin == 4)
                 {
-                    text.BackColor = IconPicture.BackColor;
+                    text.BackColor = pictureBox7.BackColor;
                     Changpl(false);
                     text.MaxLength = 62;
-                    FooterBox.Text = !string.IsNullOrEmpty(key.stringfunc) ? key.stringfunc : "";
+                    txtForstring.Text = !string.IsNullOrEmpty(key.stringfunc) ? key.stringfunc : "";
                     // Shows the trimmed text with the function in brackets. Keystring " abc " with
                     // stringfunc "F5" gives "abc(F5)". MaxLength limits only what the user types,
                     // so this assigned text is not cut at 62.
                     text.Text = string.IsNullOrEmpty(key.Keystring) ? "" : key.Keystring.Trim() + (string.IsNullOrEmpty(key.stringfunc) ? "" : "(" + key.stringfunc + ")");
-                    sY0ehDEURH.Text = null;
-                    MouseXBox.Text = null;
-                    DataTextBox.Text = null;
+                    txtw.Text = null;
+                    txtx.Text = null;
+                    txty.Text = null;
 
-                    ConfigGroup.Enabled = false;
-                    WriteRadio.Checked = true;
+                    gbMouseMove.Enabled = false;
+                    radioButton2.Checked = true;
                 }
                 else
                 {
                     text.MaxLength = 300;
-                    text.BackColor = StatusPicture.BackColor;
+                    text.BackColor = pictureBox6.BackColor;
                     string keychangtext = key.Keychangtext;
                     text.Text = keychangtext;
                     if (keychangtext != null)
                     {
                         string str = keychangtext;
                         char[] separator = new char[] { '+' };
-                        // Each "+"-separated part checks every FunctionKeyGroup check box whose
+                        // Each "+"-separated part checks every gbkeys check box whose
                         // Tag matches it, ignoring case. "Ctrl+Shift+A" checks the boxes tagged
                         // ctrl, shift and a. A check box with a null Tag throws, and the catch
                         // below reports it.
                         string[] strArray = str.Split(separator);
                         foreach (string substr in strArray)
                         {
-                            foreach (Control cl in FunctionKeyGroup.Controls)
+                            foreach (Control cl in gbkeys.Controls)
                             {
                                 if (cl is CheckBox && cl.Tag.ToString().ToLower() == substr.ToLower())
                                 {
@@ -276,45 +276,45 @@ namespace USBHandleKeyBoard_14
                     }
 
 
-                    // Only Combin 5 unlocks ConfigGroup and selects ReadRadio. Every other
-                    // non-text combination gets the key editor with BothRadio.
+                    // Only Combin 5 unlocks gbMouseMove and selects radioButton3. Every other
+                    // non-text combination gets the key editor with radioButton1.
                     if (key.Combin != 5)
                     {
                         Changpl(true);
-                        ConfigGroup.Enabled = false;
-                        BothRadio.Checked = true;
+                        gbMouseMove.Enabled = false;
+                        radioButton1.Checked = true;
                     }
                     else
                     {
                         Changpl(false);
-                        ConfigGroup.Enabled = true;
-                        ReadRadio.Checked = true;
+                        gbMouseMove.Enabled = true;
+                        radioButton3.Checked = true;
                     }
 
 
                     if (key.Mouse_x != null)
                     {
-                        MouseXBox.Text = key.Mouse_x.Value.ToString();
+                        txtx.Text = key.Mouse_x.Value.ToString();
                     }
                     else
                     {
-                        MouseXBox.Text = null;
+                        txtx.Text = null;
                     }
                     if (key.Mouse_y != null)
                     {
-                        DataTextBox.Text = key.Mouse_y.Value.ToString();
+                        txty.Text = key.Mouse_y.Value.ToString();
                     }
                     else
                     {
-                        DataTextBox.Text = null;
+                        txty.Text = null;
                     }
                     if (key.Wheel != null)
                     {
-                        sY0ehDEURH.Text = key.Wheel.Value.ToString();
+                        txtw.Text = key.Wheel.Value.ToString();
                     }
                     else
                     {
-                        sY0ehDEURH.Text = null;
+                        txtw.Text = null;
                     }
 
                 }
@@ -323,16 +323,16 @@ namespace USBHandleKeyBoard_14
                 // after loading a key.
                 if (key.Islongpress)
                 {
-                    LongPressRadio.Checked = true;
+                    rdochang.Checked = true;
                 }
                 else
                 {
-                    ModeRadioTwo.Checked = true;
+                    rdodan.Checked = true;
                 }
 
-                isConnected = false;
+                isLoadingKey = false;
                 // Set last, so the early returns above leave the previous slot as current.
-                CurrentKeyIndex = text.TabIndex;
+                keyindex = text.TabIndex;
 
             }
             catch (Exception ex)
@@ -340,18 +340,18 @@ namespace USBHandleKeyBoard_14
                 System.Windows.Forms.MessageBox.Show(ex.Message.ToString());
             }
         }
-        private void OnHotkeyPanelFocus(object sender, EventArgs e)
+        private void txtHk4Key_focus(object sender, EventArgs e)
         {
             try
             {
-                isConnected = true;
+                isLoadingKey = true;
                 TextBox text = (TextBox)sender;
                 KeyModel key = (KeyModel)text.Tag;
 
                 // Boxes are named "textBox" plus their slot number. This finds the previously
-                // selected box inside ReportPanel only. If it is not there, as after a switch from
+                // selected box inside panelHK4 only. If it is not there, as after a switch from
                 // another device, this box stands in for it and the key still loads.
-                string controlname = "textBox" + CurrentKeyIndex;
+                string controlname = "textBox" + keyindex;
                 TextBox textbox = GetTextBoxByPanelHK4(controlname);
                 if (textbox == null)
                 {
@@ -366,21 +366,21 @@ namespace USBHandleKeyBoard_14
                 ClearCheckBox();
                 if (key.Combin == 4)
                 {
-                    text.BackColor = IconPicture.BackColor;
-                    FooterBox.Text = !string.IsNullOrEmpty(key.stringfunc) ? key.stringfunc : "";
+                    text.BackColor = pictureBox7.BackColor;
+                    txtForstring.Text = !string.IsNullOrEmpty(key.stringfunc) ? key.stringfunc : "";
                     Changpl(false);
                     text.MaxLength = 62;
                     text.Text = string.IsNullOrEmpty(key.Keystring) ? "" : key.Keystring.Trim() + (string.IsNullOrEmpty(key.stringfunc) ? "" : "(" + key.stringfunc + ")");
-                    sY0ehDEURH.Text = null;
-                    MouseXBox.Text = null;
-                    DataTextBox.Text = null;
-                    WriteRadio.Checked = true;
-                    ConfigGroup.Enabled = false;
+                    txtw.Text = null;
+                    txtx.Text = null;
+                    txty.Text = null;
+                    radioButton2.Checked = true;
+                    gbMouseMove.Enabled = false;
                 }
                 else
                 {
                     text.MaxLength = 300;
-                    text.BackColor = StatusPicture.BackColor;
+                    text.BackColor = pictureBox6.BackColor;
                     string keychangtext = key.Keychangtext;
                     text.Text = keychangtext;
                     if (keychangtext != null)
@@ -390,7 +390,7 @@ namespace USBHandleKeyBoard_14
                         string[] strArray = str.Split(separator);
                         foreach (string substr in strArray)
                         {
-                            foreach (Control cl in FunctionKeyGroup.Controls)
+                            foreach (Control cl in gbkeys.Controls)
                             {
                                 if (cl is CheckBox && cl.Tag.ToString().ToLower() == substr.ToLower())
                                 {
@@ -405,54 +405,54 @@ namespace USBHandleKeyBoard_14
                     if (key.Combin != 5)
                     {
                         Changpl(true);
-                        ConfigGroup.Enabled = false;
-                        BothRadio.Checked = true;
+                        gbMouseMove.Enabled = false;
+                        radioButton1.Checked = true;
                     }
                     else
                     {
                         Changpl(false);
-                        ConfigGroup.Enabled = true;
-                        ReadRadio.Checked = true;
+                        gbMouseMove.Enabled = true;
+                        radioButton3.Checked = true;
                     }
 
                     if (key.Mouse_x != null)
                     {
-                        MouseXBox.Text = key.Mouse_x.Value.ToString();
+                        txtx.Text = key.Mouse_x.Value.ToString();
                     }
                     else
                     {
-                        MouseXBox.Text = null;
+                        txtx.Text = null;
                     }
                     if (key.Mouse_y != null)
                     {
-                        DataTextBox.Text = key.Mouse_y.Value.ToString();
+                        txty.Text = key.Mouse_y.Value.ToString();
                     }
                     else
                     {
-                        DataTextBox.Text = null;
+                        txty.Text = null;
                     }
                     if (key.Wheel != null)
                     {
-                        sY0ehDEURH.Text = key.Wheel.Value.ToString();
+                        txtw.Text = key.Wheel.Value.ToString();
                     }
                     else
                     {
-                        sY0ehDEURH.Text = null;
+                        txtw.Text = null;
                     }
 
                 }
 
                 if (key.Islongpress)
                 {
-                    LongPressRadio.Checked = true;
+                    rdochang.Checked = true;
                 }
                 else
                 {
-                    ModeRadioTwo.Checked = true;
+                    rdodan.Checked = true;
                 }
 
-                isConnected = false;
-                CurrentKeyIndex = text.TabIndex;
+                isLoadingKey = false;
+                keyindex = text.TabIndex;
             }
             catch (Exception ex)
             {
@@ -460,16 +460,16 @@ namespace USBHandleKeyBoard_14
             }
         }
 
-        private void OnKeyPanelFocus(object sender, EventArgs e)
+        private void textbox_focus(object sender, EventArgs e)
         {
             try
             {
-                isConnected = true;
+                isLoadingKey = true;
                 TextBox text = (TextBox)sender;
                 KeyModel key = (KeyModel)text.Tag;
 
-                // Same lookup as the other panel handlers, but limited to InputPanel.
-                string controlname = "textBox" + CurrentKeyIndex;
+                // Same lookup as the other panel handlers, but limited to plkeyvalue.
+                string controlname = "textBox" + keyindex;
                 TextBox textbox = GetTextBoxByName(controlname);
                 if (textbox == null)
                 {
@@ -484,21 +484,21 @@ namespace USBHandleKeyBoard_14
                 ClearCheckBox();
                 if (key.Combin == 4)
                 {
-                    FooterBox.Text = !string.IsNullOrEmpty(key.stringfunc) ? key.stringfunc : "";
-                    text.BackColor = IconPicture.BackColor;
+                    txtForstring.Text = !string.IsNullOrEmpty(key.stringfunc) ? key.stringfunc : "";
+                    text.BackColor = pictureBox7.BackColor;
                     Changpl(false);
                     text.MaxLength = 62;
                     text.Text = string.IsNullOrEmpty(key.Keystring) ? "" : key.Keystring.Trim() + (string.IsNullOrEmpty(key.stringfunc) ? "" : "(" + key.stringfunc + ")");
-                    sY0ehDEURH.Text = null;
-                    MouseXBox.Text = null;
-                    DataTextBox.Text = null;
-                    WriteRadio.Checked = true;
-                    ConfigGroup.Enabled = false;
+                    txtw.Text = null;
+                    txtx.Text = null;
+                    txty.Text = null;
+                    radioButton2.Checked = true;
+                    gbMouseMove.Enabled = false;
                 }
                 else
                 {
                     text.MaxLength = 300;
-                    text.BackColor = StatusPicture.BackColor;
+                    text.BackColor = pictureBox6.BackColor;
                     string keychangtext = key.Keychangtext;
                     text.Text = keychangtext;
                     if (keychangtext != null)
@@ -506,7 +506,7 @@ namespace USBHandleKeyBoard_14
                         string[] parts = keychangtext.Split(new char[] { '+' });
                         foreach (string part in parts)
                         {
-                            foreach (Control cl in FunctionKeyGroup.Controls)
+                            foreach (Control cl in gbkeys.Controls)
                             {
                                 if (cl is CheckBox && cl.Tag.ToString().ToLower() == part.ToLower())
                                 {
@@ -519,32 +519,32 @@ namespace USBHandleKeyBoard_14
                     if (key.Combin != 5)
                     {
                         Changpl(true);
-                        ConfigGroup.Enabled = false;
-                        BothRadio.Checked = true;
+                        gbMouseMove.Enabled = false;
+                        radioButton1.Checked = true;
                     }
                     else
                     {
                         Changpl(false);
-                        ConfigGroup.Enabled = true;
-                        ReadRadio.Checked = true;
+                        gbMouseMove.Enabled = true;
+                        radioButton3.Checked = true;
                     }
 
-                    MouseXBox.Text = key.Mouse_x != null ? key.Mouse_x.Value.ToString() : null;
-                    DataTextBox.Text = key.Mouse_y != null ? key.Mouse_y.Value.ToString() : null;
-                    sY0ehDEURH.Text = key.Wheel != null ? key.Wheel.Value.ToString() : null;
+                    txtx.Text = key.Mouse_x != null ? key.Mouse_x.Value.ToString() : null;
+                    txty.Text = key.Mouse_y != null ? key.Mouse_y.Value.ToString() : null;
+                    txtw.Text = key.Wheel != null ? key.Wheel.Value.ToString() : null;
                 }
 
                 if (key.Islongpress)
                 {
-                    LongPressRadio.Checked = true;
+                    rdochang.Checked = true;
                 }
                 else
                 {
-                    ModeRadioTwo.Checked = true;
+                    rdodan.Checked = true;
                 }
 
-                isConnected = false;
-                CurrentKeyIndex = text.TabIndex;
+                isLoadingKey = false;
+                keyindex = text.TabIndex;
             }
             catch (Exception ex)
             {
@@ -556,11 +556,11 @@ namespace USBHandleKeyBoard_14
         /// Handler for the single-key box. It never resets a previous box to white. The mode is
         /// chosen by whether Mouse_x is set rather than by Combin.
         /// </summary>
-        private void OnPrimaryFocus(object sender, EventArgs e)
+        private void textboxFS1_focus(object sender, EventArgs e)
         {
             try
             {
-                isConnected = true;
+                isLoadingKey = true;
                 TextBox text = (TextBox)sender;
                 KeyModel key = (KeyModel)text.Tag;
                 if (key == null)
@@ -570,21 +570,21 @@ namespace USBHandleKeyBoard_14
                 ClearCheckBox();
                 if (key.Combin == 4)
                 {
-                    FooterBox.Text = !string.IsNullOrEmpty(key.stringfunc) ? key.stringfunc : "";
-                    WriteRadio.Checked = true;
-                    text.BackColor = IconPicture.BackColor;
+                    txtForstring.Text = !string.IsNullOrEmpty(key.stringfunc) ? key.stringfunc : "";
+                    radioButton2.Checked = true;
+                    text.BackColor = pictureBox7.BackColor;
                     Changpl(false);
                     text.MaxLength = 62;
                     text.Text = string.IsNullOrEmpty(key.Keystring) ? "" : key.Keystring.Trim() + (string.IsNullOrEmpty(key.stringfunc) ? "" : "(" + key.stringfunc + ")");
-                    sY0ehDEURH.Text = null;
-                    MouseXBox.Text = null;
-                    DataTextBox.Text = null;
-                    ConfigGroup.Enabled = false;
+                    txtw.Text = null;
+                    txtx.Text = null;
+                    txty.Text = null;
+                    gbMouseMove.Enabled = false;
                 }
                 else
                 {
                     text.MaxLength = 300;
-                    text.BackColor = StatusPicture.BackColor;
+                    text.BackColor = pictureBox6.BackColor;
                     string keychangtext = key.Keychangtext;
                     text.Text = keychangtext;
                     if (keychangtext != null)
@@ -594,7 +594,7 @@ namespace USBHandleKeyBoard_14
                         string[] strArray = str.Split(separator);
                         foreach (string substr in strArray)
                         {
-                            foreach (Control cl in FunctionKeyGroup.Controls)
+                            foreach (Control cl in gbkeys.Controls)
                             {
                                 if (cl is CheckBox && cl.Tag.ToString().ToLower() == substr.ToLower())
                                 {
@@ -605,60 +605,60 @@ namespace USBHandleKeyBoard_14
                         }
                     }
 
-                    // A stored Mouse_x is what switches this box into ReadRadio mode with the
-                    // ArrowPicture colour.
+                    // A stored Mouse_x is what switches this box into radioButton3 mode with the
+                    // pictureBox4 colour.
                     if (key.Mouse_x == null)
                     {
-                        BothRadio.Checked = true;
+                        radioButton1.Checked = true;
                         Changpl(true);
-                        ConfigGroup.Enabled = false;
+                        gbMouseMove.Enabled = false;
                     }
                     else
                     {
-                        ReadRadio.Checked = true;
-                        ConfigGroup.Enabled = true;
+                        radioButton3.Checked = true;
+                        gbMouseMove.Enabled = true;
                         Changpl(false);
-                        text.BackColor = ArrowPicture.BackColor;
+                        text.BackColor = pictureBox4.BackColor;
                     }
 
                     if (key.Mouse_x != null)
                     {
-                        MouseXBox.Text = key.Mouse_x.Value.ToString();
+                        txtx.Text = key.Mouse_x.Value.ToString();
                     }
                     else
                     {
-                        MouseXBox.Text = null;
+                        txtx.Text = null;
                     }
                     if (key.Mouse_y != null)
                     {
-                        DataTextBox.Text = key.Mouse_y.Value.ToString();
+                        txty.Text = key.Mouse_y.Value.ToString();
                     }
                     else
                     {
-                        DataTextBox.Text = null;
+                        txty.Text = null;
                     }
                     if (key.Wheel != null)
                     {
-                        sY0ehDEURH.Text = key.Wheel.Value.ToString();
+                        txtw.Text = key.Wheel.Value.ToString();
                     }
                     else
                     {
-                        sY0ehDEURH.Text = null;
+                        txtw.Text = null;
                     }
 
                 }
 
                 if (key.Islongpress)
                 {
-                    LongPressRadio.Checked = true;
+                    rdochang.Checked = true;
                 }
                 else
                 {
-                    ModeRadioTwo.Checked = true;
+                    rdodan.Checked = true;
                 }
 
-                isConnected = false;
-                CurrentKeyIndex = text.TabIndex;
+                isLoadingKey = false;
+                keyindex = text.TabIndex;
             }
             catch (Exception ex)
             {
@@ -666,15 +666,15 @@ namespace USBHandleKeyBoard_14
             }
         }
 
-        private void OnTextPanelFocus(object sender, EventArgs e)
+        private void textboxHandle_focus(object sender, EventArgs e)
         {
             try
             {
-                isConnected = true;
+                isLoadingKey = true;
                 TextBox text = (TextBox)sender;
                 KeyModel key = (KeyModel)text.Tag;
-                // Looks up the previous box only among DescriptorPanel's children.
-                string controlname = "textBox" + CurrentKeyIndex;
+                // Looks up the previous box only among panel1's children.
+                string controlname = "textBox" + keyindex;
                 TextBox textbox = GetTextByName(controlname);
                 if (textbox == null)
                 {
@@ -690,21 +690,21 @@ namespace USBHandleKeyBoard_14
                 ClearCheckBox();
                 if (key.Combin == 4)
                 {
-                    text.BackColor = IconPicture.BackColor;
-                    FooterBox.Text = !string.IsNullOrEmpty(key.stringfunc) ? key.stringfunc : "";
+                    text.BackColor = pictureBox7.BackColor;
+                    txtForstring.Text = !string.IsNullOrEmpty(key.stringfunc) ? key.stringfunc : "";
                     Changpl(false);
                     text.MaxLength = 62;
                     text.Text = string.IsNullOrEmpty(key.Keystring) ? "" : key.Keystring.Trim() + (string.IsNullOrEmpty(key.stringfunc) ? "" : "(" + key.stringfunc + ")");
-                    sY0ehDEURH.Text = null;
-                    MouseXBox.Text = null;
-                    DataTextBox.Text = null;
-                    ConfigGroup.Enabled = false;
-                    WriteRadio.Checked = true;
+                    txtw.Text = null;
+                    txtx.Text = null;
+                    txty.Text = null;
+                    gbMouseMove.Enabled = false;
+                    radioButton2.Checked = true;
                 }
                 else
                 {
                     text.MaxLength = 300;
-                    text.BackColor = StatusPicture.BackColor;
+                    text.BackColor = pictureBox6.BackColor;
                     string keychangtext = key.Keychangtext;
                     text.Text = keychangtext;
                     if (keychangtext != null)
@@ -714,7 +714,7 @@ namespace USBHandleKeyBoard_14
                         string[] strArray = str.Split(separator);
                         foreach (string substr in strArray)
                         {
-                            foreach (Control cl in FunctionKeyGroup.Controls)
+                            foreach (Control cl in gbkeys.Controls)
                             {
                                 if (cl is CheckBox && cl.Tag.ToString().ToLower() == substr.ToLower())
                                 {
@@ -728,56 +728,56 @@ namespace USBHandleKeyBoard_14
                     if (key.Combin != 5)
                     {
                         Changpl(true);
-                        ConfigGroup.Enabled = false;
-                        BothRadio.Checked = true;
+                        gbMouseMove.Enabled = false;
+                        radioButton1.Checked = true;
                     }
                     else
                     {
-                        ConfigGroup.Enabled = true;
+                        gbMouseMove.Enabled = true;
                         Changpl(false);
-                        text.BackColor = ArrowPicture.BackColor;
-                        ReadRadio.Checked = true;
+                        text.BackColor = pictureBox4.BackColor;
+                        radioButton3.Checked = true;
                     }
 
 
                     if (key.Mouse_x != null)
                     {
-                        MouseXBox.Text = key.Mouse_x.Value.ToString();
+                        txtx.Text = key.Mouse_x.Value.ToString();
                     }
                     else
                     {
-                        MouseXBox.Text = null;
+                        txtx.Text = null;
                     }
                     if (key.Mouse_y != null)
                     {
-                        DataTextBox.Text = key.Mouse_y.Value.ToString();
+                        txty.Text = key.Mouse_y.Value.ToString();
                     }
                     else
                     {
-                        DataTextBox.Text = null;
+                        txty.Text = null;
                     }
                     if (key.Wheel != null)
                     {
-                        sY0ehDEURH.Text = key.Wheel.Value.ToString();
+                        txtw.Text = key.Wheel.Value.ToString();
                     }
                     else
                     {
-                        sY0ehDEURH.Text = null;
+                        txtw.Text = null;
                     }
 
                 }
 
                 if (key.Islongpress)
                 {
-                    LongPressRadio.Checked = true;
+                    rdochang.Checked = true;
                 }
                 else
                 {
-                    ModeRadioTwo.Checked = true;
+                    rdodan.Checked = true;
                 }
 
-                isConnected = false;
-                CurrentKeyIndex = text.TabIndex;
+                isLoadingKey = false;
+                keyindex = text.TabIndex;
             }
             catch (Exception ex)
             {
@@ -795,8 +795,8 @@ namespace USBHandleKeyBoard_14
         {
 
             // Returns the first direct child TextBox with that exact name, or null when none
-            // matches. The other two lookups do the same on InputPanel and DescriptorPanel.
-            foreach (Control ctl in ReportPanel.Controls)
+            // matches. The other two lookups do the same on plkeyvalue and panel1.
+            foreach (Control ctl in panelHK4.Controls)
             {
                 if (ctl is TextBox && ctl.Name == name)
                 {
@@ -811,7 +811,7 @@ namespace USBHandleKeyBoard_14
         public TextBox GetTextBoxByName(string name)
         {
 
-            foreach (Control ctl in InputPanel.Controls)
+            foreach (Control ctl in plkeyvalue.Controls)
             {
                 if (ctl is TextBox && ctl.Name == name)
                 {
@@ -826,7 +826,7 @@ namespace USBHandleKeyBoard_14
         public TextBox GetTextByName(string name)
         {
 
-            foreach (Control ctl in DescriptorPanel.Controls)
+            foreach (Control ctl in panel1.Controls)
             {
                 if (ctl is TextBox && ctl.Name == name)
                 {
@@ -837,14 +837,14 @@ namespace USBHandleKeyBoard_14
         }
 
         /// <summary>
-        /// Fills InputPanel's boxes from ArryKeyModel.keylist and stores each model in its box's
+        /// Fills plkeyvalue's boxes from ArryKeyModel.keylist and stores each model in its box's
         /// Tag, which the focus handlers read back.
         /// </summary>
         public void LoadTextBoxData()
         {
             // Shows the device string with the "Pid_Vid_" prefix removed. "Pid_Vid_X" becomes "X";
             // a string without the prefix is shown unchanged.
-            LrieIT2HCF.Text = DeviceADL.DeviceVs.Replace("Pid_Vid_", "");
+            lblVersion.Text = DeviceADL.DeviceVs.Replace("Pid_Vid_", "");
 
             int i = 1;
             foreach (KeyModel key in ArryKeyModel.keylist)
@@ -870,8 +870,8 @@ namespace USBHandleKeyBoard_14
                 // "textBox" n. A missing box skips that key without shifting the ones after it.
                 i++;
             }
-            // Focus goes to StringBox after loading.
-            StringBox.Focus();
+            // Focus goes to txtkey1 after loading.
+            txtkey1.Focus();
         }
     }
 }

@@ -170,22 +170,22 @@ namespace USBHandleKeyBoard_14
 
 
         #region  窗体初始化
-        private void OnFormLoad(object sender, EventArgs e)
+        private void MainForm_Load(object sender, EventArgs e)
         {
            
             // The design-time positions of the six boxes are captured before anything moves them.
             // DataBindControl reassigns positions from these points when switching between the two
             // Handle 6 layouts, so the points must be taken only once, at load.
-            FormOriginPoint = AddressBox.Location;
-            MenuOriginPoint = KeyBox2.Location;
-            DragStartPoint = KeyBox3.Location;
-            ClickPoint = KeyBox4.Location;
-            ScrollPoint = KeyBox5.Location;
-            CursorPoint = BufferBox.Location;
+            handleLocation1 = txthandle1.Location;
+            handleLocation2 = txthandle2.Location;
+            handleLocation3 = txthandle3.Location;
+            handleLocation4 = txthandle4.Location;
+            handleLocation5 = txthandle5.Location;
+            handleLocation6 = txthandle6.Location;
 
             ADL.KeyReadString.ToBinaryChars(211);
 
-            PmMenk8VAw.Hide();
+            groupBox1.Hide();
 
             // True means English and false means Chinese. The same flag picks the message texts
             // below.
@@ -198,9 +198,9 @@ namespace USBHandleKeyBoard_14
                 SetLanguage.SetLang("zh-CN", this, typeof(MainForm));
             }
 
-            // Only direct children of InputPanel are reached. Boxes inside nested containers keep
+            // Only direct children of plkeyvalue are reached. Boxes inside nested containers keep
             // their own MaxLength.
-            foreach (Control con in this.InputPanel.Controls)
+            foreach (Control con in this.plkeyvalue.Controls)
                 
             {
                 if (con is TextBox)
@@ -210,12 +210,12 @@ namespace USBHandleKeyBoard_14
                 }
             }
 
-            baseText = BaseTextBox.Text;
+            promptText = textBox1.Text;
             SetFocusEvent();//设置获取焦点事件
 
             isopen = OpenDevice();//打开脚踏设备
 
-            StatusLabel.Text = Resource.title;
+            lblsys.Text = Resource.title;
 
             // Device reads happen only when the device opened. Otherwise only timer1 is started
             // and no tab is bound.
@@ -228,7 +228,7 @@ namespace USBHandleKeyBoard_14
                 {
                     // The fixed device-name prefix is stripped so only the rest of the reported
                     // name is shown. If the prefix is absent, Replace leaves the text unchanged.
-                    LrieIT2HCF.Text = ADL.DeviceADL.DeviceVs.Replace("NORVENIA Proxy HID Device ", "");
+                    lblVersion.Text = ADL.DeviceADL.DeviceVs.Replace("NORVENIA Proxy HID Device ", "");
                     iserror = true;
                     if (!Settings.Default.Language)
                     {
@@ -245,30 +245,30 @@ namespace USBHandleKeyBoard_14
                     ADL.DeviceADL.ReadKey();
 
                 }
-                // iserror selects one of two UI states. On error, the tabs and ConnectButton2 are
+                // iserror selects one of two UI states. On error, the tabs and button1 are
                 // disabled and timer1 runs. Otherwise the reverse applies and the key data is
                 // bound.
                 if (iserror)
                 {
                     if (Settings.Default.Language)
                     {
-                        ErrorLabel.Text = "Get the command failed!";
+                        label28.Text = "Get the command failed!";
                     }
                     else
                     {
-                        ErrorLabel.Text = "获取按键命令失败！";
+                        label28.Text = "获取按键命令失败！";
                     }
                    
 
-                    ErrorLabel.Visible = true;
+                    label28.Visible = true;
                     timer1.Enabled = true;
-                    ConnectButton2.Enabled = false;
-                    MainTabs.Enabled = false;
+                    button1.Enabled = false;
+                    tabControl1.Enabled = false;
                 }
                 else
                 {
-                    ConnectButton2.Enabled = true;
-                    MainTabs.Enabled = true;
+                    button1.Enabled = true;
+                    tabControl1.Enabled = true;
                     timer1.Enabled = false;
                     DataBindControl();//初脚踏显示出来 
                 }
@@ -295,34 +295,34 @@ namespace USBHandleKeyBoard_14
             {
 
                 //隐藏FS
-                Control[] fs1tabpresults = MainTabs.Controls.Find("tabpFs1", true);
+                Control[] fs1tabpresults = tabControl1.Controls.Find("tabpFs1", true);
                 // Tabs are chosen by count: 14, 6, 4 or 3. Any other value leaves the tabs and
                 // boxes unchanged. Each branch enables one tab, disables the others and selects an
-                // index, so the indices depend on the tab order in MainTabs. Find also searches
+                // index, so the indices depend on the tab order in tabControl1. Find also searches
                 // nested controls, and [0] throws if no control has that name, so these names must
                 // match the designer.
                 fs1tabpresults[0].Enabled = false;
 
                 //隐藏Fs3
-                Control[] fs3tabpresults = MainTabs.Controls.Find("tabpFs3", true);
+                Control[] fs3tabpresults = tabControl1.Controls.Find("tabpFs3", true);
                 fs3tabpresults[0].Enabled = false;
 
 
                 //隐藏HK2
-                Control[] hk2tabpresults = MainTabs.Controls.Find("tabpresoure", true);
+                Control[] hk2tabpresults = tabControl1.Controls.Find("tabpresoure", true);
                 hk2tabpresults[0].Enabled = false;
 
 
                 //显示Hk4
-                Control[] hk4tabpresults = MainTabs.Controls.Find("tabpresHK4", true);
+                Control[] hk4tabpresults = tabControl1.Controls.Find("tabpresHK4", true);
                 hk4tabpresults[0].Enabled = true;
 
                 //隐藏同步脚踏
-                Control[] tbyd = MainTabs.Controls.Find("tabpresultFS14", true);
+                Control[] tbyd = tabControl1.Controls.Find("tabpresultFS14", true);
                 tbyd[0].Enabled = false;
 
                 //显示hk4
-                MainTabs.SelectedIndex = 4;
+                tabControl1.SelectedIndex = 4;
 
                 // Count 14 is filled by LoadTextBoxData, while count 4 uses LoadHK4Key.
                 LoadTextBoxData();
@@ -334,80 +334,80 @@ namespace USBHandleKeyBoard_14
                 //根据脚踏类型分类业务信息
 
                 // The picture of an earlier bind is released, and with it its file.
-                if (DescriptorPicture.Image != null)
-                    DescriptorPicture.Image.Dispose();
+                if (pictureBox1.Image != null)
+                    pictureBox1.Image.Dispose();
                 if (!ADL.DeviceADL.IsHk6Model) 
                 {
-                    DescriptorTab.Text = "Handle 6-2-(no relay  module)";
+                    tabPage3.Text = "Handle 6-2-(no relay  module)";
                     // Image.FromFile throws when the file is missing from the fs folder under the
                     // start-up path. It also keeps the file open until the image is disposed.
-                    DescriptorPicture.Image = Image.FromFile(Application.StartupPath + "\\fs\\fs.jpg");
+                    pictureBox1.Image = Image.FromFile(Application.StartupPath + "\\fs\\fs.jpg");
 
                    
 
                     // Positions are restored from the saved points rather than shifted. Repeated
                     // binds, or switches between the two variants, therefore always land in the
                     // same layout.
-                    AddressBox.Location = FormOriginPoint;
-                    KeyBox2.Location = MenuOriginPoint;
-                    KeyBox3.Location = DragStartPoint;
-                    KeyBox4.Location = ClickPoint;
-                    KeyBox5.Location = ScrollPoint;
-                    BufferBox.Location = CursorPoint;
+                    txthandle1.Location = handleLocation1;
+                    txthandle2.Location = handleLocation2;
+                    txthandle3.Location = handleLocation3;
+                    txthandle4.Location = handleLocation4;
+                    txthandle5.Location = handleLocation5;
+                    txthandle6.Location = handleLocation6;
 
-                    KeyLabel1.Text = "appliance";
-                    KeyLabel2.Text = "writing";
-                    KeyLabel3.Text = "vehicle";
-                    KeyLabel4.Text = "suture";
+                    labk2.Text = "appliance";
+                    labk3.Text = "writing";
+                    labk4.Text = "vehicle";
+                    labk5.Text = "suture";
                  
                 }
                 else 
                 {
-                    DescriptorTab.Text = "Handle 6-1-2";
+                    tabPage3.Text = "Handle 6-1-2";
 
-                    DescriptorPicture.Image = Image.FromFile(Application.StartupPath + "\\fs\\Handle_6-1-2.jpg");
+                    pictureBox1.Image = Image.FromFile(Application.StartupPath + "\\fs\\Handle_6-1-2.jpg");
 
 
-                    AddressBox.Location = FormOriginPoint;
-                    // This variant spreads KeyBox2–5 over the saved points in a different order,
+                    txthandle1.Location = handleLocation1;
+                    // This variant spreads txthandle2–5 over the saved points in a different order,
                     // together with the swapped first two labels.
-                    KeyBox2.Location = ClickPoint;
-                    KeyBox3.Location = MenuOriginPoint;
-                    KeyBox4.Location = ScrollPoint;
-                    KeyBox5.Location = DragStartPoint;
-                    BufferBox.Location = CursorPoint;
+                    txthandle2.Location = handleLocation4;
+                    txthandle3.Location = handleLocation2;
+                    txthandle4.Location = handleLocation5;
+                    txthandle5.Location = handleLocation3;
+                    txthandle6.Location = handleLocation6;
 
-                    KeyLabel1.Text = "writing";
-                    KeyLabel2.Text = "appliance";
-                    KeyLabel3.Text = "vehicle";
-                    KeyLabel4.Text = "suture";
+                    labk2.Text = "writing";
+                    labk3.Text = "appliance";
+                    labk4.Text = "vehicle";
+                    labk5.Text = "suture";
                 
                 }
               
 
                
                 //隐藏FS
-                Control[] fs1tabpresults = MainTabs.Controls.Find("tabpFs1", true);
+                Control[] fs1tabpresults = tabControl1.Controls.Find("tabpFs1", true);
                 fs1tabpresults[0].Enabled = false;
 
                 //隐藏Fs3
-                Control[] fs3tabpresults = MainTabs.Controls.Find("tabpFs3", true);
+                Control[] fs3tabpresults = tabControl1.Controls.Find("tabpFs3", true);
                 fs3tabpresults[0].Enabled = false;
 
                 //显示HK2
-                Control[] hk2tabpresults = MainTabs.Controls.Find("tabpresoure", true);
+                Control[] hk2tabpresults = tabControl1.Controls.Find("tabpresoure", true);
                 hk2tabpresults[0].Enabled = true;
 
                 //隐藏同步脚踏
-                Control[] tbyd = MainTabs.Controls.Find("tabpresultFS14", true);
+                Control[] tbyd = tabControl1.Controls.Find("tabpresultFS14", true);
                 tbyd[0].Enabled = false;
 
                 //隐藏Hk4
-                Control[] hk4tabpresults = MainTabs.Controls.Find("tabpresHK4", true);
+                Control[] hk4tabpresults = tabControl1.Controls.Find("tabpresHK4", true);
                 hk4tabpresults[0].Enabled = false;
 
                 //显示hk2
-                MainTabs.SelectedIndex = 3;
+                tabControl1.SelectedIndex = 3;
 
 
                 LoadHandleKey();
@@ -418,26 +418,26 @@ namespace USBHandleKeyBoard_14
             {
 
                 //隐藏FS
-                Control[] fs1tabpresults = MainTabs.Controls.Find("tabpFs1", true);
+                Control[] fs1tabpresults = tabControl1.Controls.Find("tabpFs1", true);
                 fs1tabpresults[0].Enabled = false;
 
                 //隐藏Fs3
-                Control[] fs3tabpresults = MainTabs.Controls.Find("tabpFs3", true);
+                Control[] fs3tabpresults = tabControl1.Controls.Find("tabpFs3", true);
                 fs3tabpresults[0].Enabled = false;
 
                 //隐藏Hk2
-                Control[] hk2tabpresults = MainTabs.Controls.Find("tabpresoure", true);
+                Control[] hk2tabpresults = tabControl1.Controls.Find("tabpresoure", true);
                 hk2tabpresults[0].Enabled = false;
 
                 //隐藏Hk4
-                Control[] hk4tabpresults = MainTabs.Controls.Find("tabpresHK4", true);
+                Control[] hk4tabpresults = tabControl1.Controls.Find("tabpresHK4", true);
                 hk4tabpresults[0].Enabled = false;
 
                 //显示同步脚踏
-                Control[] tbyd = MainTabs.Controls.Find("tabpresultFS14", true);
+                Control[] tbyd = tabControl1.Controls.Find("tabpresultFS14", true);
                 tbyd[0].Enabled = true;
 
-                MainTabs.SelectedIndex = 2;
+                tabControl1.SelectedIndex = 2;
 
                 LoadHK4Key();
                 return;
@@ -451,25 +451,25 @@ namespace USBHandleKeyBoard_14
                 {
 
                     //显示FS1
-                    Control[] fs1tabpresults = MainTabs.Controls.Find("tabpFs1", true);
+                    Control[] fs1tabpresults = tabControl1.Controls.Find("tabpFs1", true);
                     fs1tabpresults[0].Enabled = true;
 
                     //隐藏Fs3
-                    Control[] fs3tabpresults = MainTabs.Controls.Find("tabpFs3", true);
+                    Control[] fs3tabpresults = tabControl1.Controls.Find("tabpFs3", true);
                     fs3tabpresults[0].Enabled = false;
 
                     //隐藏Hk2
-                    Control[] hk2tabpresults = MainTabs.Controls.Find("tabpresoure", true);
+                    Control[] hk2tabpresults = tabControl1.Controls.Find("tabpresoure", true);
                     hk2tabpresults[0].Enabled = false;
 
                     //隐藏Hk4
-                    Control[] hk4tabpresults = MainTabs.Controls.Find("tabpresHK4", true);
+                    Control[] hk4tabpresults = tabControl1.Controls.Find("tabpresHK4", true);
                     hk4tabpresults[0].Enabled = false;
 
                     //隐藏同步脚踏
-                    Control[] tbyd = MainTabs.Controls.Find("tabpresultFS14", true);
+                    Control[] tbyd = tabControl1.Controls.Find("tabpresultFS14", true);
                     tbyd[0].Enabled = false;
-                    MainTabs.SelectedIndex = 0;
+                    tabControl1.SelectedIndex = 0;
 
                   
                     LoadFS1();
@@ -479,25 +479,25 @@ namespace USBHandleKeyBoard_14
                 if (FStype == 3) //FS3
                 {
                     //隐藏FS1
-                    Control[] fs1tabpresults = MainTabs.Controls.Find("tabpFs1", true);
+                    Control[] fs1tabpresults = tabControl1.Controls.Find("tabpFs1", true);
                     fs1tabpresults[0].Enabled = false;
 
                     //显示Fs3
-                    Control[] fs3tabpresults = MainTabs.Controls.Find("tabpFs3", true);
+                    Control[] fs3tabpresults = tabControl1.Controls.Find("tabpFs3", true);
                     fs3tabpresults[0].Enabled = true;
 
                     //隐藏Hk2
-                    Control[] hk2tabpresults = MainTabs.Controls.Find("tabpresoure", true);
+                    Control[] hk2tabpresults = tabControl1.Controls.Find("tabpresoure", true);
                     hk2tabpresults[0].Enabled = false;
 
                     //隐藏Hk4
-                    Control[] hk4tabpresults = MainTabs.Controls.Find("tabpresHK4", true);
+                    Control[] hk4tabpresults = tabControl1.Controls.Find("tabpresHK4", true);
                     hk4tabpresults[0].Enabled = false;
 
                     //隐藏同步脚踏
-                    Control[] tbyd = MainTabs.Controls.Find("tabpresultFS14", true);
+                    Control[] tbyd = tabControl1.Controls.Find("tabpresultFS14", true);
                     tbyd[0].Enabled = false;
-                    MainTabs.SelectedIndex = 1;
+                    tabControl1.SelectedIndex = 1;
 
                   
                     LoadFS3();
@@ -517,9 +517,9 @@ namespace USBHandleKeyBoard_14
         public void LoadFS1()
         {
 
-            LrieIT2HCF.Text = ADL.DeviceADL.DeviceVs.Replace("NORVENIA Proxy HID Device ", ""); ;
+            lblVersion.Text = ADL.DeviceADL.DeviceVs.Replace("NORVENIA Proxy HID Device ", ""); ;
 
-            TextBox textbuyi = FsSingleKeyBox;
+            TextBox textbuyi = txtFS1_1;
 
             // Index 1 is the second entry, so keylist must hold at least two entries.
             KeyModel kmodel = ArryKeyModel.keylist[1];//获取控件的KeyModel值
@@ -558,7 +558,7 @@ namespace USBHandleKeyBoard_14
 
             }
             //focus
-            FsSingleKeyBox.Focus();
+            txtFS1_1.Focus();
         }
 
         /// <summary>
@@ -566,7 +566,7 @@ namespace USBHandleKeyBoard_14
         /// </summary>
         public void LoadFS3()
         {
-            LrieIT2HCF.Text = ADL.DeviceADL.DeviceVs.Replace("NORVENIA Proxy HID Device ", ""); ;
+            lblVersion.Text = ADL.DeviceADL.DeviceVs.Replace("NORVENIA Proxy HID Device ", ""); ;
 
             int keynum = 1;
             foreach (KeyModel kmodel in ArryKeyModel.keylist)
@@ -577,15 +577,15 @@ namespace USBHandleKeyBoard_14
                 // and are only counted.
                 if (keynum == 1)
                 {
-                    textbool = FirstInputBox;
+                    textbool = txtFS3_1;
                 }
                 else if (keynum == 2)
                 {
-                    textbool = FsKeyBox2;
+                    textbool = txtFS3_2;
                 }
                 else if (keynum == 3)
                 {
-                    textbool = FsKeyBox3;
+                    textbool = txtFS3_3;
                 }
 
 
@@ -616,7 +616,7 @@ namespace USBHandleKeyBoard_14
             }
 
             //focus
-            FirstInputBox.Focus();
+            txtFS3_1.Focus();
         }
 
         /// <summary>
@@ -624,7 +624,7 @@ namespace USBHandleKeyBoard_14
         /// </summary>
         public void LoadHandleKey()
         {
-            LrieIT2HCF.Text = ADL.DeviceADL.DeviceVs.Replace("NORVENIA Proxy HID Device ", "");
+            lblVersion.Text = ADL.DeviceADL.DeviceVs.Replace("NORVENIA Proxy HID Device ", "");
             int keynum = 1;
             foreach (KeyModel kmodel in ArryKeyModel.keylist)
             {
@@ -651,7 +651,7 @@ namespace USBHandleKeyBoard_14
                 keynum++;
             }
 
-            AddressBox.Focus();
+            txthandle1.Focus();
         }
 
         /// <summary>
@@ -660,7 +660,7 @@ namespace USBHandleKeyBoard_14
         public void LoadHK4Key()
         {
 
-            LrieIT2HCF.Text = ADL.DeviceADL.DeviceVs.Replace("NORVENIA Proxy HID Device ", "");
+            lblVersion.Text = ADL.DeviceADL.DeviceVs.Replace("NORVENIA Proxy HID Device ", "");
             int keynum = 1;
             foreach (KeyModel kmodel in ArryKeyModel.keylist)
             {
@@ -685,8 +685,8 @@ namespace USBHandleKeyBoard_14
                 keynum++;
             }
             //hk4-1
-            HK4KeyBox.SelectAll();
-            HK4KeyBox.Focus();
+            txtHK4Key1.SelectAll();
+            txtHK4Key1.Focus();
         }
 
 
@@ -708,21 +708,21 @@ namespace USBHandleKeyBoard_14
 
                 if (Settings.Default.Language)
                 {
-                    ErrorLabel.Text = "Get the cmds failed!";
+                    label28.Text = "Get the cmds failed!";
                 }
                 else
                 {
-                    ErrorLabel.Text = "获取按键命令失败！";
+                    label28.Text = "获取按键命令失败！";
                 }
-                ErrorLabel.Visible = true;
+                label28.Visible = true;
                 timer1.Enabled = true;
-                ConnectButton2.Enabled = false;
-                MainTabs.Enabled = false;
+                button1.Enabled = false;
+                tabControl1.Enabled = false;
             }
             else
             {
-                ConnectButton2.Enabled = true;
-                MainTabs.Enabled = true;
+                button1.Enabled = true;
+                tabControl1.Enabled = true;
                 timer1.Enabled = false;
                 DataBindControl();
             }
@@ -732,12 +732,12 @@ namespace USBHandleKeyBoard_14
         #endregion
 
         #region  界面动态信息
-        private void OnPlaceholderClick(object sender, EventArgs e)
+        private void ckbKeyandMouse_CheckedChanged(object sender, EventArgs e)
         {
 
         }
 
-        private void OnPlaceholderShown(object sender, EventArgs e)
+        private void ckbstring_CheckedChanged(object sender, EventArgs e)
         {
 
         }
@@ -752,9 +752,9 @@ namespace USBHandleKeyBoard_14
         public void ClearMouserText()
         {
 
-            MouseXBox.Clear();
-            DataTextBox.Clear();
-            sY0ehDEURH.Clear();
+            txtx.Clear();
+            txty.Clear();
+            txtw.Clear();
         }
         /// <summary>
         /// 组合键和鼠标的启用
@@ -763,8 +763,8 @@ namespace USBHandleKeyBoard_14
         public void Changpl(bool btrue)
         {
 
-            FunctionKeyGroup.Enabled = btrue;
-            ExtraOptionsGroup.Enabled = btrue;
+            gbkeys.Enabled = btrue;
+            mode1.Enabled = btrue;
 
 
         }
@@ -775,7 +775,7 @@ namespace USBHandleKeyBoard_14
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void OnStringModeCheckedChanged(object sender, EventArgs e)
+        private void ckbstring_Click(object sender, EventArgs e)
         {
             string textboxname = "";
 
@@ -783,42 +783,42 @@ namespace USBHandleKeyBoard_14
 
             if (ADL.DeviceADL.count == 14)
             {
-                // The target box is found from count and CurrentKeyIndex, the same way as in the
-                // key/mouse handler. CurrentKeyIndex starts at 1, matching the box names.
-                textboxname = "txtHK4_" + CurrentKeyIndex;
+                // The target box is found from count and keyindex, the same way as in the
+                // key/mouse handler. keyindex starts at 1, matching the box names.
+                textboxname = "txtHK4_" + keyindex;
                 textbool = GetTextBoxByName(textboxname);
             }
             else if (ADL.DeviceADL.count == 6)
             {
 
 
-                textboxname = "txtHK6_" + CurrentKeyIndex;
+                textboxname = "txtHK6_" + keyindex;
                textbool = GetTextByName(textboxname);
             }
             else if (ADL.DeviceADL.count == 4)
             {
-                textboxname = "txtHK4_" + CurrentKeyIndex;
+                textboxname = "txtHK4_" + keyindex;
                 textbool = GetTextBoxByPanelHK4(textboxname);
             }
             else if (ADL.DeviceADL.count == 3)
             {
                 if (FStype == 1) //FS1,根据TYPE类型进行显示不同的选项卡
                 {
-                    textbool = FsSingleKeyBox;
+                    textbool = txtFS1_1;
                 }
                 if (FStype == 3) //FS3
                 {
-                    if (CurrentKeyIndex == 1)
+                    if (keyindex == 1)
                     {
-                        textbool = FirstInputBox;
+                        textbool = txtFS3_1;
                     }
-                    if (CurrentKeyIndex == 2)
+                    if (keyindex == 2)
                     {
-                        textbool = FsKeyBox2;
+                        textbool = txtFS3_2;
                     }
-                    if (CurrentKeyIndex == 3)
+                    if (keyindex == 3)
                     {
-                        textbool = FsKeyBox3;
+                        textbool = txtFS3_3;
                     }
                 }
             }
@@ -835,12 +835,12 @@ namespace USBHandleKeyBoard_14
             // limits the box to 62 characters and colours it SkyBlue. Setting a CheckBox to its
             // current value raises no CheckedChanged, so the two mode handlers stop after one
             // exchange.
-            if (EnableCheck.Checked)
+            if (ckbstring.Checked)
             {
                 ClearCheckBox();
                 ClearMouserText();
 
-                AutoConnectCheck.Checked = false;
+                ckbKeyandMouse.Checked = false;
                 textbool.Text = string.IsNullOrEmpty(kmodel.Keystring) ? "" : kmodel.Keystring.Trim();
                 kmodel.Combin = (int)KeyCombin.GROUPKEY;
                 Changpl(false);
@@ -849,10 +849,10 @@ namespace USBHandleKeyBoard_14
             }
             else
             {
-                // 300 matches the limit OnFormLoad gives the input boxes. Combin 0 is not
+                // 300 matches the limit MainForm_Load gives the input boxes. Combin 0 is not
                 // GROUPKEY, and the Load methods treat any non-GROUPKEY value as key/mouse mode.
                 textbool.MaxLength = 300;
-                AutoConnectCheck.Checked = true;
+                ckbKeyandMouse.Checked = true;
                 kmodel.Combin = 0;
                 textbool.BackColor = System.Drawing.Color.LightGreen;
                 textbool.Text = kmodel.Keychangtext;
@@ -868,7 +868,7 @@ namespace USBHandleKeyBoard_14
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void OnKeyMouseCheckedChanged(object sender, EventArgs e)
+        private void ckbKeyandMouse_Click(object sender, EventArgs e)
         {
 
             string textboxname = "";
@@ -877,40 +877,40 @@ namespace USBHandleKeyBoard_14
 
             if (ADL.DeviceADL.count == 14)
             {
-                textboxname = "txtHK4_" + CurrentKeyIndex;
+                textboxname = "txtHK4_" + keyindex;
                 textbool = GetTextBoxByName(textboxname);
             }
             else if (ADL.DeviceADL.count == 6)
             {
 
 
-                textboxname = "txtHK6_" + CurrentKeyIndex;
+                textboxname = "txtHK6_" + keyindex;
                  textbool = GetTextByName(textboxname);
             }
             else if (ADL.DeviceADL.count == 4)
             {
-                textboxname = "txtHK4_" + CurrentKeyIndex;
+                textboxname = "txtHK4_" + keyindex;
                 textbool = GetTextBoxByPanelHK4(textboxname);
             }
             else if (ADL.DeviceADL.count == 3)
             {
                 if (FStype == 1) //FS1,根据TYPE类型进行显示不同的选项卡
                 {
-                    textbool = FsSingleKeyBox;
+                    textbool = txtFS1_1;
                 }
                 if (FStype == 3) //FS3
                 {
-                    if (CurrentKeyIndex == 1)
+                    if (keyindex == 1)
                     {
-                        textbool = FirstInputBox;
+                        textbool = txtFS3_1;
                     }
-                    if (CurrentKeyIndex == 2)
+                    if (keyindex == 2)
                     {
-                        textbool = FsKeyBox2;
+                        textbool = txtFS3_2;
                     }
-                    if (CurrentKeyIndex == 3)
+                    if (keyindex == 3)
                     {
-                        textbool = FsKeyBox3;
+                        textbool = txtFS3_3;
                     }
                 }
             }
@@ -926,10 +926,10 @@ namespace USBHandleKeyBoard_14
 
             // Unchecking key/mouse mode switches the key to string mode, and checking it switches
             // back, mirroring the string-mode handler.
-            if (!AutoConnectCheck.Checked)
+            if (!ckbKeyandMouse.Checked)
             {
-                FunctionKeyGroup.Enabled = false;
-                EnableCheck.Checked = true;
+                gbkeys.Enabled = false;
+                ckbstring.Checked = true;
 
                 kmodel.Combin = (int)KeyCombin.GROUPKEY;
                 textbool.Text = kmodel.Keystring;
@@ -937,8 +937,8 @@ namespace USBHandleKeyBoard_14
             }
             else
             {
-                FunctionKeyGroup.Enabled = true;
-                EnableCheck.Checked = false;
+                gbkeys.Enabled = true;
+                ckbstring.Checked = false;
                 kmodel.Combin = 0;
                 textbool.Text = kmodel.Keychangtext;
                 textbool.BackColor = System.Drawing.Color.LightGreen;
@@ -952,7 +952,7 @@ namespace USBHandleKeyBoard_14
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void OnTextBoxEnter(object sender, EventArgs e)
+        private void txtkey1_Click(object sender, EventArgs e)
         {
             TextBox tbox = (TextBox)sender;
             // Selecting all on entry lets typing replace the whole value.

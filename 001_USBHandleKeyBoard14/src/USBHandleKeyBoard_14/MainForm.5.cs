@@ -10,43 +10,43 @@ namespace USBHandleKeyBoard_14
 {
     public partial class MainForm : Form
     {
-        private void OnModifierCheckChanged(object sender, EventArgs e)
+        private void ckbAlt_Click(object sender, EventArgs e)
         {
             // The current key's text box depends on the device layout: 14, 6 and 4 keys use named
-            // boxes, and 3 uses fixed boxes chosen by FStype and CurrentKeyIndex.
+            // boxes, and 3 uses fixed boxes chosen by FStype and keyindex.
             string keyname = "";
             TextBox keytextbox = null;
             if (DeviceADL.count == 14)
             {
-                keyname = "text_key" + CurrentKeyIndex;
+                keyname = "text_key" + keyindex;
                 keytextbox = GetTextBoxByName(keyname);
             }
             else if (DeviceADL.count == 6)
             {
-                keyname = "textkey" + CurrentKeyIndex;
+                keyname = "textkey" + keyindex;
                 keytextbox = GetTextByName(keyname);
             }
             else if(DeviceADL.count == 4)
             {
-                keyname = "SetTextBox" + CurrentKeyIndex;
+                keyname = "SetTextBox" + keyindex;
                 keytextbox = GetTextBoxByPanelHK4(keyname);
             }
             else if(DeviceADL.count == 3)
             {
                 switch (FStype) {
                       case 1:
-                        keytextbox = this.FsSingleKeyBox;
+                        keytextbox = this.txtFS1_1;
                         break;
                       case 3:
-                        switch (CurrentKeyIndex) {
+                        switch (keyindex) {
                             case 1:
-                                keytextbox = this.FirstInputBox;
+                                keytextbox = this.txtFS3_1;
                                 break;
                             case 2:
-                                keytextbox = this.FsKeyBox2;
+                                keytextbox = this.txtFS3_2;
                                 break;
                             case 3:
-                                keytextbox = this.FsKeyBox3;
+                                keytextbox = this.txtFS3_3;
                                 break;
                         }
                         break;
@@ -71,9 +71,9 @@ namespace USBHandleKeyBoard_14
                         // boxes stay checked.
                         if (ckb.Name == "checkBoxMouseLeft")
                         {
-                            if (FirstModifierCheck.Checked)
+                            if (ckbMouseMiddle.Checked)
                             {
-                                string keytmp = FirstModifierCheck.Tag.ToString();
+                                string keytmp = ckbMouseMiddle.Tag.ToString();
                                 if (key.Keychangtext != null && key.Keychangtext != "")
                                 {
                                     // "+tag" is removed first so no separator is left behind, e.g.
@@ -88,11 +88,11 @@ namespace USBHandleKeyBoard_14
                                         key.Keychangtext = key.Keychangtext.Replace(keytmp + "+", "").Replace(keytmp, "");
                                     }
                                 }
-                                FirstModifierCheck.Checked = false;
+                                ckbMouseMiddle.Checked = false;
                             }
-                            if (ckbutton_2.Checked)
+                            if (ckbMouseRight.Checked)
                             {
-                                string keytmp = ckbutton_2.Tag.ToString();
+                                string keytmp = ckbMouseRight.Tag.ToString();
                                 if (key.Keychangtext != null && key.Keychangtext != "")
                                 {
                                     if (key.Keychangtext.Contains("+" + keytmp))
@@ -105,15 +105,15 @@ namespace USBHandleKeyBoard_14
                                     }
                                 }
                                
-                                ckbutton_2.Checked = false;
+                                ckbMouseRight.Checked = false;
                             }
                             key.Mouse_key = 1;
                         }
                         if (ckb.Name == "checkBoxMouseRight")
                         {
-                            if (FirstModifierCheck.Checked)
+                            if (ckbMouseMiddle.Checked)
                             {
-                                string keytmp = FirstModifierCheck.Tag.ToString();
+                                string keytmp = ckbMouseMiddle.Tag.ToString();
                                 if (key.Keychangtext != null && key.Keychangtext != "")
                                 {
                                     if (key.Keychangtext.Contains("+" + keytmp))
@@ -125,11 +125,11 @@ namespace USBHandleKeyBoard_14
                                         key.Keychangtext = key.Keychangtext.Replace(keytmp + "+", "").Replace(keytmp, "");
                                     }
                                 }
-                                FirstModifierCheck.Checked = false;
+                                ckbMouseMiddle.Checked = false;
                             }
-                            if (ShowHiddenCheck.Checked)
+                            if (ckbMouseLeft.Checked)
                             {
-                                string keytmp = ShowHiddenCheck.Tag.ToString();
+                                string keytmp = ckbMouseLeft.Tag.ToString();
                                 if (key.Keychangtext != null && key.Keychangtext != "")
                                 {
                                     if (key.Keychangtext.Contains("+" + keytmp))
@@ -141,15 +141,15 @@ namespace USBHandleKeyBoard_14
                                         key.Keychangtext = key.Keychangtext.Replace(keytmp + "+", "").Replace(keytmp, "");
                                     }
                                 }
-                                ShowHiddenCheck.Checked = false;
+                                ckbMouseLeft.Checked = false;
                             }
                             key.Mouse_key = 2;
                         }
                         if (ckb.Name == "checkBoxMouseMiddle")
                         {
-                            if (ckbutton_2.Checked)
+                            if (ckbMouseRight.Checked)
                             {
-                                string keytmp = ckbutton_2.Tag.ToString();
+                                string keytmp = ckbMouseRight.Tag.ToString();
                                 if (key.Keychangtext != null && key.Keychangtext != "")
                                 {
                                     if (key.Keychangtext.Contains("+" + keytmp))
@@ -161,11 +161,11 @@ namespace USBHandleKeyBoard_14
                                         key.Keychangtext = key.Keychangtext.Replace(keytmp + "+", "").Replace(keytmp, "");
                                     }
                                 }
-                                ckbutton_2.Checked = false;
+                                ckbMouseRight.Checked = false;
                             }
-                            if (ShowHiddenCheck.Checked)
+                            if (ckbMouseLeft.Checked)
                             {
-                                string keytmp = ShowHiddenCheck.Tag.ToString();
+                                string keytmp = ckbMouseLeft.Tag.ToString();
                                 if (key.Keychangtext != null && key.Keychangtext != "")
                                 {
                                     if (key.Keychangtext.Contains("+" + keytmp))
@@ -177,7 +177,7 @@ namespace USBHandleKeyBoard_14
                                         key.Keychangtext = key.Keychangtext.Replace(keytmp + "+", "").Replace(keytmp, "");
                                     }
                                 }
-                                ShowHiddenCheck.Checked = false;
+                                ckbMouseLeft.Checked = false;
                             }
                             key.Mouse_key = 4;
                         }
@@ -305,25 +305,25 @@ namespace USBHandleKeyBoard_14
         }
 
 
-        private void ClearLongPressFlag(object sender, EventArgs e)
+        private void rdodan_Click(object sender, EventArgs e)
         {
-            if (ModeRadioTwo.Checked)
+            if (rdodan.Checked)
             {
                 string keyname = "";
                 TextBox keytextbox = null;
                 if (DeviceADL.count == 14)
                 {
-                    keyname = "text_key" + CurrentKeyIndex;
+                    keyname = "text_key" + keyindex;
                     keytextbox = GetTextBoxByName(keyname);
                 }
                 else if(DeviceADL.count == 6)
                 {
-                    keyname = "textkey" + CurrentKeyIndex;
+                    keyname = "textkey" + keyindex;
                     keytextbox = GetTextByName(keyname);
                 }
                 else if (DeviceADL.count == 4)
                 {
-                    keyname = "SetTextBox" + CurrentKeyIndex;
+                    keyname = "SetTextBox" + keyindex;
                     keytextbox = GetTextBoxByPanelHK4(keyname);
                 }
                 else if(DeviceADL.count == 3)
@@ -331,19 +331,19 @@ namespace USBHandleKeyBoard_14
                     switch (FStype)
                     {
                         case 1:
-                            keytextbox = this.FsSingleKeyBox;
+                            keytextbox = this.txtFS1_1;
                             break;
                         case 3:
-                            switch (CurrentKeyIndex)
+                            switch (keyindex)
                             {
                                 case 1:
-                                    keytextbox = this.FirstInputBox;
+                                    keytextbox = this.txtFS3_1;
                                     break;
                                 case 2:
-                                    keytextbox = this.FsKeyBox2;
+                                    keytextbox = this.txtFS3_2;
                                     break;
                                 case 3:
-                                    keytextbox = this.FsKeyBox3;
+                                    keytextbox = this.txtFS3_3;
                                     break;
                             }
                             break;
@@ -364,26 +364,26 @@ namespace USBHandleKeyBoard_14
         }
 
 
-        void SetLongPressFlag(object sender, EventArgs e)
+        void rdochang_Click(object sender, EventArgs e)
         {
-            if (LongPressRadio.Checked)
+            if (rdochang.Checked)
             {
                 string keyname = "";
                 TextBox keytextbox = null;
                 if (DeviceADL.count == 14)
                 {
-                    keyname = "text_key" + CurrentKeyIndex;
+                    keyname = "text_key" + keyindex;
                     keytextbox = GetTextBoxByName(keyname);
                 }
                 else if (DeviceADL.count == 6)
                 {
-                    keyname = "textkey" + CurrentKeyIndex;
+                    keyname = "textkey" + keyindex;
                     keytextbox = GetTextByName(keyname);
 
                 }
                 else if (DeviceADL.count == 4)
                 {
-                    keyname = "SetTextBox" + CurrentKeyIndex;
+                    keyname = "SetTextBox" + keyindex;
                     keytextbox = GetTextBoxByPanelHK4(keyname);
                 }
                 else if (DeviceADL.count == 3)
@@ -391,19 +391,19 @@ namespace USBHandleKeyBoard_14
                     switch (FStype)
                     {
                         case 1:
-                            keytextbox = this.FsSingleKeyBox;
+                            keytextbox = this.txtFS1_1;
                             break;
                         case 3:
-                            switch (CurrentKeyIndex)
+                            switch (keyindex)
                             {
                                 case 1:
-                                    keytextbox = this.FirstInputBox;
+                                    keytextbox = this.txtFS3_1;
                                     break;
                                 case 2:
-                                    keytextbox = this.FsKeyBox2;
+                                    keytextbox = this.txtFS3_2;
                                     break;
                                 case 3:
-                                    keytextbox = this.FsKeyBox3;
+                                    keytextbox = this.txtFS3_3;
                                     break;
                             }
                             break;
@@ -519,7 +519,7 @@ namespace USBHandleKeyBoard_14
         public void setfunkey(Model.KeyModel key)
         {
             key.Func_code = null;
-            foreach (Control c in FunctionKeyGroup.Controls )
+            foreach (Control c in gbkeys.Controls )
             {
                 if (c is CheckBox)
                 {
@@ -568,7 +568,7 @@ namespace USBHandleKeyBoard_14
         }
 
     
-        void OnWriteKeysClick(object sender, EventArgs e)
+        void button1_Click(object sender, EventArgs e)
         {
             Model.KeyModel keymodel = new Model.KeyModel();
             Boolean flag = false;
@@ -579,7 +579,7 @@ namespace USBHandleKeyBoard_14
             {
                 // Disabled while writing so the connection cannot change mid-write; it is enabled
                 // again in both outcomes.
-                ConnectButton2.Enabled = false;
+                button1.Enabled = false;
                 // Keys are written only after FlashKeyValue succeeds; if it fails, flag stays
                 // false and failure is shown.
                 if (DeviceADL.FlashKeyValue())
@@ -635,7 +635,7 @@ namespace USBHandleKeyBoard_14
                     }
                 }
 
-                ConnectButton2.Enabled = true;
+                button1.Enabled = true;
             }
             else
             {

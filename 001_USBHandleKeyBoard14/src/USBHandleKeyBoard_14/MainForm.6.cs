@@ -30,7 +30,7 @@ namespace USBHandleKeyBoard_14
             {
                 // Order matters because each Replace works on the result of the ones before it.
                 // "Add" becomes "Num+" here and a later step removes "Num+", so the numpad plus
-                // key ends up as "" and HandleKeyDown ignores it.
+                // key ends up as "" and txtkey1_KeyUp ignores it.
                 str_return = str
                     .Replace("ControlKey", "Ctrl")
                     .Replace("ShiftKey", "Shift")
@@ -99,12 +99,12 @@ namespace USBHandleKeyBoard_14
         }
         #endregion
 
-        #region HandleKeyDown
+        #region txtkey1_KeyUp
         /// <summary>
-        /// HandleKeyDown
+        /// txtkey1_KeyUp
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void HandleKeyDown(object sender, KeyEventArgs e)
+        private void txtkey1_KeyUp(object sender, KeyEventArgs e)
         {
             TextBox textbox = (TextBox)sender;
             string name = textbox.Name;
@@ -266,7 +266,7 @@ namespace USBHandleKeyBoard_14
                 textbox.SelectionStart = textbox.Text.Length;
             }
         }
-        #endregion HandleKeyDown
+        #endregion txtkey1_KeyUp
 
         #region Clear
         /// <summary>
@@ -274,7 +274,7 @@ namespace USBHandleKeyBoard_14
         /// </summary>
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void ClearInputs(object sender, EventArgs e)
+        private void button2_Click(object sender, EventArgs e)
         {
             // init control
             string NameTextBox = "";
@@ -283,39 +283,39 @@ namespace USBHandleKeyBoard_14
             // clear control
             if (ADL.DeviceADL.count == 14)
             {
-                NameTextBox = "textBox" + CurrentKeyIndex;
+                NameTextBox = "textBox" + keyindex;
                 controltype = GetTextBoxByName(NameTextBox);
             }
             if (ADL.DeviceADL.count == 6)
             {
-                NameTextBox = "BText" + CurrentKeyIndex;
+                NameTextBox = "BText" + keyindex;
                 controltype = GetTextByName(NameTextBox);
             }
             if (ADL.DeviceADL.count == 4)
             {
                 // get key control type
-                NameTextBox = "HostKeyMap" + CurrentKeyIndex;
+                NameTextBox = "HostKeyMap" + keyindex;
                 controltype = GetTextBoxByPanelHK4(NameTextBox);
             }
             if (ADL.DeviceADL.count == 3)
             {
                 if (FStype == 1)
                 {
-                    controltype = FsSingleKeyBox;
+                    controltype = txtFS1_1;
                 }
                 if (FStype == 3)
                 {
-                    if(CurrentKeyIndex==1)
+                    if(keyindex==1)
                     {
-                        controltype = FirstInputBox;
+                        controltype = txtFS3_1;
                     }
-                    if (CurrentKeyIndex == 2)
+                    if (keyindex == 2)
                     {
-                        controltype = FsKeyBox2;
+                        controltype = txtFS3_2;
                     }
-                    if (CurrentKeyIndex == 3)
+                    if (keyindex == 3)
                     {
-                        controltype = FsKeyBox3;
+                        controltype = txtFS3_3;
                     }
                 }
             }
@@ -326,7 +326,7 @@ namespace USBHandleKeyBoard_14
             
             controltype.Clear();
             // Empty text with a null Key_code makes the next key press start a new combination
-            // through the empty-token branch in HandleKeyDown.
+            // through the empty-token branch in txtkey1_KeyUp.
             keymodel.Keychangtext = "";
             keymodel.Mouse_key = 0;
             keymodel.Key_code = null;
@@ -336,7 +336,7 @@ namespace USBHandleKeyBoard_14
             {
                 keymodel.Keystring = "";
                 keymodel.stringfunc = "";
-                FooterBox.Text = "";
+                txtForstring.Text = "";
             }
             keymodel.Func_code = null;
 
@@ -344,12 +344,12 @@ namespace USBHandleKeyBoard_14
         }
         #endregion Clear
 
-        #region OnPollTimerTick
+        #region timer1_Tick
         /// <summary>
-        /// OnPollTimerTick
+        /// timer1_Tick
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void OnPollTimerTick(object sender, EventArgs e)
+        private void timer1_Tick(object sender, EventArgs e)
         {
             try
             {
@@ -375,29 +375,29 @@ namespace USBHandleKeyBoard_14
                         {
                             if (Properties.Settings.Default.Language)
                             {
-                                ErrorLabel.Text = "";
+                                label28.Text = "";
                             }
                             else if (!Properties.Settings.Default.Language)
                             {
-                                ErrorLabel.Text = "Initializing a keyboard";
+                                label28.Text = "Initializing a keyboard";
                             }
                             else
                             {
-                                ErrorLabel.Text = "キーボードを初期化します";
+                                label28.Text = "キーボードを初期化します";
                             }
 
-                            ErrorLabel.Visible = true;
+                            label28.Visible = true;
                             // The next tick retries. The tabs and the connect button stay disabled
                             // until a read succeeds.
                             timer1.Enabled = true;
-                            ConnectButton2.Enabled = false;
-                            MainTabs.Enabled = false;
+                            button1.Enabled = false;
+                            tabControl1.Enabled = false;
                         }
                         else
                         {
-                            ConnectButton2.Enabled = true;
-                            ErrorLabel.Visible = false;
-                            MainTabs.Enabled = true;
+                            button1.Enabled = true;
+                            label28.Visible = false;
+                            tabControl1.Enabled = true;
                             timer1.Enabled = false;
                             DataBindControl();
 
@@ -408,7 +408,7 @@ namespace USBHandleKeyBoard_14
                     #region OpenDevice
                     else
                     {
-                        LrieIT2HCF.Text = ADL.DeviceADL.DeviceVs.Replace("HostKeyMap$", "");
+                        lblVersion.Text = ADL.DeviceADL.DeviceVs.Replace("HostKeyMap$", "");
                         // Polling keeps running while count is -1.
                         if (ADL.DeviceADL.count != -1)
                         {
@@ -419,21 +419,21 @@ namespace USBHandleKeyBoard_14
                 }
                 else
                 {
-                    // errorShown makes the not-found text get set once, not on every tick.
-                    if (iserror && this.errorShown == 0)
+                    // unplugNoticeCount makes the not-found text get set once, not on every tick.
+                    if (iserror && this.unplugNoticeCount == 0)
                     {
-                        this.errorShown = 1;
+                        this.unplugNoticeCount = 1;
                         if (Properties.Settings.Default.Language)
                         {
-                            this.ErrorLabel.Text = "";
+                            this.label28.Text = "";
                         }
                         else if (!Properties.Settings.Default.Language)
                         {
-                            this.ErrorLabel.Text = "Could not find any device support";
+                            this.label28.Text = "Could not find any device support";
                         }
                         else
                         {
-                            this.ErrorLabel.Text = "デバイスは見つかりません";
+                            this.label28.Text = "デバイスは見つかりません";
                         }
                     }
                 }
@@ -447,18 +447,18 @@ namespace USBHandleKeyBoard_14
                 MessageBox.Show(E.Message);
             }
         }
-        #endregion OnPollTimerTick
+        #endregion timer1_Tick
 
-        #region HandleNoOp
+        #region radioButton3_Click
         /// <summary>
-        /// HandleNoOp
+        /// radioButton3_Click
         /// </summary>
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void HandleNoOp(object sender, EventArgs e)
+        private void radioButton3_Click(object sender, EventArgs e)
         {
         }
-        #endregion HandleNoOp
+        #endregion radioButton3_Click
 
         #region changtext
         /// <summary>
@@ -499,11 +499,11 @@ namespace USBHandleKeyBoard_14
 
         #region x_TextChanged
         /// <summary>
-        /// OnMouseValueTextChanged
+        /// txtx_TextChanged
         /// </summary>
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void OnMouseValueTextChanged(object sender, EventArgs e)
+        private void txtx_TextChanged(object sender, EventArgs e)
         {
             // init control
             string NameTextBox = "";
@@ -512,48 +512,48 @@ namespace USBHandleKeyBoard_14
             // get current key control
             if (ADL.DeviceADL.count == 14)
             {
-                NameTextBox = "textBox" + CurrentKeyIndex;
+                NameTextBox = "textBox" + keyindex;
                 controltype = GetTextBoxByName(NameTextBox);
             }
             if (ADL.DeviceADL.count == 6)
             {
-                NameTextBox = "BText" + CurrentKeyIndex;
+                NameTextBox = "BText" + keyindex;
                 controltype = GetTextByName(NameTextBox);
             }
             if (ADL.DeviceADL.count == 4)
             {
                 // get key control type
-                NameTextBox = "HostKeyMap" + CurrentKeyIndex;
+                NameTextBox = "HostKeyMap" + keyindex;
                 controltype = GetTextBoxByPanelHK4(NameTextBox);
             }
             if (ADL.DeviceADL.count == 3)
             {
                 if (FStype == 1)
                 {
-                    controltype = FsSingleKeyBox;
+                    controltype = txtFS1_1;
                 }
                 if (FStype == 3)
                 {
-                    if (CurrentKeyIndex == 1)
+                    if (keyindex == 1)
                     {
-                        controltype = FirstInputBox;
+                        controltype = txtFS3_1;
                     }
-                    if (CurrentKeyIndex == 2)
+                    if (keyindex == 2)
                     {
-                        controltype = FsKeyBox2;
+                        controltype = txtFS3_2;
                     }
-                    if (CurrentKeyIndex == 3)
+                    if (keyindex == 3)
                     {
-                        controltype = FsKeyBox3;
+                        controltype = txtFS3_3;
                     }
                 }
             }
-            // While a focus handler has isConnected set, its refilling of the fields is ignored.
-            if (isConnected)
+            // While a focus handler has isLoadingKey set, its refilling of the fields is ignored.
+            if (isLoadingKey)
             {
                 return;
             }
-            // This has the same precondition as ClearInputs: if no box matched, controltype is
+            // This has the same precondition as button2_Click: if no box matched, controltype is
             // null and this line throws.
             KeyModel key = (KeyModel)controltype.Tag;
             TextBox one = (TextBox)sender;
@@ -603,68 +603,68 @@ namespace USBHandleKeyBoard_14
         }
         #endregion x_TextChanged
 
-        #region MoveFocusToPrevious
+        #region h_back_Click
         /// <summary>
-        /// MoveFocusToPrevious
+        /// h_back_Click
         /// </summary>
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void MoveFocusToPrevious(object sender, EventArgs e)
+        private void h_back_Click(object sender, EventArgs e)
         {
             if (ADL.DeviceADL.count == 14)
             {
-                string NameTextBox = "textBox" + CurrentKeyIndex;
+                string NameTextBox = "textBox" + keyindex;
                 var textbox1 = GetTextBoxByName(NameTextBox);
                 // The box being left is set back to white before focus moves.
                 textbox1.BackColor = Color.White;
 
                 // Moving back from key 1 wraps round to the last key: 14, 6, 4 or 3 depending on
                 // the device.
-                if (CurrentKeyIndex == 1)
+                if (keyindex == 1)
                 {
-                    CurrentKeyIndex = 14;
+                    keyindex = 14;
                 }
                 else
                 {
-                    CurrentKeyIndex = CurrentKeyIndex - 1;
+                    keyindex = keyindex - 1;
                 }
-                NameTextBox = "textBox" + CurrentKeyIndex;
+                NameTextBox = "textBox" + keyindex;
                 var textbox2 = GetTextBoxByName(NameTextBox);
                 textbox2.Focus();
             }
             else if (ADL.DeviceADL.count == 6)
             {
-                string NameTextBox = "BText" + CurrentKeyIndex;
+                string NameTextBox = "BText" + keyindex;
                 var textbox1 = GetTextByName(NameTextBox);
                 textbox1.BackColor = Color.White;
 
-                if (CurrentKeyIndex == 1)
+                if (keyindex == 1)
                 {
-                    CurrentKeyIndex = 6;
+                    keyindex = 6;
                 }
                 else
                 {
-                    CurrentKeyIndex = CurrentKeyIndex - 1;
+                    keyindex = keyindex - 1;
                 }
-                NameTextBox = "BText" + CurrentKeyIndex;
+                NameTextBox = "BText" + keyindex;
                 var textbox2 = GetTextByName(NameTextBox);
                 textbox2.Focus();
             }
             else if (ADL.DeviceADL.count == 4)
             {
-                string NameTextBox = "HostKeyMap" + CurrentKeyIndex;
+                string NameTextBox = "HostKeyMap" + keyindex;
                 var textbox1 = GetTextBoxByPanelHK4(NameTextBox);
                 textbox1.BackColor = Color.White;
 
-                if (CurrentKeyIndex == 1)
+                if (keyindex == 1)
                 {
-                    CurrentKeyIndex = 4;
+                    keyindex = 4;
                 }
                 else
                 {
-                    CurrentKeyIndex = CurrentKeyIndex - 1;
+                    keyindex = keyindex - 1;
                 }
-                NameTextBox = "HostKeyMap" + CurrentKeyIndex;
+                NameTextBox = "HostKeyMap" + keyindex;
                 var textbox2 = GetTextBoxByPanelHK4(NameTextBox);
                 textbox2.Focus();
             }
@@ -674,47 +674,47 @@ namespace USBHandleKeyBoard_14
                 // not change.
                 if (FStype == 1)
                 {
-                    FsSingleKeyBox.Focus();
+                    txtFS1_1.Focus();
                 }
                 if (FStype == 3)
                 {
-                    if (CurrentKeyIndex == 1)
+                    if (keyindex == 1)
                     {
-                        FirstInputBox.BackColor = Color.White;
+                        txtFS3_1.BackColor = Color.White;
                     }
-                    if (CurrentKeyIndex == 2)
+                    if (keyindex == 2)
                     {
-                        FsKeyBox2.BackColor = Color.White;
+                        txtFS3_2.BackColor = Color.White;
                     }
-                    if (CurrentKeyIndex == 3)
+                    if (keyindex == 3)
                     {
-                        FsKeyBox3.BackColor = Color.White;
+                        txtFS3_3.BackColor = Color.White;
                     }
 
-                    if (CurrentKeyIndex == 1)
+                    if (keyindex == 1)
                     {
-                        CurrentKeyIndex = 3;
+                        keyindex = 3;
                     }
                     else
                     {
-                        CurrentKeyIndex = CurrentKeyIndex - 1;
+                        keyindex = keyindex - 1;
                     }
-                    if (CurrentKeyIndex == 1)
+                    if (keyindex == 1)
                     {
-                        FirstInputBox.Focus();
+                        txtFS3_1.Focus();
                     }
-                    if (CurrentKeyIndex == 2)
+                    if (keyindex == 2)
                     {
-                        FsKeyBox2.Focus();
+                        txtFS3_2.Focus();
                     }
-                    if (CurrentKeyIndex == 3)
+                    if (keyindex == 3)
                     {
-                        FsKeyBox3.Focus();
+                        txtFS3_3.Focus();
                     }
                 }
             }        
         }
-        #endregion MoveFocusToPrevious
+        #endregion h_back_Click
         #endregion Methods
     }
 }

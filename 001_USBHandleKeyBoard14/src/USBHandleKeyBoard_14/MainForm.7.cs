@@ -17,83 +17,83 @@ namespace USBHandleKeyBoard_14
         /// <summary>
         /// 自动切换时
         /// </summary>
-        private void AdvanceKeyFocus(object sender, EventArgs e)
+        private void h_next_Click(object sender, EventArgs e)
         {
-            // Each layout turns the current box white, advances CurrentKeyIndex and focuses the
+            // Each layout turns the current box white, advances keyindex and focuses the
             // next box. The color must be reset before the index changes, because the box is found
             // by a name built from the index.
             if (DeviceADL.count == 14)          //十四键
             {
-                string tx1 = "textBox" + CurrentKeyIndex;
+                string tx1 = "textBox" + keyindex;
                 TextBox txtbox1 = GetTextBoxByName(tx1);
                 txtbox1.BackColor = Color.White;
                 // The index wraps around: key 14 goes back to 1, and key 5 goes to 6.
-                if (CurrentKeyIndex == 14) CurrentKeyIndex = 1; else CurrentKeyIndex++;
-                string tx = "textBox" + CurrentKeyIndex;
+                if (keyindex == 14) keyindex = 1; else keyindex++;
+                string tx = "textBox" + keyindex;
                 TextBox txtbox = GetTextBoxByName(tx);
                 txtbox.Focus();
             }
 
             if (DeviceADL.count == 6)
             {
-                string tx1 = "pl" + CurrentKeyIndex;
+                string tx1 = "pl" + keyindex;
                 TextBox txtbox1 = GetTextByName(tx1);
                 txtbox1.BackColor = Color.White;
-                if (CurrentKeyIndex == 6) CurrentKeyIndex = 1; else CurrentKeyIndex++;
-                tx1 = "pl" + CurrentKeyIndex;
+                if (keyindex == 6) keyindex = 1; else keyindex++;
+                tx1 = "pl" + keyindex;
                 TextBox txtbox = GetTextByName(tx1);
                 txtbox.Focus();
             }
 
             if (DeviceADL.count == 4)
             {
-                string tx1 = "hk2textBox" + CurrentKeyIndex;
+                string tx1 = "hk2textBox" + keyindex;
                 TextBox txtbox1 = GetTextBoxByPanelHK4(tx1);
                 txtbox1.BackColor = Color.White;
-                if (CurrentKeyIndex == 4) CurrentKeyIndex = 1; else CurrentKeyIndex++;
-                tx1 = "hk2textBox" + CurrentKeyIndex;
+                if (keyindex == 4) keyindex = 1; else keyindex++;
+                tx1 = "hk2textBox" + keyindex;
                 TextBox txtbox = GetTextBoxByPanelHK4(tx1);
                 txtbox.Focus();
             }
 
             if (DeviceADL.count == 3)
             {
-                // With FStype 1 there is a single box, so focus stays on FsSingleKeyBox and
-                // CurrentKeyIndex does not move.
+                // With FStype 1 there is a single box, so focus stays on txtFS1_1 and
+                // keyindex does not move.
                 if (FStype == 1)
                 {
-                    FsSingleKeyBox.Focus();
+                    txtFS1_1.Focus();
                 }
                 // The FStype 3 boxes are fixed fields rather than numbered names, so each index is
                 // mapped to its box explicitly.
                 if (FStype == 3)
                 {
 
-                    if (CurrentKeyIndex == 1)
+                    if (keyindex == 1)
                     {
-                        FirstInputBox.BackColor = Color.White;
+                        txtFS3_1.BackColor = Color.White;
                     }
-                    if (CurrentKeyIndex == 2)
+                    if (keyindex == 2)
                     {
-                        FsKeyBox2.BackColor = Color.White;
+                        txtFS3_2.BackColor = Color.White;
                     }
-                    if (CurrentKeyIndex == 3)
+                    if (keyindex == 3)
                     {
-                        FsKeyBox3.BackColor = Color.White;
+                        txtFS3_3.BackColor = Color.White;
                     }
-                    if (CurrentKeyIndex == 3) CurrentKeyIndex = 1; else CurrentKeyIndex++;
+                    if (keyindex == 3) keyindex = 1; else keyindex++;
 
-                    if (CurrentKeyIndex == 1)
+                    if (keyindex == 1)
                     {
-                        FirstInputBox.Focus();
+                        txtFS3_1.Focus();
                     }
-                    if (CurrentKeyIndex == 2)
+                    if (keyindex == 2)
                     {
-                        FsKeyBox2.Focus();
+                        txtFS3_2.Focus();
                     }
-                    if (CurrentKeyIndex == 3)
+                    if (keyindex == 3)
                     {
-                        FsKeyBox3.Focus();
+                        txtFS3_3.Focus();
                     }
                 }
             }
@@ -128,60 +128,60 @@ namespace USBHandleKeyBoard_14
         /// <summary>
         /// 增加切换语言
         /// </summary>
-        private void SetEnglish(object sender, EventArgs e)
+        private void Chinese_Click(object sender, EventArgs e)
         {
             // The three label texts are captured before SetLang reapplies resources to the form
             // and are restored afterwards, so their runtime text survives the switch. Only
-            // HintLabel's text is passed through ChangLanguage.
-            string lb1 = HintLabel.Text;
-            string lb2 = LrieIT2HCF.Text;
-            string lb4 = StatusLabel.Text;
+            // lbldevicestate's text is passed through ChangLanguage.
+            string lb1 = lbldevicestate.Text;
+            string lb2 = lblVersion.Text;
+            string lb4 = lblsys.Text;
             SetLanguage.SetLang("zh-CN", this, typeof(MainForm));
             // The flag is saved before ChangLanguage runs, because ChangLanguage reads
             // Settings.Default.Language to choose the replacement text.
             Settings.Default.Language = false;
             Settings.Default.Save();
             ChangLanguage(ref lb1);
-            HintLabel.Text = lb1;
-            LrieIT2HCF.Text = lb2;
-            StatusLabel.Text = lb4;
-            // baseText is refreshed from the text SetLang just applied, so RestoreInputText puts
+            lbldevicestate.Text = lb1;
+            lblVersion.Text = lb2;
+            lblsys.Text = lb4;
+            // promptText is refreshed from the text SetLang just applied, so textBox1_Leave puts
             // back matching text.
-            baseText = BaseTextBox.Text;
-            // As in SetChinese, the footer label is set again for the new language.
-            if (WriteRadio.Checked == true)
-                UpdateFunctionStatus(sender, e);
+            promptText = textBox1.Text;
+            // As in English_Click, the footer label is set again for the new language.
+            if (radioButton2.Checked == true)
+                radioButton2_CheckedChanged(sender, e);
         }
 
         /// <summary>
         /// 增加切换语言
         /// </summary>
-        private void SetChinese(object sender, EventArgs e)
+        private void English_Click(object sender, EventArgs e)
         {
-            string lb1 = HintLabel.Text;
-            string lb2 = LrieIT2HCF.Text;
-            string lb4 = StatusLabel.Text;
+            string lb1 = lbldevicestate.Text;
+            string lb2 = lblVersion.Text;
+            string lb4 = lblsys.Text;
             SetLanguage.SetLang("en-US", this, typeof(MainForm));
             Settings.Default.Language = true;
             Settings.Default.Save();
             ChangLanguage(ref lb1);
-            HintLabel.Text = lb1;
-            LrieIT2HCF.Text = lb2;
-            StatusLabel.Text = lb4;
-            baseText = BaseTextBox.Text;
-            // This repeats UpdateFunctionStatus so the footer label shows the text for the newly
-            // selected language while WriteRadio is checked.
-            if (WriteRadio.Checked == true)
+            lbldevicestate.Text = lb1;
+            lblVersion.Text = lb2;
+            lblsys.Text = lb4;
+            promptText = textBox1.Text;
+            // This repeats radioButton2_CheckedChanged so the footer label shows the text for the newly
+            // selected language while radioButton2 is checked.
+            if (radioButton2.Checked == true)
             {
-                FooterBox.Enabled = true;
-                FooterStatusLabel.Text = Settings.Default.Language ? "EXTERN" : "外部";
-                FooterStatusLabel.ForeColor = Color.Red;
+                txtForstring.Enabled = true;
+                label16.Text = Settings.Default.Language ? "EXTERN" : "外部";
+                label16.ForeColor = Color.Red;
             }
         }
         /// <summary>
         /// 启动配置文件
         /// </summary>
-        private void LaunchSystemKeyTool(object sender, EventArgs e)
+        private void osk_Click(object sender, EventArgs e)
         {
             // The tool is started only when StartSystemKey returns false. The relative path is
             // resolved against the current working directory. Close releases the process handle
@@ -196,7 +196,7 @@ namespace USBHandleKeyBoard_14
         }
 
         //帮助
-        private void ShowHelp(object sender, EventArgs e)
+        private void help_Click(object sender, EventArgs e)
         {
             help h = new help();
             h.Show();
@@ -204,7 +204,7 @@ namespace USBHandleKeyBoard_14
         /// <summary>
         /// 将按键发送到设备
         /// </summary>
-        private void WriteKeysToDevice(object sender, EventArgs e)
+        private void button3_Click(object sender, EventArgs e)
         {
             // A count of -1 means no device was found, so nothing is sent.
             int iBTNs = DeviceADL.count;
@@ -240,7 +240,7 @@ namespace USBHandleKeyBoard_14
             bool istrue = false;
             if (((int)DeviceHandle) != -1)
             {
-                DisconnectButton.Enabled = false;
+                button3.Enabled = false;
                 // Key writes start only after FlashKeyValue succeeds, followed by a 300 ms pause.
                 if (DeviceADL.FlashKeyValue())
                 {
@@ -253,7 +253,7 @@ namespace USBHandleKeyBoard_14
                 }
                 if (istrue)
                 {
-                    // iserror is cleared before the read-back, and ErrorLabel is hidden only if
+                    // iserror is cleared before the read-back, and label28 is hidden only if
                     // iserror is still false after DataBindControl.
                     iserror = false;
                     DeviceADL.ReadVs();
@@ -261,7 +261,7 @@ namespace USBHandleKeyBoard_14
                     DataBindControl();
                     if (!iserror)
                     {
-                        ErrorLabel.Visible = false;
+                        label28.Visible = false;
                     }
                     if (Settings.Default.Language == true)
                         MessageBox.Show("Information configuration is successful.");
@@ -276,7 +276,7 @@ namespace USBHandleKeyBoard_14
                         MessageBox.Show("配置失败!");
                 }
                 // This is re-enabled on both the success and the failure path.
-                DisconnectButton.Enabled = true;
+                button3.Enabled = true;
             }
             else
             {
@@ -288,7 +288,7 @@ namespace USBHandleKeyBoard_14
         /// <summary>
         /// 刷新
         /// </summary>
-        private void RetryOpenDevice(object sender, EventArgs e)
+        private void timer2_Tick(object sender, EventArgs e)
         {
             // Opening is only tried while the timer is idle, and the timer is started when opening
             // fails.
@@ -298,7 +298,7 @@ namespace USBHandleKeyBoard_14
             }
         }
 
-        private void OnLoadIdle(object sender, EventArgs e)
+        private void checkBox1_CheckedChanged(object sender, EventArgs e)
         {
 
         }
@@ -306,43 +306,43 @@ namespace USBHandleKeyBoard_14
         /// <summary>
         ///  设置快捷键
         /// </summary>
-        private void OnLongPressCheckedChanged(object sender, EventArgs e)
+        private void checkBox1_Click(object sender, EventArgs e)
         {
             TextBox texttmp = null;
             if (DeviceADL.count == 14)
             {
-                string tx1 = "textBox" + CurrentKeyIndex;
+                string tx1 = "textBox" + keyindex;
                 texttmp = GetTextBoxByName(tx1);
             }
             else if (DeviceADL.count == 6)
             {
-                string tx1 = "pl" + CurrentKeyIndex;
+                string tx1 = "pl" + keyindex;
                 texttmp = GetTextByName(tx1);
             }
             else if (DeviceADL.count == 4)
             {
-                string tx1 = "hk2textBox" + CurrentKeyIndex;
+                string tx1 = "hk2textBox" + keyindex;
                 texttmp = GetTextBoxByPanelHK4(tx1);
             }
             else if (DeviceADL.count == 3)
             {
                 if (FStype == 1)
                 {
-                    texttmp = FsSingleKeyBox;
+                    texttmp = txtFS1_1;
                 }
                 if (FStype == 3)
                 {
-                    if (CurrentKeyIndex == 1)
+                    if (keyindex == 1)
                     {
-                        texttmp = FirstInputBox;
+                        texttmp = txtFS3_1;
                     }
-                    if (CurrentKeyIndex == 2)
+                    if (keyindex == 2)
                     {
-                        texttmp = FsKeyBox2;
+                        texttmp = txtFS3_2;
                     }
-                    if (CurrentKeyIndex == 3)
+                    if (keyindex == 3)
                     {
-                        texttmp = FsKeyBox3;
+                        texttmp = txtFS3_3;
                     }
                 }
             }
@@ -352,7 +352,7 @@ namespace USBHandleKeyBoard_14
             if (keymodel1 == null) return;
             // Combin is set to 5 only when the box is checked; unchecking it does not change
             // Combin.
-            if (aoEeac1AG6.Checked == true) //添加单击功能旋钮的默认值
+            if (checkBox1.Checked == true) //添加单击功能旋钮的默认值
             {
                 keymodel1.Combin = 5;
             }
@@ -364,7 +364,7 @@ namespace USBHandleKeyBoard_14
         {
             // Box names are a layout prefix plus the 1-based index; for example, index 3 on the
             // six-key layout looks up "pl3". On the three-key layout the box is chosen from FStype
-            // and CurrentKeyIndex instead. The KeyModel is read from the box's Tag.
+            // and keyindex instead. The KeyModel is read from the box's Tag.
             string tx1 = "";
             TextBox texttmp = null;
             if (DeviceADL.count == 14)
@@ -386,21 +386,21 @@ namespace USBHandleKeyBoard_14
             {
                 if (FStype == 1)
                 {
-                    texttmp = FsSingleKeyBox;
+                    texttmp = txtFS1_1;
                 }
                 if (FStype == 3)
                 {
-                    if (CurrentKeyIndex == 1)
+                    if (keyindex == 1)
                     {
-                        texttmp = FirstInputBox;
+                        texttmp = txtFS3_1;
                     }
-                    if (CurrentKeyIndex == 2)
+                    if (keyindex == 2)
                     {
-                        texttmp = FsKeyBox2;
+                        texttmp = txtFS3_2;
                     }
-                    if (CurrentKeyIndex == 3)
+                    if (keyindex == 3)
                     {
-                        texttmp = FsKeyBox3;
+                        texttmp = txtFS3_3;
                     }
                 }
             }
@@ -435,21 +435,21 @@ namespace USBHandleKeyBoard_14
             {
                 if (FStype == 1)
                 {
-                    texttmp = FsSingleKeyBox;
+                    texttmp = txtFS1_1;
                 }
                 if (FStype == 3)
                 {
-                    if (CurrentKeyIndex == 1)
+                    if (keyindex == 1)
                     {
-                        texttmp = FirstInputBox;
+                        texttmp = txtFS3_1;
                     }
-                    if (CurrentKeyIndex == 2)
+                    if (keyindex == 2)
                     {
-                        texttmp = FsKeyBox2;
+                        texttmp = txtFS3_2;
                     }
-                    if (CurrentKeyIndex == 3)
+                    if (keyindex == 3)
                     {
-                        texttmp = FsKeyBox3;
+                        texttmp = txtFS3_3;
                     }
                 }
             }
@@ -458,12 +458,12 @@ namespace USBHandleKeyBoard_14
         /// <summary>
         /// 单选按钮
         /// </summary>
-        private void OnKeyModeChanged(object sender, EventArgs e)
+        private void radioButton3_Click_1(object sender, EventArgs e)
         {
-            // Combin is set to 5 first. WriteRadio then sets it to 4 and BothRadio sets it to 0,
+            // Combin is set to 5 first. radioButton2 then sets it to 4 and radioButton1 sets it to 0,
             // while "b1" and any other radio keep 5. The Checked test skips the call raised for
-            // the radio being unchecked. OnTabIndexChanged also calls this directly with e null.
-            KeyModel km = GetKeyByIndex(CurrentKeyIndex);
+            // the radio being unchecked. tabControl1_SelectedIndexChanged also calls this directly with e null.
+            KeyModel km = GetKeyByIndex(keyindex);
             RadioButton rb = sender as RadioButton;
             // No key yet when the tab changes to a new device's page, before its keys are loaded.
             if (km == null)
@@ -475,29 +475,29 @@ namespace USBHandleKeyBoard_14
                 km.Combin = 5;
                 if (rb.Name == "b1")   //无功能
                 {
-                    FooterBox.Enabled = false;
+                    txtForstring.Enabled = false;
                     ClearCheckBox();
-                    FunctionKeyGroup.Enabled = false;
-                    ConfigGroup.Enabled = true;
-                    ExtraOptionsGroup.Enabled = false;
-                    TextBox tex3 = GetTextBoxByIndex(CurrentKeyIndex);
+                    gbkeys.Enabled = false;
+                    gbMouseMove.Enabled = true;
+                    mode1.Enabled = false;
+                    TextBox tex3 = GetTextBoxByIndex(keyindex);
                     tex3.ReadOnly = true;
                     tex3.BackColor = Color.Silver;
                     tex3.Text = km.Keystring;
                     tex3.Text = "";
-                    FooterBox.Text = "";
+                    txtForstring.Text = "";
                 }
                 if (rb.Name == "WriteRadio")  //功能
                 {
-                    FooterBox.Enabled = true;
-                    ConfigGroup.Enabled = false;
-                    FunctionKeyGroup.Enabled = false;
+                    txtForstring.Enabled = true;
+                    gbMouseMove.Enabled = false;
+                    gbkeys.Enabled = false;
                     ClearCheckBox();
                     ClearMouserText();
-                    TextBox tex3 = GetTextBoxByIndex(CurrentKeyIndex);
+                    TextBox tex3 = GetTextBoxByIndex(keyindex);
                     tex3.ReadOnly = false;
-                    // The function is wrapped as "+func+" so that KeyMouseYMSX_KeyUp and
-                    // ClearCurrentKey can strip exactly that piece with Replace. For example,
+                    // The function is wrapped as "+func+" so that txtForstring_KeyUp and
+                    // button4_Click can strip exactly that piece with Replace. For example,
                     // Keystring " Ctrl+A " with stringfunc "F1" shows "Ctrl+A+F1+". When Keystring
                     // is empty the box is left blank, even if a function is set.
                     tex3.Text = string.IsNullOrEmpty(km.Keystring) ? "" : km.Keystring.Trim() +
@@ -506,29 +506,29 @@ namespace USBHandleKeyBoard_14
                     Changpl(false);
                     // At most 62 characters are allowed while in function mode.
                     tex3.MaxLength = 62;
-                    FooterBox.Text = km.stringfunc;
+                    txtForstring.Text = km.stringfunc;
                     tex3.BackColor = Color.SkyBlue;
                 }
                 if (rb.Name == "BothRadio")  //按键
                 {
-                    FooterBox.Enabled = false;
-                    // ConfigGroup is enabled only on the first two tabs.
-                    if (MainTabs.SelectedIndex == 0 || MainTabs.SelectedIndex == 1)
+                    txtForstring.Enabled = false;
+                    // gbMouseMove is enabled only on the first two tabs.
+                    if (tabControl1.SelectedIndex == 0 || tabControl1.SelectedIndex == 1)
                     {
-                        ConfigGroup.Enabled = true;
+                        gbMouseMove.Enabled = true;
                     }
                     else
                     {
-                        ConfigGroup.Enabled = false;
+                        gbMouseMove.Enabled = false;
                     }
-                    FunctionKeyGroup.Enabled = true;
-                    ExtraOptionsGroup.Enabled = true;
+                    gbkeys.Enabled = true;
+                    mode1.Enabled = true;
                     km.Combin = 0;
-                    TextBox tex3 = GetTextBoxByIndex(CurrentKeyIndex);
+                    TextBox tex3 = GetTextBoxByIndex(keyindex);
                     tex3.ReadOnly = false;
                     tex3.Text = km.Keychangtext;
                     tex3.BackColor = Color.LightGreen;
-                    FooterBox.Text = "";
+                    txtForstring.Text = "";
                 }
             }
         }
@@ -537,37 +537,37 @@ namespace USBHandleKeyBoard_14
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void OnKeyDownCapture(object sender, KeyEventArgs e)
+        private void textBox1_KeyUp(object sender, KeyEventArgs e)
         {
-            // Each KeyDown adds one to bufferSize and appends the key name to cachedKeyText,
-            // joined by "+". OnKeyUpCount adds one to expectedKeyCount. The text goes to
-            // bsweBM3Vch only when a KeyDown makes the two counters equal.
-            bufferSize++;
-            if (cachedKeyText == "")
+            // Each KeyDown adds one to keyUpCount and appends the key name to keyNames,
+            // joined by "+". textBox1_KeyDown adds one to keyDownCount. The text goes to
+            // richTextBox1 only when a KeyDown makes the two counters equal.
+            keyUpCount++;
+            if (keyNames == "")
             {
-                cachedKeyText += e.KeyData.ToString();
+                keyNames += e.KeyData.ToString();
             }
             else
             {
-                cachedKeyText = cachedKeyText + "+" + e.KeyData.ToString();
+                keyNames = keyNames + "+" + e.KeyData.ToString();
             }
-            if (expectedKeyCount == bufferSize)
+            if (keyDownCount == keyUpCount)
             {
 
                 // Key names are shortened for display, and "LWin" is dropped entirely.
-                string ss = cachedKeyText.Replace("ControlKey", "Ctrl").Replace("Control", "Ctrl").Replace("ShiftKey", "Shift")
+                string ss = keyNames.Replace("ControlKey", "Ctrl").Replace("Control", "Ctrl").Replace("ShiftKey", "Shift")
                    .Replace("Menu", "Alt").Replace("LWin", "");
-                bsweBM3Vch.Text = ss;
-                bufferSize = 0;
-                expectedKeyCount = 0;
-                cachedKeyText = "";
-                BaseTextBox.Text = "";
+                richTextBox1.Text = ss;
+                keyUpCount = 0;
+                keyDownCount = 0;
+                keyNames = "";
+                textBox1.Text = "";
             }
-            // The counters are zeroed when bufferSize runs ahead of expectedKeyCount or falls 4 or
-            // more behind it. cachedKeyText is kept here and only cleared after a commit.
-            if (expectedKeyCount - bufferSize >= 4 || expectedKeyCount - bufferSize <= -1)
+            // The counters are zeroed when keyUpCount runs ahead of keyDownCount or falls 4 or
+            // more behind it. keyNames is kept here and only cleared after a commit.
+            if (keyDownCount - keyUpCount >= 4 || keyDownCount - keyUpCount <= -1)
             {
-                bufferSize = 0; expectedKeyCount = 0;
+                keyUpCount = 0; keyDownCount = 0;
             }
         }
         /// <summary>
@@ -575,34 +575,34 @@ namespace USBHandleKeyBoard_14
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void OnKeyUpCount(object sender, KeyEventArgs e)
+        private void textBox1_KeyDown(object sender, KeyEventArgs e)
         {
-            expectedKeyCount++;
+            keyDownCount++;
         }
-        private void ClearInputText(object sender, EventArgs e)
+        private void textBox1_Click(object sender, EventArgs e)
         {
-            BaseTextBox.Text = "";
+            textBox1.Text = "";
         }
 
-        private void RestoreInputText(object sender, EventArgs e)
+        private void textBox1_Leave(object sender, EventArgs e)
         {
-            BaseTextBox.Text = baseText;
+            textBox1.Text = promptText;
         }
         /// <summary>
         /// 单击功能备注
         /// </summary>
-        private void KeyMouseYMSX_KeyUp(object sender, KeyEventArgs e)
+        private void txtForstring_KeyUp(object sender, KeyEventArgs e)
         {
             // The old "+func+" suffix has to be removed while km.stringfunc still holds the old
             // value. Only then is stringfunc updated and the new suffix appended. Reversing the
             // order would leave the old suffix in the box.
-            FooterBox.Text = Replace(e.KeyCode.ToString());
-            KeyModel km = GetKeyByIndex(CurrentKeyIndex);
-            TextBox tx = GetTextBoxByIndex(CurrentKeyIndex);
+            txtForstring.Text = Replace(e.KeyCode.ToString());
+            KeyModel km = GetKeyByIndex(keyindex);
+            TextBox tx = GetTextBoxByIndex(keyindex);
             if (!string.IsNullOrEmpty(km.stringfunc))
                 tx.Text = tx.Text.Replace("+" + km.stringfunc + "+", "");
             km.keytest = KeyCodeConvertUSBCode.KeyConvert(Convert.ToByte(e.KeyValue));
-            km.stringfunc = FooterBox.Text;
+            km.stringfunc = txtForstring.Text;
             tx.Text = tx.Text +
                 (string.IsNullOrEmpty(km.stringfunc) ? "" : "+" + km.stringfunc + "+");
         }
@@ -610,93 +610,93 @@ namespace USBHandleKeyBoard_14
         /// <summary>
         /// 清除单击功能
         /// </summary>
-        private void ClearCurrentKey(object sender, EventArgs e)
+        private void button4_Click(object sender, EventArgs e)
         {
-            KeyModel km = GetKeyByIndex(CurrentKeyIndex);
-            TextBox tx = GetTextBoxByIndex(CurrentKeyIndex);
+            KeyModel km = GetKeyByIndex(keyindex);
+            TextBox tx = GetTextBoxByIndex(keyindex);
             // The suffix is stripped using the current stringfunc, so this must come before
             // stringfunc is set to null. With no function set there is no suffix to strip.
             if (!string.IsNullOrEmpty(km.stringfunc))
                 tx.Text = tx.Text.Replace("+" + km.stringfunc + "+", "");
             km.keytest = 0;
             km.stringfunc = null;
-            FooterBox.Text = "";
+            txtForstring.Text = "";
         }
 
-        private void OnPaintIdle(object sender, EventArgs e)
+        private void gbkeyset_Enter(object sender, EventArgs e)
         {
 
         }
 
-        private void UpdateFunctionStatus(object sender, EventArgs e)
+        private void radioButton2_CheckedChanged(object sender, EventArgs e)
         {
-            if (WriteRadio.Checked == true)
+            if (radioButton2.Checked == true)
             {
-                FooterBox.Enabled = true;
-                FooterStatusLabel.Text = Settings.Default.Language ? "EXTERN" : "外部";
-                FooterStatusLabel.ForeColor = Color.Red;
+                txtForstring.Enabled = true;
+                label16.Text = Settings.Default.Language ? "EXTERN" : "外部";
+                label16.ForeColor = Color.Red;
             }
             else
             {
-                FooterBox.Enabled = false;
-                FooterStatusLabel.Text = "";
+                txtForstring.Enabled = false;
+                label16.Text = "";
             }
         }
 
-        private void OnTextChangedIdle(object sender, EventArgs e)
+        private void tabPage1_Click(object sender, EventArgs e)
         {
 
         }
 
-        private void OnTabIndexChanged(object sender, EventArgs e)
+        private void tabControl1_SelectedIndexChanged(object sender, EventArgs e)
         {
 
-            // Tabs 0 and 1 do not allow ReadRadio, so a checked ReadRadio is moved to BothRadio.
+            // Tabs 0 and 1 do not allow radioButton3, so a checked radioButton3 is moved to radioButton1.
             // The mode handler is then re-run so the current key's controls match the new tab.
-            if (MainTabs.SelectedIndex == 0 || MainTabs.SelectedIndex == 1)
+            if (tabControl1.SelectedIndex == 0 || tabControl1.SelectedIndex == 1)
             {
-                ReadRadio.Enabled = false;
-                if (ReadRadio.Checked)
+                radioButton3.Enabled = false;
+                if (radioButton3.Checked)
                 {
-                    BothRadio.Checked = true;
+                    radioButton1.Checked = true;
                 }
             }
             else
             {
-                ReadRadio.Enabled = true;
+                radioButton3.Enabled = true;
             }
 
-            if (BothRadio.Checked)
+            if (radioButton1.Checked)
             {
-                OnKeyModeChanged(BothRadio, null);
+                radioButton3_Click_1(radioButton1, null);
             }
-            else if (WriteRadio.Checked)
+            else if (radioButton2.Checked)
             {
-                OnKeyModeChanged(WriteRadio, null);
+                radioButton3_Click_1(radioButton2, null);
             }
-            else if (ReadRadio.Checked)
+            else if (radioButton3.Checked)
             {
-                OnKeyModeChanged(ReadRadio, null);
+                radioButton3_Click_1(radioButton3, null);
             }
 
         }
 
-        private void OnResizeIdle(object sender, EventArgs e)
+        private void txtFS1_1_TextChanged(object sender, EventArgs e)
         {
 
         }
 
-        private void OnFormClosingIdle(object sender, EventArgs e)
+        private void txtHK4Key1_TextChanged(object sender, EventArgs e)
         {
 
         }
 
-        private void OnPanelPaint(object sender, PaintEventArgs e)
+        private void panel3_Paint(object sender, PaintEventArgs e)
         {
 
         }
 
-        private void OnShownIdle(object sender, EventArgs e)
+        private void pictureBox3_Click(object sender, EventArgs e)
         {
 
 

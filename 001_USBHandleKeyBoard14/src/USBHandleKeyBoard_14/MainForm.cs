@@ -9,87 +9,87 @@ namespace USBHandleKeyBoard_14
 {
 	public partial class MainForm : Form
 	{
-		private IContainer Components;
+		private IContainer components;
 
-		private GroupBox UsbGroup;
+		private GroupBox gbkeyset;
 
-		private Button ConnectButton2;
+		private Button button1;
 
-		private GroupBox ExtraOptionsGroup;
+		private GroupBox mode1;
 
-		private RadioButton LongPressRadio;
+		private RadioButton rdochang;
 
-		private RadioButton ModeRadioTwo;
+		private RadioButton rdodan;
 
-		private PictureBox StatusPicture;
+		private PictureBox pictureBox6;
 
-		private CheckBox EnableCheck;
+		private CheckBox ckbstring;
 
-		private PictureBox IconPicture;
+		private PictureBox pictureBox7;
 
-		private CheckBox AutoConnectCheck;
+		private CheckBox ckbKeyandMouse;
 
-		private GroupBox FunctionKeyGroup;
+		private GroupBox gbkeys;
 
-		private GroupBox ConfigGroup;
+		private GroupBox gbMouseMove;
 
-		private TextBox MouseXBox;
+		private TextBox txtx;
 
-		private CheckBox FirstModifierCheck;
+		private CheckBox ckbMouseMiddle;
 
-		private TextBox InputTextBox;
+		private TextBox txtw;
 
-		private TextBox DataTextBox;
+		private TextBox txty;
 
-		private Label TitleLabel;
+		private Label label64;
 
-		private Label DeviceLabel;
+		private Label label65;
 
-		private Label CountLabel;
+		private Label label66;
 
-		private CheckBox ShowHiddenCheck;
+		private CheckBox ckbMouseLeft;
 
-		private CheckBox ExtraCheck;
+		private CheckBox ckbMouseRight;
 
-		private CheckBox RepeatCheck;
+		private CheckBox ckbCtrl;
 
-		private CheckBox BeepCheck;
+		private CheckBox ckbAlt;
 
-		private CheckBox TopmostCheck;
+		private CheckBox ckbWindows;
 
-		private CheckBox AutoStartCheck;
+		private CheckBox ckbShift;
 
-		private Panel MainPanel;
+		private Panel plkeyandsys;
 
-		private Button StartButton;
+		private Button h_next;
 
-		private Button StopButton;
+		private Button h_back;
 
-		private PictureBox LogoPicture;
+		private PictureBox help;
 
-		private PictureBox BannerPicture;
+		private PictureBox osk;
 
-		private Panel FooterPanel;
+		private Panel panel3;
 
-		private Button OkButton;
+		private Button Chinese;
 
-		private Button CancelButton;
+		private Button English;
 
-		private Label StatusLabel;
+		private Label lblsys;
 
-		private Label NameLabel;
+		private Label label22;
 
-		private Label VersionLabel;
+		private Label lblVersion;
 
-		private Label ProductLabel;
+		private Label label20;
 
-		private Label HintLabel;
+		private Label lbldevicestate;
 
-		private Label SerialLabel;
+		private Label label18;
 
-		private Button ConnectButton;
+		private Button button2;
 
-		private Button DisconnectButton;
+		private Button button3;
 
 		/// <summary>
 		/// Public, so code outside the form can start or stop this timer. Its Tick handler runs on
@@ -97,194 +97,194 @@ namespace USBHandleKeyBoard_14
 		/// </summary>
 		public System.Windows.Forms.Timer timer1;
 
-		private System.Windows.Forms.Timer RetryTimer;
+		private System.Windows.Forms.Timer timer2;
 
-		private Label ErrorLabel;
+		private Label label28;
 
-		private CheckBox LogCheck;
+		private CheckBox checkBox1;
 
-		private RadioButton ReadRadio;
+		private RadioButton radioButton3;
 
-		private RadioButton WriteRadio;
+		private RadioButton radioButton2;
 
-		private RadioButton BothRadio;
+		private RadioButton radioButton1;
 
-		private PictureBox ArrowPicture;
+		private PictureBox pictureBox4;
 
-		private PictureBox IndicatorPicture;
+		private PictureBox pictureBox8;
 
-		private PictureBox SignalPicture;
+		private PictureBox pictureBox5;
 
-		private GroupBox BaseGroup;
+		private GroupBox groupBox1;
 
-		private TextBox BaseTextBox;
+		private TextBox textBox1;
 
-		private RichTextBox LogTextBox;
+		private RichTextBox richTextBox1;
 
-		private TabPage MonitorTab;
+		private TabPage tabPage4;
 
-		private Panel InputPanel;
+		private Panel plkeyvalue;
 
-		private Label VendorIdLabel;
+		private Label label15;
 
-		private TextBox VendorIdBox;
+		private TextBox txtkey13;
 
-		private Label ProductIdLabel;
+		private Label label14;
 
-		private TextBox ProductIdBox;
+		private TextBox txtkey12;
 
-		private Label SerialNoLabel;
+		private Label label13;
 
-		private TextBox SerialNoBox;
+		private TextBox txtkey11;
 
-		private Label ManufacturerLabel;
+		private Label label12;
 
-		private TextBox ManufacturerBox;
+		private TextBox txtkey10;
 
-		private Label ReleaseLabel;
+		private Label label11;
 
-		private TextBox ReleaseBox;
+		private TextBox txtkey9;
 
-		private Label ClassLabel;
+		private Label label10;
 
-		private TextBox ClassBox;
+		private TextBox txtkey8;
 
-		private Label SubClassLabel;
+		private Label label9;
 
-		private TextBox SubClassBox;
+		private TextBox txtkey14;
 
-		private TextBox ProtocolBox;
+		private TextBox txtkey7;
 
-		private Label ProtocolLabel;
+		private Label label7;
 
-		private TextBox MaxPowerBox;
+		private TextBox txtkey6;
 
-		private Label MaxPowerLabel;
+		private Label label6;
 
-		private TextBox SpeedBox;
+		private TextBox txtkey5;
 
-		private Label SpeedLabel;
+		private Label label5;
 
-		private TextBox ConfigCountBox;
+		private TextBox txtkey4;
 
-		private Label ConfigCountLabel;
+		private Label label4;
 
-		private TextBox InterfaceBox;
+		private TextBox txtkey3;
 
-		private Label InterfaceLabel;
+		private Label label3;
 
-		private TextBox EndpointBox;
+		private TextBox txtkey2;
 
-		private Label EndpointLabel;
+		private Label label2;
 
-		private TextBox StringBox;
+		private TextBox txtkey1;
 
-		private Label StringLabel;
+		private Label label1;
 
-		private TabPage DescriptorTab;
+		private TabPage tabPage3;
 
-		private Panel DescriptorPanel;
+		private Panel panel1;
 
-		private TextBox BufferBox;
+		private TextBox txthandle6;
 
-		private Label BufferLabel;
+		private Label labk6;
 
-		private TextBox KeyBox5;
+		private TextBox txthandle5;
 
-		private Label KeyLabel4;
+		private Label labk5;
 
-		private TextBox KeyBox4;
+		private TextBox txthandle4;
 
-		private Label KeyLabel3;
+		private Label labk4;
 
-		private TextBox KeyBox3;
+		private TextBox txthandle3;
 
-		private Label KeyLabel2;
+		private Label labk3;
 
-		private TextBox KeyBox2;
+		private TextBox txthandle2;
 
-		private Label KeyLabel1;
+		private Label labk2;
 
-		private TextBox AddressBox;
+		private TextBox txthandle1;
 
-		private Label AddressLabel;
+		private Label labk1;
 
-		private PictureBox DescriptorPicture;
+		private PictureBox pictureBox1;
 
-		private TabPage ReportTab;
+		private TabPage tabPage5;
 
-		private Panel ReportPanel;
+		private Panel panelHK4;
 
-		private PictureBox ReportPicture;
+		private PictureBox pictureBox9;
 
-		private Label ReportLabel;
+		private Label label29;
 
-		private TextBox ReportBox;
+		private TextBox txtHK4Key4;
 
-		private Label ReportCountLabel;
+		private Label label30;
 
-		private TextBox ReportCountBox;
+		private TextBox txtHK4Key3;
 
-		private Label ReportIdLabel;
+		private Label label31;
 
-		private TextBox ReportIdBox;
+		private TextBox txtHK4Key2;
 
-		private Label ReportSizeLabel;
+		private Label label32;
 
-		private TextBox HK4KeyBox;
+		private TextBox txtHK4Key1;
 
-		private TabPage LogTab;
+		private TabPage tabPage2;
 
-		private TextBox FsKeyBox3;
+		private TextBox txtFS3_3;
 
-		private TextBox FsKeyBox2;
+		private TextBox txtFS3_2;
 
-		private TextBox FirstInputBox;
+		private TextBox txtFS3_1;
 
-		private Label LogFilterLabel;
+		private Label label26;
 
-		private Label LogPathLabel;
+		private Label label25;
 
-		private Label LogCountLabel;
+		private Label label24;
 
-		private PictureBox LogPicture;
+		private PictureBox pictureBox2;
 
-		private TabPage HelpTab;
+		private TabPage tabPage1;
 
-		private TextBox FsSingleKeyBox;
+		private TextBox txtFS1_1;
 
-		private Label HelpLabel;
+		private Label label27;
 
-		private PictureBox HelpPicture;
+		private PictureBox pictureBox3;
 
-		private TabControl MainTabs;
+		private TabControl tabControl1;
 
-		private PictureBox FooterPicture;
+		private PictureBox pictureBox10;
 
-		private Label FooterLabel;
+		private Label label8;
 
-		private TextBox FooterBox;
+		private TextBox txtForstring;
 
-		private Label FooterStatusLabel;
+		private Label label16;
 
-		private Button ExportButton;
+		private Button button4;
 
 
 		public int pid;
 
-		public int VendorId;
+		public int vid;
 
-		private Point FormOriginPoint = new Point(0, 0);
+		private Point handleLocation1 = new Point(0, 0);
 
-		private Point MenuOriginPoint = new Point(100, 100);
+		private Point handleLocation2 = new Point(100, 100);
 
-		private Point DragStartPoint = new Point(350, 150);
+		private Point handleLocation3 = new Point(350, 150);
 
-		private Point ClickPoint = new Point(397, 150);
+		private Point handleLocation4 = new Point(397, 150);
 
-		private Point ScrollPoint = new Point(-150, 150);
+		private Point handleLocation5 = new Point(-150, 150);
 
-		private Point CursorPoint = new Point(98, 150);
+		private Point handleLocation6 = new Point(98, 150);
 
 		/// <summary>
 		/// Static, so the device handle and the open flag are shared by every MainForm instance,
@@ -306,9 +306,9 @@ namespace USBHandleKeyBoard_14
 
 		public static bool isopen;
 
-		private bool isConnected = false;
+		private bool isLoadingKey = false;
 
-		private int CurrentKeyIndex;
+		private int keyindex;
 
 		public bool iscounterror = false;
 
@@ -329,30 +329,30 @@ namespace USBHandleKeyBoard_14
 
 		public static bool iserror = false;
 
-		private int errorShown = 5;
+		private int unplugNoticeCount = 5;
 
 		public string pattern = "";
 
-		private int bufferSize;
+		private int keyUpCount;
 
-		private int expectedKeyCount;
+		private int keyDownCount;
 
-		private string cachedKeyText = "";
+		private string keyNames = "";
 
-		private string baseText = "";
+		private string promptText = "";
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected override void Dispose(bool disposing)
 		{
-			// Components are released only on an explicit Dispose, not from the finalizer, where
-			// managed objects may already have been finalized. Components stays null if the
+			// components are released only on an explicit Dispose, not from the finalizer, where
+			// managed objects may already have been finalized. components stays null if the
 			// designer created no container-owned components, hence the null check.
-			if (disposing && Components != null)
+			if (disposing && components != null)
 			{
-				Components.Dispose();
+				components.Dispose();
 			}
 			// Runs on both paths, so the form's own window handle and child controls are released
-			// even when Components is null or the call comes from the finalizer.
+			// even when components is null or the call comes from the finalizer.
 			base.Dispose(disposing);
 		}
 	}
