@@ -37,7 +37,7 @@ static int device_line(int wanted, char *line, size_t size)
 	return found < 0 ? 0 : found;
 }
 
-void *OpenUSBDevice(int vid, int pid)
+void *OpenUSBDevice(int pid, int vid)
 {
 	char line[4096];
 	return device_line(0, line, sizeof line) < 0 ? (void *)(intptr_t)-1 : (void *)(intptr_t)1;

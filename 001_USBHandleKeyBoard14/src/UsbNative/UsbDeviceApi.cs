@@ -15,24 +15,24 @@ namespace UsbNative
 		/// can change freely.
 		/// </summary>
 		[DllImport("RDingUSB.dll", EntryPoint = "OpenUSBDevice", CallingConvention = CallingConvention.StdCall)]
-		public static extern IntPtr OpenUSBDevice(int p0, int p1);
+		public static extern IntPtr OpenUSBDevice(int pid, int vid);
 
 		[DllImport("RDingUSB.dll", EntryPoint = "CloseUSBDevice", CallingConvention = CallingConvention.StdCall)]
-		public static extern IntPtr CloseUSBDevice(IntPtr p0);
+		public static extern IntPtr CloseUSBDevice(IntPtr handle);
 
 		[DllImport("RDingUSB.dll", EntryPoint = "WriteUSB", CallingConvention = CallingConvention.StdCall)]
-		public static extern bool WriteUSB(IntPtr p0, byte[] p1, uint p2, ref ulong p3);
+		public static extern bool WriteUSB(IntPtr handle, byte[] buffer, uint length, ref ulong written);
 
 		[DllImport("RDingUSB.dll", EntryPoint = "ReadUSB", CallingConvention = CallingConvention.StdCall)]
-		public static extern bool ReadUSB(IntPtr p0, byte[] p1, uint p2, ref ulong p3);
+		public static extern bool ReadUSB(IntPtr handle, byte[] buffer, uint length, ref ulong read);
 
 		[DllImport("RDingUSB.dll", EntryPoint = "GetInputLength", CallingConvention = CallingConvention.StdCall)]
-		public static extern ushort GetInputLength(IntPtr p0);
+		public static extern ushort GetInputLength(IntPtr handle);
 
 		[DllImport("RDingUSB.dll", EntryPoint = "GetOutputLength", CallingConvention = CallingConvention.StdCall)]
-		public static extern ushort GetOutputLength(IntPtr p0);
+		public static extern ushort GetOutputLength(IntPtr handle);
 
 		[DllImport("RDingUSB.dll", EntryPoint = "GetErrorMsg", CallingConvention = CallingConvention.StdCall)]
-		public static extern uint GetErrorMsg(ref string[] p0, uint p1);
+		public static extern uint GetErrorMsg(ref string[] messages, uint length);
 	}
 }
