@@ -1062,7 +1062,7 @@ namespace USBHandleKeyBoard_14
             handleLocation4 = txthandle4.Location;
             handleLocation5 = txthandle5.Location;
             handleLocation6 = txthandle6.Location;
-            KeyReadString.DtoB(211);
+            KeyReadString.ToBinaryChars(211);
             this.groupBox1.Hide();
             if (Properties.Settings.Default.Language == true)
             {
@@ -3643,7 +3643,7 @@ namespace USBHandleKeyBoard_14
             this.h_back = new System.Windows.Forms.Button();
             this.help = new System.Windows.Forms.PictureBox();
             this.osk = new System.Windows.Forms.PictureBox();
-            this.ExportPicture = new System.Windows.Forms.PictureBox();
+            this.update = new System.Windows.Forms.PictureBox();
             this.panel3 = new System.Windows.Forms.Panel();
             this.label28 = new System.Windows.Forms.Label();
             this.Chinese = new System.Windows.Forms.Button();
@@ -3741,7 +3741,7 @@ namespace USBHandleKeyBoard_14
             this.plkeyandsys.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.help)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.osk)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.ExportPicture)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.update)).BeginInit();
             this.panel3.SuspendLayout();
             this.groupBox1.SuspendLayout();
             this.tabControl1.SuspendLayout();
@@ -4063,7 +4063,7 @@ namespace USBHandleKeyBoard_14
             this.plkeyandsys.Controls.Add(this.button1);
             this.plkeyandsys.Controls.Add(this.help);
             this.plkeyandsys.Controls.Add(this.osk);
-            this.plkeyandsys.Controls.Add(this.ExportPicture);
+            this.plkeyandsys.Controls.Add(this.update);
             resources.ApplyResources(this.plkeyandsys, "plkeyandsys");
             this.plkeyandsys.Name = "plkeyandsys";
             // 
@@ -4104,13 +4104,13 @@ namespace USBHandleKeyBoard_14
             this.osk.TabStop = false;
             this.osk.Click += new System.EventHandler(this.osk_Click);
             // 
-            // ExportPicture
+            // update
             // 
-            resources.ApplyResources(this.ExportPicture, "ExportPicture");
-            this.ExportPicture.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.ExportPicture.Name = "ExportPicture";
-            this.ExportPicture.TabStop = false;
-            this.ExportPicture.Click += new System.EventHandler(this.CheckForUpdates);
+            resources.ApplyResources(this.update, "update");
+            this.update.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.update.Name = "update";
+            this.update.TabStop = false;
+            this.update.Click += new System.EventHandler(this.CheckForUpdates);
             // 
             // panel3
             // 
@@ -4729,7 +4729,7 @@ namespace USBHandleKeyBoard_14
             this.plkeyandsys.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.help)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.osk)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.ExportPicture)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.update)).EndInit();
             this.panel3.ResumeLayout(false);
             this.panel3.PerformLayout();
             this.groupBox1.ResumeLayout(false);
@@ -4786,7 +4786,7 @@ namespace USBHandleKeyBoard_14
         private System.Windows.Forms.Button h_back;
         private System.Windows.Forms.PictureBox help;
         private System.Windows.Forms.PictureBox osk;
-        private System.Windows.Forms.PictureBox ExportPicture;
+        private System.Windows.Forms.PictureBox update;
         private System.Windows.Forms.Panel panel3;
         private System.Windows.Forms.Button Chinese;
         private System.Windows.Forms.Button English;

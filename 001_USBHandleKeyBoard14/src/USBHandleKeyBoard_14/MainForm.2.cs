@@ -476,10 +476,10 @@ namespace USBHandleKeyBoard_14 {
 			this.plkeyandsys.Controls.Add((System.Windows.Forms.Control) this.osk);
 			this.plkeyandsys.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(7528);
 			// 
-			// ExportPicture
+			// update
 			// 
-			resources.ApplyResources(this.ExportPicture, ProcessMemory.NativeMemoryPatcher.LoadConfigString(7554));
-			this.ExportPicture.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(7578);
+			resources.ApplyResources(this.update, ProcessMemory.NativeMemoryPatcher.LoadConfigString(7554));
+			this.update.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(7578);
 			// 
 			// button3
 			// 

@@ -1585,7 +1585,7 @@ namespace USBHandleKeyBoard_14.ADL
             return Key_code;
         }
         //十进制转为二进制并封装为字符
-        public static char[] DtoB(int d)
+        public static char[] ToBinaryChars(int d)
         {
             // Returns the binary digits of d as characters, most significant first: 6 gives
             // '1','1','0'. 0 and 1 give a single digit. A negative d also takes the d < 2 path and
