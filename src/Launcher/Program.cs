@@ -1,5 +1,4 @@
 using System;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using USBHandleKeyBoard_14;
 
@@ -12,7 +11,6 @@ namespace Launcher
 		/// common dialogs.
 		/// </summary>
 		[STAThread]
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static void Main()
 		{
 			Application.EnableVisualStyles();

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Globalization;
-using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Windows.Forms;
 
@@ -14,7 +13,6 @@ namespace USBHandleKeyBoard
 		/// CultureNotFoundException. With a null form only the culture changes, which affects
 		/// resources loaded afterwards.
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static void SetLang(string lang, Form form, Type frmtype)
 		{
 			Thread.CurrentThread.CurrentUICulture = new CultureInfo(lang);
@@ -31,7 +29,6 @@ namespace USBHandleKeyBoard
 		/// reapplied, overwriting any change made at runtime. Items that are not Controls, such as
 		/// ToolStrip items, are not reached.
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static void SetControlLanguage(Control ctl, ComponentResourceManager resources)
 		{
 			foreach (Control control in ctl.Controls)

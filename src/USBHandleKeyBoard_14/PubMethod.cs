@@ -3,7 +3,6 @@ using System.IO;
 using System.Xml;
 using System.Diagnostics;
 using System.Net;
-using System.Runtime.CompilerServices;
 
 namespace USBHandleKeyBoard_14
 {
@@ -32,7 +31,6 @@ namespace USBHandleKeyBoard_14
         /// <summary>
         /// 启动文件
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static void StartRDing()
         {
             try
@@ -50,7 +48,6 @@ namespace USBHandleKeyBoard_14
         /// <summary>
         /// 杀进程
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static void CutProcess()
         {
             // Matches by name without ".exe" and ends every matching instance.
@@ -66,7 +63,6 @@ namespace USBHandleKeyBoard_14
         /// <summary>
         /// 根据节点和键获取值
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetConfigValue(string path, string appKey, string NodesName, string KeyName, string ValueName)
         {
             XmlDocument xDoc = new XmlDocument();
@@ -93,7 +89,6 @@ namespace USBHandleKeyBoard_14
         /// <summary>
         /// 根据键获取值
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetConfigValue(string appKey)
         {
             XmlDocument xDoc = new XmlDocument();
@@ -118,7 +113,6 @@ namespace USBHandleKeyBoard_14
         /// <summary>
         /// 是否有更新
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool HasUpdate()
         {
             try
@@ -137,7 +131,6 @@ namespace USBHandleKeyBoard_14
             }
             catch { return false; }
         }
-         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetThePreUpdateTime(string Dir)
         {
             string Time = "";

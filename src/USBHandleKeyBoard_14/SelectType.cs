@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
 namespace USBHandleKeyBoard_14
@@ -18,7 +17,6 @@ namespace USBHandleKeyBoard_14
 
 		private PictureBox pictureBoxCancel;
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected override void Dispose(bool disposing)
 		{
 			if (disposing && this.components != null)
@@ -28,7 +26,6 @@ namespace USBHandleKeyBoard_14
 			base.Dispose(disposing);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void InitializeComponent()
 		{
 			ComponentResourceManager resources = new ComponentResourceManager(typeof(SelectType));
@@ -72,13 +69,11 @@ namespace USBHandleKeyBoard_14
 			PerformLayout();
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public SelectType()
 		{
 			this.InitializeComponent();
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void pictureBoxOK_Click(object sender, EventArgs e)
 		{
 			// OK stores 1 and Cancel stores 3. Closing the window any other way leaves FStype
@@ -87,7 +82,6 @@ namespace USBHandleKeyBoard_14
 			base.Close();
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void pictureBoxCancel_Click(object sender, EventArgs e)
 		{
 			MainForm.FStype = 3;

@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using System.Runtime.CompilerServices;
 
 namespace USBHandleKeyBoard_14 {
 	public partial class MainForm : System.Windows.Forms.Form
@@ -9,7 +8,6 @@ namespace USBHandleKeyBoard_14 {
 		/// <summary>
 		/// Layout stays suspended until every control is added; only timer2 starts enabled.
 		/// </summary>
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void InitializeComponent() {
 			this.components = new System.ComponentModel.Container();
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof (MainForm));

@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Windows.Forms;
 using System.Text.RegularExpressions;
@@ -21,7 +20,6 @@ namespace USBHandleKeyBoard_14
         /// </summary>
         /// <param name="str"></param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public string Replace(string str)
         {
             // A null str makes the first Replace throw, and the empty catch then returns "".
@@ -103,7 +101,6 @@ namespace USBHandleKeyBoard_14
         /// <summary>
         /// txtkey1_KeyUp
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void txtkey1_KeyUp(object sender, KeyEventArgs e)
         {
             TextBox textbox = (TextBox)sender;
@@ -273,7 +270,6 @@ namespace USBHandleKeyBoard_14
         /// Clear
         /// </summary>
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void button2_Click(object sender, EventArgs e)
         {
             // init control
@@ -348,7 +344,6 @@ namespace USBHandleKeyBoard_14
         /// <summary>
         /// timer1_Tick
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void timer1_Tick(object sender, EventArgs e)
         {
             try
@@ -454,7 +449,6 @@ namespace USBHandleKeyBoard_14
         /// radioButton3_Click
         /// </summary>
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void radioButton3_Click(object sender, EventArgs e)
         {
         }
@@ -465,7 +459,6 @@ namespace USBHandleKeyBoard_14
         /// changtext
         /// </summary>
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void changtext(TextBox x_one, ref string x_on)
         {
             // Digits alone must be within 1..32768. Any other text must parse to -32768..-1.
@@ -502,7 +495,6 @@ namespace USBHandleKeyBoard_14
         /// txtx_TextChanged
         /// </summary>
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void txtx_TextChanged(object sender, EventArgs e)
         {
             // init control
@@ -608,7 +600,6 @@ namespace USBHandleKeyBoard_14
         /// h_back_Click
         /// </summary>
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void h_back_Click(object sender, EventArgs e)
         {
             if (ADL.DeviceADL.count == 14)

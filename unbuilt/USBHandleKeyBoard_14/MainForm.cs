@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
-using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Windows.Forms;
 
@@ -341,7 +340,6 @@ namespace USBHandleKeyBoard_14
 
 		private string promptText = "";
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected override void Dispose(bool disposing)
 		{
 			// components are released only on an explicit Dispose, not from the finalizer, where

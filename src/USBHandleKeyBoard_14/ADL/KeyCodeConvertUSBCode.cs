@@ -1,5 +1,3 @@
-using System.Runtime.CompilerServices;
-
 namespace USBHandleKeyBoard_14.ADL
 {
 	public class KeyCodeConvertUSBCode
@@ -8,7 +6,6 @@ namespace USBHandleKeyBoard_14.ADL
 		/// Maps a Windows virtual-key code to a USB HID keyboard usage ID. Zero and every unlisted
 		/// code both return 0, so the caller cannot tell "no key" from "unsupported key".
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static byte KeyConvert(byte KeyNumber)
 		{
 			byte result;
@@ -206,7 +203,6 @@ namespace USBHandleKeyBoard_14.ADL
 		/// 0x80 bit as a shift flag. Shifted symbols such as '!' or '{' return their base key's
 		/// code with no flag. Unlisted characters, including non-ASCII ones, return 0.
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static byte RetrunByte(char a)
 		{
 			byte result;

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.Runtime.CompilerServices;
 
 namespace USBHandleKeyBoard_14.Model
 {
@@ -44,7 +43,6 @@ namespace USBHandleKeyBoard_14.Model
 
 		public static Dictionary<int, string> keytextboxvalue;
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		static ArryKeyModel()
 		{
 			// All maps start empty when the type is first used. Reading an absent key through the

@@ -1,5 +1,3 @@
-using System.Runtime.CompilerServices;
-
 namespace USBHandleKeyBoard_14.Model
 {
 	/// <summary>
@@ -52,12 +50,10 @@ namespace USBHandleKeyBoard_14.Model
 
 		public int Id
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.id;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.id = value;
@@ -66,12 +62,10 @@ namespace USBHandleKeyBoard_14.Model
 
 		public int KeyNumber
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.keynumber;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.keynumber = value;
@@ -80,12 +74,10 @@ namespace USBHandleKeyBoard_14.Model
 
 		public int Combin
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.combin;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.combin = value;
@@ -94,12 +86,10 @@ namespace USBHandleKeyBoard_14.Model
 
 		public string Func_code
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.func_code;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.func_code = value;
@@ -111,12 +101,10 @@ namespace USBHandleKeyBoard_14.Model
 		/// </summary>
 		public byte Key_byte
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.key_byte;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.key_byte = value;
@@ -125,12 +113,10 @@ namespace USBHandleKeyBoard_14.Model
 
 		public string Key_code
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.key_code;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.key_code = value;
@@ -139,12 +125,10 @@ namespace USBHandleKeyBoard_14.Model
 
 		public int Mouse_key
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.mouse_key;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.mouse_key = value;
@@ -153,12 +137,10 @@ namespace USBHandleKeyBoard_14.Model
 
 		public int? Mouse_x
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.mouse_x;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.mouse_x = value;
@@ -167,12 +149,10 @@ namespace USBHandleKeyBoard_14.Model
 
 		public int? Mouse_y
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.mouse_y;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.mouse_y = value;
@@ -181,12 +161,10 @@ namespace USBHandleKeyBoard_14.Model
 
 		public int? Wheel
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.wheel;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.wheel = value;
@@ -195,12 +173,10 @@ namespace USBHandleKeyBoard_14.Model
 
 		public string Keyvalue
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.keyvalue;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.keyvalue = value;
@@ -209,12 +185,10 @@ namespace USBHandleKeyBoard_14.Model
 
 		public bool Islongpress
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.islongpress;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.islongpress = value;
@@ -223,12 +197,10 @@ namespace USBHandleKeyBoard_14.Model
 
 		public string Keychangtext
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.keychangtext;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.keychangtext = value;
@@ -237,12 +209,10 @@ namespace USBHandleKeyBoard_14.Model
 
 		public bool ChangIslongpress
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.changislongpress;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.changislongpress = value;
@@ -251,12 +221,10 @@ namespace USBHandleKeyBoard_14.Model
 
 		public string Keystring
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.keystring;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.keystring = value;

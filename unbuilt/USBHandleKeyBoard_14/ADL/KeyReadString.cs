@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using System.Runtime.CompilerServices;
 using ProcessMemory;
 using UsbNative;
 using USBHandleKeyBoard_14.Model;
@@ -19,7 +18,6 @@ namespace USBHandleKeyBoard_14.ADL
         /// character. The string offsets belong to their codes one for one. The tests are exact
         /// matches, so their order does not matter.
         /// </summary>
-        [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public static void KeyStringfunction(byte lpByte, KeyModel keymodel)
         {
             // keytest is written for every code, including codes that match no branch below.
@@ -277,7 +275,6 @@ namespace USBHandleKeyBoard_14.ADL
         /// below leaves Combin and the rest of the model as they were, apart from Key_byte and
         /// Islongpress, and returns an empty string. Mode 4 may read more reports from the device.
         /// </summary>
-        [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public static string KeyReadByByte(byte[] lpByte, KeyModel keymodel)
         {
             string key = "";
@@ -1520,7 +1517,6 @@ namespace USBHandleKeyBoard_14.ADL
         /// 0 and 1 return themselves. A negative d is returned as its decimal text, for example
         /// "-5".
         /// </summary>
-        [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public static char[] ToBinaryChars(int d)
         {
             string s;
@@ -1562,7 +1558,6 @@ namespace USBHandleKeyBoard_14.ADL
         /// <summary>
         /// 获取字符串 
         /// </summary>
-        [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public static string ByteToChar(byte[] lpByte, KeyModel key)
         {
             string readString = "";
@@ -1740,7 +1735,6 @@ namespace USBHandleKeyBoard_14.ADL
         /// Reports after the first carry text in indices 1 to 8, eight characters each. They use
         /// the same byte mapping as ByteToChar and the same in-place rewrite of shifted codes.
         /// </summary>
-        [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public static string ByteToCharTwo(byte[] lpByte, KeyModel key)
         {
             string readString = "";
