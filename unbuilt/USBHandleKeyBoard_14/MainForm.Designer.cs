@@ -171,25 +171,25 @@ namespace USBHandleKeyBoard_14 {
 			// gbkeyset
 			// 
 			resources.ApplyResources(this.gbkeyset, ProcessMemory.NativeMemoryPatcher.LoadConfigString(5806));
-			this.gbkeyset.Controls.Add((System.Windows.Forms.Control) this.button4);
-			this.gbkeyset.Controls.Add((System.Windows.Forms.Control) this.label16);
-			this.gbkeyset.Controls.Add((System.Windows.Forms.Control) this.label8);
-			this.gbkeyset.Controls.Add((System.Windows.Forms.Control) this.txtForstring);
-			this.gbkeyset.Controls.Add((System.Windows.Forms.Control) this.pictureBox8);
-			this.gbkeyset.Controls.Add((System.Windows.Forms.Control) this.pictureBox5);
-			this.gbkeyset.Controls.Add((System.Windows.Forms.Control) this.pictureBox4);
-			this.gbkeyset.Controls.Add((System.Windows.Forms.Control) this.radioButton3);
-			this.gbkeyset.Controls.Add((System.Windows.Forms.Control) this.radioButton2);
-			this.gbkeyset.Controls.Add((System.Windows.Forms.Control) this.radioButton1);
-			this.gbkeyset.Controls.Add((System.Windows.Forms.Control) this.checkBox1);
-			this.gbkeyset.Controls.Add((System.Windows.Forms.Control) this.gbMouseMove);
-			this.gbkeyset.Controls.Add((System.Windows.Forms.Control) this.button2);
-			this.gbkeyset.Controls.Add((System.Windows.Forms.Control) this.mode1);
-			this.gbkeyset.Controls.Add((System.Windows.Forms.Control) this.pictureBox6);
-			this.gbkeyset.Controls.Add((System.Windows.Forms.Control) this.ckbstring);
-			this.gbkeyset.Controls.Add((System.Windows.Forms.Control) this.pictureBox7);
-			this.gbkeyset.Controls.Add((System.Windows.Forms.Control) this.ckbKeyandMouse);
-			this.gbkeyset.Controls.Add((System.Windows.Forms.Control) this.gbkeys);
+			this.gbkeyset.Controls.Add(this.button4);
+			this.gbkeyset.Controls.Add(this.label16);
+			this.gbkeyset.Controls.Add(this.label8);
+			this.gbkeyset.Controls.Add(this.txtForstring);
+			this.gbkeyset.Controls.Add(this.pictureBox8);
+			this.gbkeyset.Controls.Add(this.pictureBox5);
+			this.gbkeyset.Controls.Add(this.pictureBox4);
+			this.gbkeyset.Controls.Add(this.radioButton3);
+			this.gbkeyset.Controls.Add(this.radioButton2);
+			this.gbkeyset.Controls.Add(this.radioButton1);
+			this.gbkeyset.Controls.Add(this.checkBox1);
+			this.gbkeyset.Controls.Add(this.gbMouseMove);
+			this.gbkeyset.Controls.Add(this.button2);
+			this.gbkeyset.Controls.Add(this.mode1);
+			this.gbkeyset.Controls.Add(this.pictureBox6);
+			this.gbkeyset.Controls.Add(this.ckbstring);
+			this.gbkeyset.Controls.Add(this.pictureBox7);
+			this.gbkeyset.Controls.Add(this.ckbKeyandMouse);
+			this.gbkeyset.Controls.Add(this.gbkeys);
 			this.gbkeyset.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(5826);
 			this.gbkeyset.TabStop = false;
 			this.gbkeyset.Enter += new System.EventHandler(this.gbkeyset_Enter);
@@ -276,12 +276,12 @@ namespace USBHandleKeyBoard_14 {
 			// gbMouseMove
 			// 
 			resources.ApplyResources(this.gbMouseMove, ProcessMemory.NativeMemoryPatcher.LoadConfigString(6374));
-			this.gbMouseMove.Controls.Add((System.Windows.Forms.Control) this.txtx);
-			this.gbMouseMove.Controls.Add((System.Windows.Forms.Control) this.txtw);
-			this.gbMouseMove.Controls.Add((System.Windows.Forms.Control) this.txty);
-			this.gbMouseMove.Controls.Add((System.Windows.Forms.Control) this.label64);
-			this.gbMouseMove.Controls.Add((System.Windows.Forms.Control) this.label65);
-			this.gbMouseMove.Controls.Add((System.Windows.Forms.Control) this.label66);
+			this.gbMouseMove.Controls.Add(this.txtx);
+			this.gbMouseMove.Controls.Add(this.txtw);
+			this.gbMouseMove.Controls.Add(this.txty);
+			this.gbMouseMove.Controls.Add(this.label64);
+			this.gbMouseMove.Controls.Add(this.label65);
+			this.gbMouseMove.Controls.Add(this.label66);
 			this.gbMouseMove.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(6400);
 			this.gbMouseMove.TabStop = false;
 			// 
@@ -334,8 +334,8 @@ namespace USBHandleKeyBoard_14 {
 			// mode1
 			// 
 			resources.ApplyResources(this.mode1, ProcessMemory.NativeMemoryPatcher.LoadConfigString(6660));
-			this.mode1.Controls.Add((System.Windows.Forms.Control) this.rdochang);
-			this.mode1.Controls.Add((System.Windows.Forms.Control) this.rdodan);
+			this.mode1.Controls.Add(this.rdochang);
+			this.mode1.Controls.Add(this.rdodan);
 			this.mode1.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(6674);
 			this.mode1.TabStop = false;
 			// 
@@ -389,13 +389,13 @@ namespace USBHandleKeyBoard_14 {
 			// gbkeys
 			// 
 			resources.ApplyResources(this.gbkeys, ProcessMemory.NativeMemoryPatcher.LoadConfigString(6972));
-			this.gbkeys.Controls.Add((System.Windows.Forms.Control) this.ckbCtrl);
-			this.gbkeys.Controls.Add((System.Windows.Forms.Control) this.ckbMouseMiddle);
-			this.gbkeys.Controls.Add((System.Windows.Forms.Control) this.ckbMouseRight);
-			this.gbkeys.Controls.Add((System.Windows.Forms.Control) this.ckbAlt);
-			this.gbkeys.Controls.Add((System.Windows.Forms.Control) this.ckbWindows);
-			this.gbkeys.Controls.Add((System.Windows.Forms.Control) this.ckbShift);
-			this.gbkeys.Controls.Add((System.Windows.Forms.Control) this.ckbMouseLeft);
+			this.gbkeys.Controls.Add(this.ckbCtrl);
+			this.gbkeys.Controls.Add(this.ckbMouseMiddle);
+			this.gbkeys.Controls.Add(this.ckbMouseRight);
+			this.gbkeys.Controls.Add(this.ckbAlt);
+			this.gbkeys.Controls.Add(this.ckbWindows);
+			this.gbkeys.Controls.Add(this.ckbShift);
+			this.gbkeys.Controls.Add(this.ckbMouseLeft);
 			this.gbkeys.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(6988);
 			this.gbkeys.TabStop = false;
 			// 
@@ -466,12 +466,12 @@ namespace USBHandleKeyBoard_14 {
 			// plkeyandsys
 			// 
 			resources.ApplyResources(this.plkeyandsys, ProcessMemory.NativeMemoryPatcher.LoadConfigString(7502));
-			this.plkeyandsys.Controls.Add((System.Windows.Forms.Control) this.button3);
-			this.plkeyandsys.Controls.Add((System.Windows.Forms.Control) this.h_next);
-			this.plkeyandsys.Controls.Add((System.Windows.Forms.Control) this.h_back);
-			this.plkeyandsys.Controls.Add((System.Windows.Forms.Control) this.button1);
-			this.plkeyandsys.Controls.Add((System.Windows.Forms.Control) this.help);
-			this.plkeyandsys.Controls.Add((System.Windows.Forms.Control) this.osk);
+			this.plkeyandsys.Controls.Add(this.button3);
+			this.plkeyandsys.Controls.Add(this.h_next);
+			this.plkeyandsys.Controls.Add(this.h_back);
+			this.plkeyandsys.Controls.Add(this.button1);
+			this.plkeyandsys.Controls.Add(this.help);
+			this.plkeyandsys.Controls.Add(this.osk);
 			this.plkeyandsys.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(7528);
 			// 
 			// update
@@ -519,15 +519,15 @@ namespace USBHandleKeyBoard_14 {
 			// panel3
 			// 
 			resources.ApplyResources(this.panel3, ProcessMemory.NativeMemoryPatcher.LoadConfigString(7746));
-			this.panel3.Controls.Add((System.Windows.Forms.Control) this.label28);
-			this.panel3.Controls.Add((System.Windows.Forms.Control) this.Chinese);
-			this.panel3.Controls.Add((System.Windows.Forms.Control) this.English);
-			this.panel3.Controls.Add((System.Windows.Forms.Control) this.lblsys);
-			this.panel3.Controls.Add((System.Windows.Forms.Control) this.label22);
-			this.panel3.Controls.Add((System.Windows.Forms.Control) this.lblVersion);
-			this.panel3.Controls.Add((System.Windows.Forms.Control) this.label20);
-			this.panel3.Controls.Add((System.Windows.Forms.Control) this.lbldevicestate);
-			this.panel3.Controls.Add((System.Windows.Forms.Control) this.label18);
+			this.panel3.Controls.Add(this.label28);
+			this.panel3.Controls.Add(this.Chinese);
+			this.panel3.Controls.Add(this.English);
+			this.panel3.Controls.Add(this.lblsys);
+			this.panel3.Controls.Add(this.label22);
+			this.panel3.Controls.Add(this.lblVersion);
+			this.panel3.Controls.Add(this.label20);
+			this.panel3.Controls.Add(this.lbldevicestate);
+			this.panel3.Controls.Add(this.label18);
 			this.panel3.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(7762);
 			this.panel3.Paint += new System.Windows.Forms.PaintEventHandler(this.panel3_Paint);
 			// 
@@ -598,8 +598,8 @@ namespace USBHandleKeyBoard_14 {
 			// groupBox1
 			// 
 			resources.ApplyResources(this.groupBox1, ProcessMemory.NativeMemoryPatcher.LoadConfigString(8138));
-			this.groupBox1.Controls.Add((System.Windows.Forms.Control) this.richTextBox1);
-			this.groupBox1.Controls.Add((System.Windows.Forms.Control) this.textBox1);
+			this.groupBox1.Controls.Add(this.richTextBox1);
+			this.groupBox1.Controls.Add(this.textBox1);
 			this.groupBox1.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(8160);
 			this.groupBox1.TabStop = false;
 			// 
@@ -620,11 +620,11 @@ namespace USBHandleKeyBoard_14 {
 			// tabControl1
 			// 
 			resources.ApplyResources(this.tabControl1, ProcessMemory.NativeMemoryPatcher.LoadConfigString(8278));
-			this.tabControl1.Controls.Add((System.Windows.Forms.Control) this.tabPage1);
-			this.tabControl1.Controls.Add((System.Windows.Forms.Control) this.tabPage2);
-			this.tabControl1.Controls.Add((System.Windows.Forms.Control) this.tabPage5);
-			this.tabControl1.Controls.Add((System.Windows.Forms.Control) this.tabPage3);
-			this.tabControl1.Controls.Add((System.Windows.Forms.Control) this.tabPage4);
+			this.tabControl1.Controls.Add(this.tabPage1);
+			this.tabControl1.Controls.Add(this.tabPage2);
+			this.tabControl1.Controls.Add(this.tabPage5);
+			this.tabControl1.Controls.Add(this.tabPage3);
+			this.tabControl1.Controls.Add(this.tabPage4);
 			this.tabControl1.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(8304);
 			this.tabControl1.SelectedIndex = 0;
 			this.tabControl1.SelectedIndexChanged += new System.EventHandler(this.tabControl1_SelectedIndexChanged);
@@ -632,9 +632,9 @@ namespace USBHandleKeyBoard_14 {
 			// tabPage1
 			// 
 			resources.ApplyResources(this.tabPage1, ProcessMemory.NativeMemoryPatcher.LoadConfigString(8330));
-			this.tabPage1.Controls.Add((System.Windows.Forms.Control) this.txtFS1_1);
-			this.tabPage1.Controls.Add((System.Windows.Forms.Control) this.label27);
-			this.tabPage1.Controls.Add((System.Windows.Forms.Control) this.pictureBox3);
+			this.tabPage1.Controls.Add(this.txtFS1_1);
+			this.tabPage1.Controls.Add(this.label27);
+			this.tabPage1.Controls.Add(this.pictureBox3);
 			this.tabPage1.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(8350);
 			this.tabPage1.UseVisualStyleBackColor = true;
 			this.tabPage1.Click += new System.EventHandler(this.tabPage1_Click);
@@ -662,13 +662,13 @@ namespace USBHandleKeyBoard_14 {
 			// tabPage2
 			// 
 			resources.ApplyResources(this.tabPage2, ProcessMemory.NativeMemoryPatcher.LoadConfigString(8498));
-			this.tabPage2.Controls.Add((System.Windows.Forms.Control) this.txtFS3_3);
-			this.tabPage2.Controls.Add((System.Windows.Forms.Control) this.txtFS3_2);
-			this.tabPage2.Controls.Add((System.Windows.Forms.Control) this.txtFS3_1);
-			this.tabPage2.Controls.Add((System.Windows.Forms.Control) this.label26);
-			this.tabPage2.Controls.Add((System.Windows.Forms.Control) this.label25);
-			this.tabPage2.Controls.Add((System.Windows.Forms.Control) this.label24);
-			this.tabPage2.Controls.Add((System.Windows.Forms.Control) this.pictureBox2);
+			this.tabPage2.Controls.Add(this.txtFS3_3);
+			this.tabPage2.Controls.Add(this.txtFS3_2);
+			this.tabPage2.Controls.Add(this.txtFS3_1);
+			this.tabPage2.Controls.Add(this.label26);
+			this.tabPage2.Controls.Add(this.label25);
+			this.tabPage2.Controls.Add(this.label24);
+			this.tabPage2.Controls.Add(this.pictureBox2);
 			this.tabPage2.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(8518);
 			this.tabPage2.UseVisualStyleBackColor = true;
 			// 
@@ -717,22 +717,22 @@ namespace USBHandleKeyBoard_14 {
 			// tabPage5
 			// 
 			resources.ApplyResources(this.tabPage5, ProcessMemory.NativeMemoryPatcher.LoadConfigString(8818));
-			this.tabPage5.Controls.Add((System.Windows.Forms.Control) this.panelHK4);
+			this.tabPage5.Controls.Add(this.panelHK4);
 			this.tabPage5.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(8838);
 			this.tabPage5.UseVisualStyleBackColor = true;
 			// 
 			// panelHK4
 			// 
 			resources.ApplyResources(this.panelHK4, ProcessMemory.NativeMemoryPatcher.LoadConfigString(8858));
-			this.panelHK4.Controls.Add((System.Windows.Forms.Control) this.pictureBox9);
-			this.panelHK4.Controls.Add((System.Windows.Forms.Control) this.label29);
-			this.panelHK4.Controls.Add((System.Windows.Forms.Control) this.txtHK4Key4);
-			this.panelHK4.Controls.Add((System.Windows.Forms.Control) this.label30);
-			this.panelHK4.Controls.Add((System.Windows.Forms.Control) this.txtHK4Key3);
-			this.panelHK4.Controls.Add((System.Windows.Forms.Control) this.label31);
-			this.panelHK4.Controls.Add((System.Windows.Forms.Control) this.txtHK4Key2);
-			this.panelHK4.Controls.Add((System.Windows.Forms.Control) this.label32);
-			this.panelHK4.Controls.Add((System.Windows.Forms.Control) this.txtHK4Key1);
+			this.panelHK4.Controls.Add(this.pictureBox9);
+			this.panelHK4.Controls.Add(this.label29);
+			this.panelHK4.Controls.Add(this.txtHK4Key4);
+			this.panelHK4.Controls.Add(this.label30);
+			this.panelHK4.Controls.Add(this.txtHK4Key3);
+			this.panelHK4.Controls.Add(this.label31);
+			this.panelHK4.Controls.Add(this.txtHK4Key2);
+			this.panelHK4.Controls.Add(this.label32);
+			this.panelHK4.Controls.Add(this.txtHK4Key1);
 			this.panelHK4.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(8878);
 			// 
 			// pictureBox9
@@ -789,26 +789,26 @@ namespace USBHandleKeyBoard_14 {
 			// tabPage3
 			// 
 			resources.ApplyResources(this.tabPage3, ProcessMemory.NativeMemoryPatcher.LoadConfigString(9286));
-			this.tabPage3.Controls.Add((System.Windows.Forms.Control) this.panel1);
+			this.tabPage3.Controls.Add(this.panel1);
 			this.tabPage3.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(9306);
 			this.tabPage3.UseVisualStyleBackColor = true;
 			// 
 			// panel1
 			// 
 			resources.ApplyResources(this.panel1, ProcessMemory.NativeMemoryPatcher.LoadConfigString(9326));
-			this.panel1.Controls.Add((System.Windows.Forms.Control) this.txthandle6);
-			this.panel1.Controls.Add((System.Windows.Forms.Control) this.labk6);
-			this.panel1.Controls.Add((System.Windows.Forms.Control) this.txthandle5);
-			this.panel1.Controls.Add((System.Windows.Forms.Control) this.labk5);
-			this.panel1.Controls.Add((System.Windows.Forms.Control) this.txthandle4);
-			this.panel1.Controls.Add((System.Windows.Forms.Control) this.labk4);
-			this.panel1.Controls.Add((System.Windows.Forms.Control) this.txthandle3);
-			this.panel1.Controls.Add((System.Windows.Forms.Control) this.labk3);
-			this.panel1.Controls.Add((System.Windows.Forms.Control) this.txthandle2);
-			this.panel1.Controls.Add((System.Windows.Forms.Control) this.labk2);
-			this.panel1.Controls.Add((System.Windows.Forms.Control) this.txthandle1);
-			this.panel1.Controls.Add((System.Windows.Forms.Control) this.labk1);
-			this.panel1.Controls.Add((System.Windows.Forms.Control) this.pictureBox1);
+			this.panel1.Controls.Add(this.txthandle6);
+			this.panel1.Controls.Add(this.labk6);
+			this.panel1.Controls.Add(this.txthandle5);
+			this.panel1.Controls.Add(this.labk5);
+			this.panel1.Controls.Add(this.txthandle4);
+			this.panel1.Controls.Add(this.labk4);
+			this.panel1.Controls.Add(this.txthandle3);
+			this.panel1.Controls.Add(this.labk3);
+			this.panel1.Controls.Add(this.txthandle2);
+			this.panel1.Controls.Add(this.labk2);
+			this.panel1.Controls.Add(this.txthandle1);
+			this.panel1.Controls.Add(this.labk1);
+			this.panel1.Controls.Add(this.pictureBox1);
 			this.panel1.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(9342);
 			// 
 			// txthandle6
@@ -893,42 +893,42 @@ namespace USBHandleKeyBoard_14 {
 			// tabPage4
 			// 
 			resources.ApplyResources(this.tabPage4, ProcessMemory.NativeMemoryPatcher.LoadConfigString(9866));
-			this.tabPage4.Controls.Add((System.Windows.Forms.Control) this.plkeyvalue);
+			this.tabPage4.Controls.Add(this.plkeyvalue);
 			this.tabPage4.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(9886);
 			this.tabPage4.UseVisualStyleBackColor = true;
 			// 
 			// plkeyvalue
 			// 
 			resources.ApplyResources(this.plkeyvalue, ProcessMemory.NativeMemoryPatcher.LoadConfigString(9906));
-			this.plkeyvalue.Controls.Add((System.Windows.Forms.Control) this.pictureBox10);
-			this.plkeyvalue.Controls.Add((System.Windows.Forms.Control) this.label15);
-			this.plkeyvalue.Controls.Add((System.Windows.Forms.Control) this.txtkey13);
-			this.plkeyvalue.Controls.Add((System.Windows.Forms.Control) this.label14);
-			this.plkeyvalue.Controls.Add((System.Windows.Forms.Control) this.txtkey12);
-			this.plkeyvalue.Controls.Add((System.Windows.Forms.Control) this.label13);
-			this.plkeyvalue.Controls.Add((System.Windows.Forms.Control) this.txtkey11);
-			this.plkeyvalue.Controls.Add((System.Windows.Forms.Control) this.label12);
-			this.plkeyvalue.Controls.Add((System.Windows.Forms.Control) this.txtkey10);
-			this.plkeyvalue.Controls.Add((System.Windows.Forms.Control) this.label11);
-			this.plkeyvalue.Controls.Add((System.Windows.Forms.Control) this.txtkey9);
-			this.plkeyvalue.Controls.Add((System.Windows.Forms.Control) this.label10);
-			this.plkeyvalue.Controls.Add((System.Windows.Forms.Control) this.txtkey8);
-			this.plkeyvalue.Controls.Add((System.Windows.Forms.Control) this.label9);
-			this.plkeyvalue.Controls.Add((System.Windows.Forms.Control) this.txtkey14);
-			this.plkeyvalue.Controls.Add((System.Windows.Forms.Control) this.txtkey7);
-			this.plkeyvalue.Controls.Add((System.Windows.Forms.Control) this.label7);
-			this.plkeyvalue.Controls.Add((System.Windows.Forms.Control) this.txtkey6);
-			this.plkeyvalue.Controls.Add((System.Windows.Forms.Control) this.label6);
-			this.plkeyvalue.Controls.Add((System.Windows.Forms.Control) this.txtkey5);
-			this.plkeyvalue.Controls.Add((System.Windows.Forms.Control) this.label5);
-			this.plkeyvalue.Controls.Add((System.Windows.Forms.Control) this.txtkey4);
-			this.plkeyvalue.Controls.Add((System.Windows.Forms.Control) this.label4);
-			this.plkeyvalue.Controls.Add((System.Windows.Forms.Control) this.txtkey3);
-			this.plkeyvalue.Controls.Add((System.Windows.Forms.Control) this.label3);
-			this.plkeyvalue.Controls.Add((System.Windows.Forms.Control) this.txtkey2);
-			this.plkeyvalue.Controls.Add((System.Windows.Forms.Control) this.label2);
-			this.plkeyvalue.Controls.Add((System.Windows.Forms.Control) this.txtkey1);
-			this.plkeyvalue.Controls.Add((System.Windows.Forms.Control) this.label1);
+			this.plkeyvalue.Controls.Add(this.pictureBox10);
+			this.plkeyvalue.Controls.Add(this.label15);
+			this.plkeyvalue.Controls.Add(this.txtkey13);
+			this.plkeyvalue.Controls.Add(this.label14);
+			this.plkeyvalue.Controls.Add(this.txtkey12);
+			this.plkeyvalue.Controls.Add(this.label13);
+			this.plkeyvalue.Controls.Add(this.txtkey11);
+			this.plkeyvalue.Controls.Add(this.label12);
+			this.plkeyvalue.Controls.Add(this.txtkey10);
+			this.plkeyvalue.Controls.Add(this.label11);
+			this.plkeyvalue.Controls.Add(this.txtkey9);
+			this.plkeyvalue.Controls.Add(this.label10);
+			this.plkeyvalue.Controls.Add(this.txtkey8);
+			this.plkeyvalue.Controls.Add(this.label9);
+			this.plkeyvalue.Controls.Add(this.txtkey14);
+			this.plkeyvalue.Controls.Add(this.txtkey7);
+			this.plkeyvalue.Controls.Add(this.label7);
+			this.plkeyvalue.Controls.Add(this.txtkey6);
+			this.plkeyvalue.Controls.Add(this.label6);
+			this.plkeyvalue.Controls.Add(this.txtkey5);
+			this.plkeyvalue.Controls.Add(this.label5);
+			this.plkeyvalue.Controls.Add(this.txtkey4);
+			this.plkeyvalue.Controls.Add(this.label4);
+			this.plkeyvalue.Controls.Add(this.txtkey3);
+			this.plkeyvalue.Controls.Add(this.label3);
+			this.plkeyvalue.Controls.Add(this.txtkey2);
+			this.plkeyvalue.Controls.Add(this.label2);
+			this.plkeyvalue.Controls.Add(this.txtkey1);
+			this.plkeyvalue.Controls.Add(this.label1);
 			this.plkeyvalue.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(9930);
 			// 
 			// pictureBox10
@@ -1109,11 +1109,11 @@ namespace USBHandleKeyBoard_14 {
 			// 
 			resources.ApplyResources(this, ProcessMemory.NativeMemoryPatcher.LoadConfigString(11006));
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-			this.Controls.Add((System.Windows.Forms.Control) this.plkeyandsys);
-			this.Controls.Add((System.Windows.Forms.Control) this.groupBox1);
-			this.Controls.Add((System.Windows.Forms.Control) this.tabControl1);
-			this.Controls.Add((System.Windows.Forms.Control) this.panel3);
-			this.Controls.Add((System.Windows.Forms.Control) this.gbkeyset);
+			this.Controls.Add(this.plkeyandsys);
+			this.Controls.Add(this.groupBox1);
+			this.Controls.Add(this.tabControl1);
+			this.Controls.Add(this.panel3);
+			this.Controls.Add(this.gbkeyset);
 			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
 			this.MaximizeBox = false;
 			this.Name = ProcessMemory.NativeMemoryPatcher.LoadConfigString(11020);

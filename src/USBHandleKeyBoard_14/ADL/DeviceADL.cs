@@ -42,13 +42,13 @@ namespace USBHandleKeyBoard_14.ADL
             {
                 byte kc = (byte)(i + 1);
                 command[4] = kc;
-                byte[] resvue = new byte[MainForm.dwBytesToRead];
+                byte[] reply = new byte[MainForm.dwBytesToRead];
                 bool isready = UsbNative.UsbDeviceApi.WriteUSB(MainForm.DeviceHandle, command, MainForm.dwBytesToWrite, ref MainForm.lpNumberOfBytesWritten);
                 Thread.Sleep(200);
-                // If the write fails, nothing is read: resvue stays all zeros and holds no key.
+                // If the write fails, nothing is read: reply stays all zeros and holds no key.
                 if (isready)
-                    UsbNative.UsbDeviceApi.ReadUSB(MainForm.DeviceHandle, resvue, 11u, ref MainForm.lpNumberOfBytesRead);
-                byte compare = resvue[1];
+                    UsbNative.UsbDeviceApi.ReadUSB(MainForm.DeviceHandle, reply, 11u, ref MainForm.lpNumberOfBytesRead);
+                byte compare = reply[1];
                 // 0xFF in byte 1, or a failed write, stops the whole read and reports the device
                 // fault. Keys already read stay in keylist, and the rest are not read.
                 if (compare == 0xFF || !isready)
@@ -67,7 +67,7 @@ namespace USBHandleKeyBoard_14.ADL
                 try
                 {
                     USBHandleKeyBoard_14.Model.KeyModel keymodel = new Model.KeyModel();
-                    string keystring = KeyReadString.KeyReadByByte(resvue, keymodel);
+                    string keystring = KeyReadString.KeyReadByByte(reply, keymodel);
                     keymodel.Keyvalue = keystring;
                     keymodel.KeyNumber = kc;
                     ArryKeyModel.keylist.Add(keymodel);
@@ -102,11 +102,10 @@ namespace USBHandleKeyBoard_14.ADL
                 bool isok = false;
                 // The first packet that fails ends the write with false, and an empty list returns
                 // false.
-                foreach (var asd in list)
+                foreach (var packet in list)
                 {
-                    var command = (byte[])asd;
-                    bool isok2 = UsbNative.UsbDeviceApi.WriteUSB(MainForm.DeviceHandle, command, MainForm.dwBytesToWrite, ref MainForm.lpNumberOfBytesWritten);
-                    isok = isok2;
+                    var command = (byte[])packet;
+                    isok = UsbNative.UsbDeviceApi.WriteUSB(MainForm.DeviceHandle, command, MainForm.dwBytesToWrite, ref MainForm.lpNumberOfBytesWritten);
                     if (!isok)
                         break;
                     // There is a 200 ms pause after each packet that goes through.
@@ -318,26 +317,26 @@ namespace USBHandleKeyBoard_14.ADL
                     secondcommand[1] = Convert.ToByte(length1.ToString());
                     secondcommand[2] = 0x04;
                     abylist.Add(firstcommand);
-                    int asdasd;
+                    int codeCount;
                     if (key.keytest != 0)
                     {
-                        asdasd = chararray.Length + 1;
+                        codeCount = chararray.Length + 1;
                     }
                     else
                     {
-                        asdasd = chararray.Length;
+                        codeCount = chararray.Length;
                     }
                     // The second packet holds up to six codes in bytes 3 to 8. Anything past that
                     // spills into follow-up packets of eight codes each.
-                    if (asdasd < 6)
+                    if (codeCount < 6)
                     {
                         int i = 3;
-                        for (int ab = 0; ab < asdasd; ab++)
+                        for (int ab = 0; ab < codeCount; ab++)
                         {
                             // With keytest set, the last slot carries keytest instead of a
                             // character. "ab" gives character codes in bytes 3 and 4 and keytest
                             // in byte 5.
-                            if (ab == asdasd - 1 && key.keytest != 0)
+                            if (ab == codeCount - 1 && key.keytest != 0)
                             {
                                 secondcommand[i] = key.keytest;
                             }
@@ -356,7 +355,7 @@ namespace USBHandleKeyBoard_14.ADL
                         {
                             // Five characters plus keytest fill all six slots with keytest last,
                             // and no follow-up packet is built because count works out to 0.
-                            if (asdasd == 6 && key.keytest != 0 && ab == 5)
+                            if (codeCount == 6 && key.keytest != 0 && ab == 5)
                             {
                                 secondcommand[i] = key.keytest;
                                 break;
@@ -371,8 +370,8 @@ namespace USBHandleKeyBoard_14.ADL
                         // This is the ceiling of the remaining codes over eight per follow-up
                         // packet. 15 codes leave 9, and 9 / 8 = 1 plus one for the remainder gives
                         // 2 packets. This local shadows the static count.
-                        int count = (asdasd - 6) / 8;
-                        if ((asdasd - 6) % 8 != 0)
+                        int count = (codeCount - 6) / 8;
+                        if ((codeCount - 6) % 8 != 0)
                         {
                             count++;
                         }
@@ -384,7 +383,7 @@ namespace USBHandleKeyBoard_14.ADL
                             var threecommand = new byte[] { 0, 0, 0, 0, 0, 0, 0, 0, 0 };
                             for (var ac = 0; ac < 8; ac++)
                             {
-                                if (asdasd <= f)
+                                if (codeCount <= f)
                                 {
                                     break;
 
@@ -393,7 +392,7 @@ namespace USBHandleKeyBoard_14.ADL
                                 {
                                     // When the codes run past the second packet, keytest lands in
                                     // a follow-up packet as the final code.
-                                    if (asdasd - 1 == f && key.keytest != 0)
+                                    if (codeCount - 1 == f && key.keytest != 0)
                                     {
                                         threecommand[ac + 1] = key.keytest;
                                         break;
@@ -505,7 +504,7 @@ namespace USBHandleKeyBoard_14.ADL
                 bool isready = UsbNative.UsbDeviceApi.WriteUSB(MainForm.DeviceHandle, command, MainForm.dwBytesToWrite, ref MainForm.lpNumberOfBytesWritten);
                 Thread.Sleep(100);
 
-                byte[] resvue = new byte[9];
+                byte[] reply = new byte[9];
                 var vs = "";
                 // If the write fails, vs stays empty and still runs through the model checks
                 // below.
@@ -515,9 +514,9 @@ namespace USBHandleKeyBoard_14.ADL
                     // bytes included, and appended to vs.
                     for (var i = 0; i <= 5; i++)
                     {
-                        UsbNative.UsbDeviceApi.ReadUSB(MainForm.DeviceHandle, resvue, (uint)MainForm.dwBytesToRead, ref MainForm.lpNumberOfBytesRead);
+                        UsbNative.UsbDeviceApi.ReadUSB(MainForm.DeviceHandle, reply, MainForm.dwBytesToRead, ref MainForm.lpNumberOfBytesRead);
                         Thread.Sleep(100);
-                        string s = System.Text.Encoding.ASCII.GetString(resvue, 0, resvue.Length);
+                        string s = System.Text.Encoding.ASCII.GetString(reply, 0, reply.Length);
                         
                         vs += s;
                         // Reading stops at the first chunk where 'F' is followed by three
@@ -528,12 +527,12 @@ namespace USBHandleKeyBoard_14.ADL
                             index = index + 1;
                             // If 'F' sits in the last three characters, Substring throws, and the
                             // outer catch then leaves DeviceVs and count unchanged.
-                            var sstr = s.Substring(index, 3);
-                            if (sstr != null && sstr != "")
+                            var digits = s.Substring(index, 3);
+                            if (digits != null && digits != "")
                             {
                                 try
                                 {
-                                    var asd = Convert.ToDouble(sstr);
+                                    Convert.ToDouble(digits);
                                     // Characters after those three are cut from this chunk. With
                                     // 'F' at index 2, only the first 6 of 9 characters are kept.
                                     if (index + 3 != s.Length)
