@@ -16,7 +16,7 @@ namespace USBHandleKeyBoard_14.ADL
 			else if (KeyNumber >= 65 && KeyNumber <= 90)
 			{
 				// Letters: VK 65 ('A') gives 4 and VK 90 ('Z') gives 29.
-				result = (byte)((int)KeyNumber - 61);
+				result = (byte)(KeyNumber - 61);
 			}
 			else if (KeyNumber == 48)
 			{
@@ -26,7 +26,7 @@ namespace USBHandleKeyBoard_14.ADL
 			{
 				// Top-row digits: VK 49 ('1') gives 30. In HID order '0' comes after '9', so it
 				// needs its own case, which gives 39.
-				result = (byte)((int)KeyNumber - 19);
+				result = (byte)(KeyNumber - 19);
 			}
 			else if (KeyNumber == 96)
 			{
@@ -36,7 +36,7 @@ namespace USBHandleKeyBoard_14.ADL
 			}
 			else if (KeyNumber >= 97 && KeyNumber <= 105)
 			{
-				result = (byte)((int)KeyNumber - 67);
+				result = (byte)(KeyNumber - 67);
 			}
 			else if (KeyNumber == 110)
 			{
@@ -45,7 +45,7 @@ namespace USBHandleKeyBoard_14.ADL
 			else if (KeyNumber >= 112 && KeyNumber <= 123)
 			{
 				// F1 to F12: VK 112 gives 58 and VK 123 gives 69.
-				result = (byte)((int)KeyNumber - 54);
+				result = (byte)(KeyNumber - 54);
 			}
 			else if (KeyNumber == 8)
 			{
@@ -209,45 +209,45 @@ namespace USBHandleKeyBoard_14.ADL
 			if (a >= 'a' && a <= 'z')
 			{
 				// 'a' (97) gives 4 and 'z' gives 29.
-				result = (byte)((int)a - 93);
+				result = (byte)(a - 93);
 			}
 			else if (a >= 'A' && a <= 'Z')
 			{
 				// 'A' (65) gives 4 + 128 = 132. 'Z' gives 157, which still fits in a byte.
-				result = (byte)((int)a - 61 + 128);
+				result = (byte)(a - 61 + 128);
 			}
 			else if (a >= '1' && a <= '9')
 			{
-				result = (byte)((int)a - 19);
+				result = (byte)(a - 19);
 			}
 			else if (a == '0')
 			{
-				result = (byte)((int)a - 9);
+				result = (byte)(a - 9);
 			}
 			else if (a == '!' || (a >= '#' && a <= '%'))
 			{
 				// '!' gives 30, '#' 32, '$' 33 and '%' 34, which are the digit keys they share.
-				result = (byte)((int)a - 3);
+				result = (byte)(a - 3);
 			}
 			else if (a == '@')
 			{
-				result = (byte)((int)a - 33);
+				result = (byte)(a - 33);
 			}
 			else if (a == '^')
 			{
-				result = (byte)((int)a - 59);
+				result = (byte)(a - 59);
 			}
 			else if (a == '&' || a == '(' || a == ')')
 			{
-				result = (byte)((int)a - 2);
+				result = (byte)(a - 2);
 			}
 			else if (a == '*')
 			{
-				result = (byte)((int)a - 5);
+				result = (byte)(a - 5);
 			}
 			else if (a == '_')
 			{
-				result = (byte)((int)a - 50);
+				result = (byte)(a - 50);
 			}
 			else if (a == '-')
 			{
@@ -255,35 +255,35 @@ namespace USBHandleKeyBoard_14.ADL
 			}
 			else if (a == '+')
 			{
-				result = (byte)((int)a + 3);
+				result = (byte)(a + 3);
 			}
 			else if (a == '=')
 			{
-				result = (byte)((int)a - 15);
+				result = (byte)(a - 15);
 			}
 			else if (a == '{')
 			{
-				result = (byte)((int)a - 76);
+				result = (byte)(a - 76);
 			}
 			else if (a == '[')
 			{
-				result = (byte)((int)a - 44);
+				result = (byte)(a - 44);
 			}
 			else if (a == '}')
 			{
-				result = (byte)((int)a - 77);
+				result = (byte)(a - 77);
 			}
 			else if (a == ']')
 			{
-				result = (byte)((int)a - 45);
+				result = (byte)(a - 45);
 			}
 			else if (a == '|')
 			{
-				result = (byte)((int)a - 75);
+				result = (byte)(a - 75);
 			}
 			else if (a == '\\')
 			{
-				result = (byte)((int)a - 43);
+				result = (byte)(a - 43);
 			}
 			else if (a == ' ')
 			{
@@ -291,7 +291,7 @@ namespace USBHandleKeyBoard_14.ADL
 			}
 			else if (a == ':')
 			{
-				result = (byte)((int)a - 7);
+				result = (byte)(a - 7);
 			}
 			else if (a == ';')
 			{
@@ -299,15 +299,15 @@ namespace USBHandleKeyBoard_14.ADL
 			}
 			else if (a == '"')
 			{
-				result = (byte)((int)a + 18);
+				result = (byte)(a + 18);
 			}
 			else if (a == '~')
 			{
-				result = (byte)((int)a - 73);
+				result = (byte)(a - 73);
 			}
 			else if (a == '<')
 			{
-				result = (byte)((int)a - 6);
+				result = (byte)(a - 6);
 			}
 			else if (a == '\'')
 			{
@@ -319,7 +319,7 @@ namespace USBHandleKeyBoard_14.ADL
 			}
 			else if (a == '>' || a == '?')
 			{
-				result = (byte)((int)a - 7);
+				result = (byte)(a - 7);
 			}
 			else if (a == '.')
 			{

@@ -927,21 +927,21 @@ namespace USBHandleKeyBoard_14.ADL
                 if(lpByte[6]!=0x00)      //鼠标横坐标处理
                {
                     if(lpByte[6]<0x80)
-                        keymodel.Mouse_x = (int)lpByte[6];
+                        keymodel.Mouse_x = lpByte[6];
                   else
                         keymodel.Mouse_x = lpByte[6] - 256;
                 }
                 if(lpByte[7]!=0x00)      //鼠标纵坐标处理
                 {
                     if(lpByte[7]<0x80)
-                        keymodel.Mouse_y = (int)lpByte[7];
+                        keymodel.Mouse_y = lpByte[7];
                     else
                         keymodel.Mouse_y = lpByte[7] - 256;
                 }
                 if(lpByte[8]!=0x00)     //鼠标滚轮转动处理
                 {
                     if(lpByte[8]<0x80)
-                        keymodel.Wheel = (int)lpByte[8];
+                        keymodel.Wheel = lpByte[8];
                     else
                         keymodel.Wheel = lpByte[8] - 256;
                 }
@@ -1396,21 +1396,21 @@ namespace USBHandleKeyBoard_14.ADL
                 if (lpByte[6]!=0x00)       //鼠标横坐标处理
                 {
                     if(lpByte[6]<0x80)
-                        keymodel.Mouse_x = (int)lpByte[6];
+                        keymodel.Mouse_x = lpByte[6];
                     else
                         keymodel.Mouse_x = lpByte[6] - 256;
                 }
                 if (lpByte[7]!=0x00)       //鼠标纵坐标处理
                 {
                     if (lpByte[7] < 0x80)
-                        keymodel.Mouse_y = (int)lpByte[7];
+                        keymodel.Mouse_y = lpByte[7];
                     else
                         keymodel.Mouse_y = lpByte[7] - 256;
                 }
                 if (lpByte[8] != 0x00)      //鼠标滚轮转动处理
                 {
                     if (lpByte[8] < 0x80)
-                        keymodel.Wheel = (int)lpByte[8];
+                        keymodel.Wheel = lpByte[8];
                     else
                         keymodel.Wheel = lpByte[8] - 256;
                 }

@@ -946,7 +946,7 @@ namespace USBHandleKeyBoard_14.ADL
                 {
                     if (lpByte[6] < 128)
                     {
-                        keymodel.Mouse_x = (int)lpByte[6];
+                        keymodel.Mouse_x = lpByte[6];
                     }
                     else
                     {
@@ -958,7 +958,7 @@ namespace USBHandleKeyBoard_14.ADL
                 {
                     if (lpByte[7] < 128)
                     {
-                        keymodel.Mouse_y = (int)lpByte[7];
+                        keymodel.Mouse_y = lpByte[7];
                     }
                     else
                     {
@@ -970,7 +970,7 @@ namespace USBHandleKeyBoard_14.ADL
                 {
                     if (lpByte[8] < 128)
                     {
-                        keymodel.Wheel = (int)lpByte[8];
+                        keymodel.Wheel = lpByte[8];
                     }
                     else
                     {
@@ -1356,7 +1356,7 @@ namespace USBHandleKeyBoard_14.ADL
                 {
                     if (lpByte[6] < 128)
                     {
-                        keymodel.Mouse_x = (int)lpByte[6];
+                        keymodel.Mouse_x = lpByte[6];
                     }
                     else
                     {
@@ -1367,7 +1367,7 @@ namespace USBHandleKeyBoard_14.ADL
                 {
                     if (lpByte[7] < 128)
                     {
-                        keymodel.Mouse_y = (int)lpByte[7];
+                        keymodel.Mouse_y = lpByte[7];
                     }
                     else
                     {
@@ -1378,7 +1378,7 @@ namespace USBHandleKeyBoard_14.ADL
                 {
                     if (lpByte[8] < 128)
                     {
-                        keymodel.Wheel = (int)lpByte[8];
+                        keymodel.Wheel = lpByte[8];
                     }
                     else
                     {
