@@ -3503,7 +3503,7 @@ namespace USBHandleKeyBoard_14
             TextBox text = GetTextBoxByIndex(keyindex);
 
             text.Text = text.Text.Replace(string.IsNullOrEmpty(key.stringfunc) ? "+" : ("[" + key.stringfunc + "]"), "");
-            key.keytest = KeyCodeConvertUSBCode.KeyConvert(Convert.ToByte(e.KeyValue));
+            key.stringfunccode = KeyCodeConvertUSBCode.KeyConvert(Convert.ToByte(e.KeyValue));
             key.stringfunc = txtForstring.Text;
 
             text.Text = text.Text + (string.IsNullOrEmpty(key.stringfunc) ? "" : ("[" + key.stringfunc + "]"));
@@ -3533,7 +3533,7 @@ namespace USBHandleKeyBoard_14
             // Removes the current "[func]" suffix before stringfunc is cleared; once cleared, the
             // old suffix could no longer be found.
             text.Text = text.Text.Replace(string.IsNullOrEmpty(key.stringfunc) ? "+" : ("[" + key.stringfunc + "]"), "");
-            key.keytest = 0;
+            key.stringfunccode = 0;
             key.stringfunc = null;
             txtForstring.Text = "";
         }

@@ -601,7 +601,7 @@ namespace USBHandleKeyBoard_14
             TextBox tx = GetTextBoxByIndex(keyindex);
             if (!string.IsNullOrEmpty(km.stringfunc))
                 tx.Text = tx.Text.Replace("+" + km.stringfunc + "+", "");
-            km.keytest = KeyCodeConvertUSBCode.KeyConvert(Convert.ToByte(e.KeyValue));
+            km.stringfunccode = KeyCodeConvertUSBCode.KeyConvert(Convert.ToByte(e.KeyValue));
             km.stringfunc = txtForstring.Text;
             tx.Text = tx.Text +
                 (string.IsNullOrEmpty(km.stringfunc) ? "" : "+" + km.stringfunc + "+");
@@ -618,7 +618,7 @@ namespace USBHandleKeyBoard_14
             // stringfunc is set to null. With no function set there is no suffix to strip.
             if (!string.IsNullOrEmpty(km.stringfunc))
                 tx.Text = tx.Text.Replace("+" + km.stringfunc + "+", "");
-            km.keytest = 0;
+            km.stringfunccode = 0;
             km.stringfunc = null;
             txtForstring.Text = "";
         }

@@ -124,17 +124,17 @@ namespace USBHandleKeyBoard_14
                 // Keystring never contains "Return". The Enter marker is kept only in the box
                 // text.
                 key.Keystring = textbox.Text.Replace("Return", "");
-                // With a "()" marker, the pressed key's USB code goes into keytest and the marker
+                // With a "()" marker, the pressed key's USB code goes into stringfunccode and the marker
                 // is stripped from Keystring. Without the marker, both fields are reset.
                 if (textbox.Text.IndexOf("()") > -1)
                 {
                     key.stringfunc = "()";
-                    key.keytest = KeyCodeConvertUSBCode.KeyConvert(Convert.ToByte(e.KeyValue));
+                    key.stringfunccode = KeyCodeConvertUSBCode.KeyConvert(Convert.ToByte(e.KeyValue));
                     key.Keystring = key.Keystring.Replace("()", "");
                 }
                 else
                 {
-                    key.keytest = 0;
+                    key.stringfunccode = 0;
                     key.stringfunc = null;
                 }
                 return;

@@ -301,12 +301,12 @@ namespace USBHandleKeyBoard_14.ADL
                 {
                     // A null Keystring throws here, and the write reports false.
                     char[] chararray = key.Keystring.ToCharArray();
-                    // The declared length is the character count plus 2, plus 1 when a keytest
-                    // code is appended, so "abc" with keytest gives 6. It goes into byte 3 of the
-                    // first packet and byte 1 of the second.
+                    // The declared length is the character count plus 2, plus 1 when a function key
+                    // code (stringfunccode) is appended, so "abc" with one gives 6. It goes into byte 3
+                    // of the first packet and byte 1 of the second.
                     int length = chararray.Length + 2;
                     int addlength;
-                    if (key.keytest == 0)
+                    if (key.stringfunccode == 0)
                         addlength = 0;
                     else
                         addlength = 1;
@@ -318,7 +318,7 @@ namespace USBHandleKeyBoard_14.ADL
                     secondcommand[2] = 0x04;
                     abylist.Add(firstcommand);
                     int codeCount;
-                    if (key.keytest != 0)
+                    if (key.stringfunccode != 0)
                     {
                         codeCount = chararray.Length + 1;
                     }
@@ -333,12 +333,12 @@ namespace USBHandleKeyBoard_14.ADL
                         int i = 3;
                         for (int ab = 0; ab < codeCount; ab++)
                         {
-                            // With keytest set, the last slot carries keytest instead of a
-                            // character. "ab" gives character codes in bytes 3 and 4 and keytest
-                            // in byte 5.
-                            if (ab == codeCount - 1 && key.keytest != 0)
+                            // With stringfunccode set, the last slot carries it instead of a
+                            // character. "ab" gives character codes in bytes 3 and 4 and
+                            // stringfunccode in byte 5.
+                            if (ab == codeCount - 1 && key.stringfunccode != 0)
                             {
-                                secondcommand[i] = key.keytest;
+                                secondcommand[i] = key.stringfunccode;
                             }
                             else
                             {
@@ -353,11 +353,12 @@ namespace USBHandleKeyBoard_14.ADL
                         int i = 3;
                         for (int ab = 0; ab < 6; ab++)
                         {
-                            // Five characters plus keytest fill all six slots with keytest last,
-                            // and no follow-up packet is built because count works out to 0.
-                            if (codeCount == 6 && key.keytest != 0 && ab == 5)
+                            // Five characters plus stringfunccode fill all six slots with
+                            // stringfunccode last, and no follow-up packet is built because count
+                            // works out to 0.
+                            if (codeCount == 6 && key.stringfunccode != 0 && ab == 5)
                             {
-                                secondcommand[i] = key.keytest;
+                                secondcommand[i] = key.stringfunccode;
                                 break;
                             }
                             else
@@ -390,11 +391,11 @@ namespace USBHandleKeyBoard_14.ADL
                                 }
                                 else
                                 {
-                                    // When the codes run past the second packet, keytest lands in
-                                    // a follow-up packet as the final code.
-                                    if (codeCount - 1 == f && key.keytest != 0)
+                                    // When the codes run past the second packet, stringfunccode lands
+                                    // in a follow-up packet as the final code.
+                                    if (codeCount - 1 == f && key.stringfunccode != 0)
                                     {
-                                        threecommand[ac + 1] = key.keytest;
+                                        threecommand[ac + 1] = key.stringfunccode;
                                         break;
                                     }
                                     threecommand[ac + 1] = KeyCodeConvertUSBCode.RetrunByte(chararray[f]);

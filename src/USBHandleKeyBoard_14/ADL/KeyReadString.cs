@@ -7,12 +7,12 @@ namespace USBHandleKeyBoard_14.ADL
     {
         /// <summary>
         /// Stores a display name for a key byte that the text decoders have no single character
-        /// for. keytest always receives the byte. stringfunc is written only when the byte is
-        /// listed; otherwise it keeps its earlier value.
+        /// for. stringfunccode always receives the byte. stringfunc is written only when the byte
+        /// is listed; otherwise it keeps its earlier value.
         /// </summary>
         public static void KeyStringfunction(byte lpByte,KeyModel keymodel)
         {
-            keymodel.keytest = lpByte;
+            keymodel.stringfunccode = lpByte;
             if (0x3a == lpByte)
             {
                 keymodel.stringfunc = "F1";
@@ -68,7 +68,7 @@ namespace USBHandleKeyBoard_14.ADL
             else if (0x27 == lpByte)
             {
                 // 0x27 and 0x62 both give "0", 0x28 and 0x58 "Enter", 0x2D and 0x56 "-", and 0x38
-                // and 0x54 "/". Only keytest tells them apart.
+                // and 0x54 "/". Only stringfunccode tells them apart.
                 keymodel.stringfunc = "0";
             }
             else if (0x59 == lpByte)

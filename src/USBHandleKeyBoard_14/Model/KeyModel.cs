@@ -14,7 +14,7 @@ namespace USBHandleKeyBoard_14.Model
 		/// These are public fields next to the properties, so data binding and reflection over
 		/// properties do not see them.
 		/// </summary>
-		public byte keytest;
+		public byte stringfunccode;
 
 		public string stringfunc;
 

@@ -20,10 +20,10 @@ namespace USBHandleKeyBoard_14.ADL
         /// </summary>
         public static void KeyStringfunction(byte lpByte, KeyModel keymodel)
         {
-            // keytest is written for every code, including codes that match no branch below.
+            // stringfunccode is written for every code, including codes that match no branch below.
             // stringfunc is replaced only for the listed codes and otherwise keeps its previous
             // value.
-            keymodel.keytest = (int)lpByte;
+            keymodel.stringfunccode = (int)lpByte;
             if (58 == (int)lpByte)
             {
                 keymodel.stringfunc = NativeMemoryPatcher.LoadConfigString(1704);
@@ -1882,7 +1882,7 @@ namespace USBHandleKeyBoard_14.ADL
                 else
                 {
                     // There is no zero check here, so a 0 byte comes through to this branch, is
-                    // recorded only in keytest, and adds a space. Zero padding in these reports is
+                    // recorded only in stringfunccode, and adds a space. Zero padding in these reports is
                     // later removed by Trim.
                     KeyStringfunction(lpByte[i], key);
                 }
