@@ -273,54 +273,54 @@ namespace USBHandleKeyBoard_14
         private void button2_Click(object sender, EventArgs e)
         {
             // init control
-            string NameTextBox = "";
-            TextBox controltype = null;
+            string textboxname = "";
+            TextBox textone_now = null;
 
             // clear control
             if (ADL.DeviceADL.count == 14)
             {
-                NameTextBox = "textBox" + keyindex;
-                controltype = GetTextBoxByName(NameTextBox);
+                textboxname = "textBox" + keyindex;
+                textone_now = GetTextBoxByName(textboxname);
             }
             if (ADL.DeviceADL.count == 6)
             {
-                NameTextBox = "BText" + keyindex;
-                controltype = GetTextByName(NameTextBox);
+                textboxname = "BText" + keyindex;
+                textone_now = GetTextByName(textboxname);
             }
             if (ADL.DeviceADL.count == 4)
             {
                 // get key control type
-                NameTextBox = "HostKeyMap" + keyindex;
-                controltype = GetTextBoxByPanelHK4(NameTextBox);
+                textboxname = "HostKeyMap" + keyindex;
+                textone_now = GetTextBoxByPanelHK4(textboxname);
             }
             if (ADL.DeviceADL.count == 3)
             {
                 if (FStype == 1)
                 {
-                    controltype = txtFS1_1;
+                    textone_now = txtFS1_1;
                 }
                 if (FStype == 3)
                 {
                     if(keyindex==1)
                     {
-                        controltype = txtFS3_1;
+                        textone_now = txtFS3_1;
                     }
                     if (keyindex == 2)
                     {
-                        controltype = txtFS3_2;
+                        textone_now = txtFS3_2;
                     }
                     if (keyindex == 3)
                     {
-                        controltype = txtFS3_3;
+                        textone_now = txtFS3_3;
                     }
                 }
             }
             // The device count must be 14, 6, 4 or 3, with a matching FStype and index. Otherwise
-            // controltype stays null and this line throws.
-            KeyModel keymodel = (KeyModel)controltype.Tag;
+            // textone_now stays null and this line throws.
+            KeyModel keymodel = (KeyModel)textone_now.Tag;
             
             
-            controltype.Clear();
+            textone_now.Clear();
             // Empty text with a null Key_code makes the next key press start a new combination
             // through the empty-token branch in txtkey1_KeyUp.
             keymodel.Keychangtext = "";
@@ -498,45 +498,45 @@ namespace USBHandleKeyBoard_14
         private void txtx_TextChanged(object sender, EventArgs e)
         {
             // init control
-            string NameTextBox = "";
-            TextBox controltype = null;
+            string textboxname = "";
+            TextBox textone_now = null;
 
             // get current key control
             if (ADL.DeviceADL.count == 14)
             {
-                NameTextBox = "textBox" + keyindex;
-                controltype = GetTextBoxByName(NameTextBox);
+                textboxname = "textBox" + keyindex;
+                textone_now = GetTextBoxByName(textboxname);
             }
             if (ADL.DeviceADL.count == 6)
             {
-                NameTextBox = "BText" + keyindex;
-                controltype = GetTextByName(NameTextBox);
+                textboxname = "BText" + keyindex;
+                textone_now = GetTextByName(textboxname);
             }
             if (ADL.DeviceADL.count == 4)
             {
                 // get key control type
-                NameTextBox = "HostKeyMap" + keyindex;
-                controltype = GetTextBoxByPanelHK4(NameTextBox);
+                textboxname = "HostKeyMap" + keyindex;
+                textone_now = GetTextBoxByPanelHK4(textboxname);
             }
             if (ADL.DeviceADL.count == 3)
             {
                 if (FStype == 1)
                 {
-                    controltype = txtFS1_1;
+                    textone_now = txtFS1_1;
                 }
                 if (FStype == 3)
                 {
                     if (keyindex == 1)
                     {
-                        controltype = txtFS3_1;
+                        textone_now = txtFS3_1;
                     }
                     if (keyindex == 2)
                     {
-                        controltype = txtFS3_2;
+                        textone_now = txtFS3_2;
                     }
                     if (keyindex == 3)
                     {
-                        controltype = txtFS3_3;
+                        textone_now = txtFS3_3;
                     }
                 }
             }
@@ -545,9 +545,9 @@ namespace USBHandleKeyBoard_14
             {
                 return;
             }
-            // This has the same precondition as button2_Click: if no box matched, controltype is
+            // This has the same precondition as button2_Click: if no box matched, textone_now is
             // null and this line throws.
-            KeyModel key = (KeyModel)controltype.Tag;
+            KeyModel key = (KeyModel)textone_now.Tag;
             TextBox one = (TextBox)sender;
             // A lone "-" is left as is so a negative value can be typed. changtext would clear it
             // because it does not parse.
@@ -604,8 +604,8 @@ namespace USBHandleKeyBoard_14
         {
             if (ADL.DeviceADL.count == 14)
             {
-                string NameTextBox = "textBox" + keyindex;
-                var textbox1 = GetTextBoxByName(NameTextBox);
+                string textboxname = "textBox" + keyindex;
+                var textbox1 = GetTextBoxByName(textboxname);
                 // The box being left is set back to white before focus moves.
                 textbox1.BackColor = Color.White;
 
@@ -619,14 +619,14 @@ namespace USBHandleKeyBoard_14
                 {
                     keyindex = keyindex - 1;
                 }
-                NameTextBox = "textBox" + keyindex;
-                var textbox2 = GetTextBoxByName(NameTextBox);
+                textboxname = "textBox" + keyindex;
+                var textbox2 = GetTextBoxByName(textboxname);
                 textbox2.Focus();
             }
             else if (ADL.DeviceADL.count == 6)
             {
-                string NameTextBox = "BText" + keyindex;
-                var textbox1 = GetTextByName(NameTextBox);
+                string textboxname = "BText" + keyindex;
+                var textbox1 = GetTextByName(textboxname);
                 textbox1.BackColor = Color.White;
 
                 if (keyindex == 1)
@@ -637,14 +637,14 @@ namespace USBHandleKeyBoard_14
                 {
                     keyindex = keyindex - 1;
                 }
-                NameTextBox = "BText" + keyindex;
-                var textbox2 = GetTextByName(NameTextBox);
+                textboxname = "BText" + keyindex;
+                var textbox2 = GetTextByName(textboxname);
                 textbox2.Focus();
             }
             else if (ADL.DeviceADL.count == 4)
             {
-                string NameTextBox = "HostKeyMap" + keyindex;
-                var textbox1 = GetTextBoxByPanelHK4(NameTextBox);
+                string textboxname = "HostKeyMap" + keyindex;
+                var textbox1 = GetTextBoxByPanelHK4(textboxname);
                 textbox1.BackColor = Color.White;
 
                 if (keyindex == 1)
@@ -655,8 +655,8 @@ namespace USBHandleKeyBoard_14
                 {
                     keyindex = keyindex - 1;
                 }
-                NameTextBox = "HostKeyMap" + keyindex;
-                var textbox2 = GetTextBoxByPanelHK4(NameTextBox);
+                textboxname = "HostKeyMap" + keyindex;
+                var textbox2 = GetTextBoxByPanelHK4(textboxname);
                 textbox2.Focus();
             }
             else if(ADL.DeviceADL.count == 3)

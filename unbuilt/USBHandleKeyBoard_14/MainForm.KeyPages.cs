@@ -571,25 +571,25 @@ namespace USBHandleKeyBoard_14
             int keynum = 1;
             foreach (KeyModel kmodel in ArryKeyModel.keylist)
             {
-                TextBox textbool = null;
+                TextBox textone_now = null;
 
                 // Entries map to the three boxes by position. Entries after the third have no box
                 // and are only counted.
                 if (keynum == 1)
                 {
-                    textbool = txtFS3_1;
+                    textone_now = txtFS3_1;
                 }
                 else if (keynum == 2)
                 {
-                    textbool = txtFS3_2;
+                    textone_now = txtFS3_2;
                 }
                 else if (keynum == 3)
                 {
-                    textbool = txtFS3_3;
+                    textone_now = txtFS3_3;
                 }
 
 
-                if (textbool != null)
+                if (textone_now != null)
                 {
 
                     if (kmodel.Combin != (int)KeyCombin.GROUPKEY)
@@ -597,18 +597,18 @@ namespace USBHandleKeyBoard_14
                         kmodel.Keychangtext = kmodel.Keyvalue;
                         if (kmodel.Keychangtext != null)
                         {
-                            textbool.Text = kmodel.Keychangtext;
+                            textone_now.Text = kmodel.Keychangtext;
                         }
                     }
                     else
                     {
                         if (kmodel.Keystring != null)
                         {
-                            textbool.Text = kmodel.Keystring.Trim();
+                            textone_now.Text = kmodel.Keystring.Trim();
                         }
                     }
 
-                    textbool.Tag = kmodel;  //把kmodel对象值保存在textbox的Tag属性中
+                    textone_now.Tag = kmodel;  //把kmodel对象值保存在textbox的Tag属性中
 
                 }
 
@@ -779,51 +779,51 @@ namespace USBHandleKeyBoard_14
         {
             string textboxname = "";
 
-            TextBox textbool = null;
+            TextBox textone_now = null;
 
             if (ADL.DeviceADL.count == 14)
             {
                 // The target box is found from count and keyindex, the same way as in the
                 // key/mouse handler. keyindex starts at 1, matching the box names.
                 textboxname = "txtHK4_" + keyindex;
-                textbool = GetTextBoxByName(textboxname);
+                textone_now = GetTextBoxByName(textboxname);
             }
             else if (ADL.DeviceADL.count == 6)
             {
 
 
                 textboxname = "txtHK6_" + keyindex;
-               textbool = GetTextByName(textboxname);
+               textone_now = GetTextByName(textboxname);
             }
             else if (ADL.DeviceADL.count == 4)
             {
                 textboxname = "txtHK4_" + keyindex;
-                textbool = GetTextBoxByPanelHK4(textboxname);
+                textone_now = GetTextBoxByPanelHK4(textboxname);
             }
             else if (ADL.DeviceADL.count == 3)
             {
                 if (FStype == 1) //FS1,根据TYPE类型进行显示不同的选项卡
                 {
-                    textbool = txtFS1_1;
+                    textone_now = txtFS1_1;
                 }
                 if (FStype == 3) //FS3
                 {
                     if (keyindex == 1)
                     {
-                        textbool = txtFS3_1;
+                        textone_now = txtFS3_1;
                     }
                     if (keyindex == 2)
                     {
-                        textbool = txtFS3_2;
+                        textone_now = txtFS3_2;
                     }
                     if (keyindex == 3)
                     {
-                        textbool = txtFS3_3;
+                        textone_now = txtFS3_3;
                     }
                 }
             }
 
-            KeyModel kmodel = textbool == null ? null : (KeyModel)textbool.Tag;
+            KeyModel kmodel = textone_now == null ? null : (KeyModel)textone_now.Tag;
 
             // No box for the current key, or a box not yet bound, leaves nothing to change.
             if (kmodel == null)
@@ -841,21 +841,21 @@ namespace USBHandleKeyBoard_14
                 ClearMouserText();
 
                 ckbKeyandMouse.Checked = false;
-                textbool.Text = string.IsNullOrEmpty(kmodel.Keystring) ? "" : kmodel.Keystring.Trim();
+                textone_now.Text = string.IsNullOrEmpty(kmodel.Keystring) ? "" : kmodel.Keystring.Trim();
                 kmodel.Combin = (int)KeyCombin.GROUPKEY;
                 Changpl(false);
-                textbool.MaxLength = 62;
-                textbool.BackColor = System.Drawing.Color.SkyBlue;
+                textone_now.MaxLength = 62;
+                textone_now.BackColor = System.Drawing.Color.SkyBlue;
             }
             else
             {
                 // 300 matches the limit MainForm_Load gives the input boxes. Combin 0 is not
                 // GROUPKEY, and the Load methods treat any non-GROUPKEY value as key/mouse mode.
-                textbool.MaxLength = 300;
+                textone_now.MaxLength = 300;
                 ckbKeyandMouse.Checked = true;
                 kmodel.Combin = 0;
-                textbool.BackColor = System.Drawing.Color.LightGreen;
-                textbool.Text = kmodel.Keychangtext;
+                textone_now.BackColor = System.Drawing.Color.LightGreen;
+                textone_now.Text = kmodel.Keychangtext;
             
                
             }
@@ -873,49 +873,49 @@ namespace USBHandleKeyBoard_14
 
             string textboxname = "";
 
-            TextBox textbool = null;
+            TextBox textone_now = null;
 
             if (ADL.DeviceADL.count == 14)
             {
                 textboxname = "txtHK4_" + keyindex;
-                textbool = GetTextBoxByName(textboxname);
+                textone_now = GetTextBoxByName(textboxname);
             }
             else if (ADL.DeviceADL.count == 6)
             {
 
 
                 textboxname = "txtHK6_" + keyindex;
-                 textbool = GetTextByName(textboxname);
+                 textone_now = GetTextByName(textboxname);
             }
             else if (ADL.DeviceADL.count == 4)
             {
                 textboxname = "txtHK4_" + keyindex;
-                textbool = GetTextBoxByPanelHK4(textboxname);
+                textone_now = GetTextBoxByPanelHK4(textboxname);
             }
             else if (ADL.DeviceADL.count == 3)
             {
                 if (FStype == 1) //FS1,根据TYPE类型进行显示不同的选项卡
                 {
-                    textbool = txtFS1_1;
+                    textone_now = txtFS1_1;
                 }
                 if (FStype == 3) //FS3
                 {
                     if (keyindex == 1)
                     {
-                        textbool = txtFS3_1;
+                        textone_now = txtFS3_1;
                     }
                     if (keyindex == 2)
                     {
-                        textbool = txtFS3_2;
+                        textone_now = txtFS3_2;
                     }
                     if (keyindex == 3)
                     {
-                        textbool = txtFS3_3;
+                        textone_now = txtFS3_3;
                     }
                 }
             }
 
-            KeyModel kmodel = textbool == null ? null : (KeyModel)textbool.Tag;
+            KeyModel kmodel = textone_now == null ? null : (KeyModel)textone_now.Tag;
 
             // No box for the current key, or a box not yet bound with no KeyModel in Tag: the
             // change is ignored.
@@ -932,16 +932,16 @@ namespace USBHandleKeyBoard_14
                 ckbstring.Checked = true;
 
                 kmodel.Combin = (int)KeyCombin.GROUPKEY;
-                textbool.Text = kmodel.Keystring;
-                textbool.BackColor = System.Drawing.Color.SkyBlue;
+                textone_now.Text = kmodel.Keystring;
+                textone_now.BackColor = System.Drawing.Color.SkyBlue;
             }
             else
             {
                 gbkeys.Enabled = true;
                 ckbstring.Checked = false;
                 kmodel.Combin = 0;
-                textbool.Text = kmodel.Keychangtext;
-                textbool.BackColor = System.Drawing.Color.LightGreen;
+                textone_now.Text = kmodel.Keychangtext;
+                textone_now.BackColor = System.Drawing.Color.LightGreen;
             }
         }
         #endregion
